@@ -1,0 +1,212 @@
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+
+
+namespace PasswordManager.Interfaces
+{
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Sends categorized messages to Trace or Debug listeners, using the one-letter categories I,
+    /// W, E and D.
+    /// </summary>
+    public class LogWriter
+    {
+        /// <summary>
+        /// Writes the warning.
+        /// </summary>
+        /// <param name="message">The message.</param>
+        public static void WriteWarning(object message)
+        {
+            // Passing the message through "{0}" keeps braces inside the message text from being
+            // parsed as format placeholders.
+            WriteWarning("{0}", message);
+        }
+
+        /// <summary>
+        /// Writes the warning.
+        /// </summary>
+        /// <param name="format">The format string.</param>
+        /// <param name="message">The message.</param>
+        public static void WriteWarning(string format, params object[] message)
+        {
+            WriteLine(LogLevel.Warning, format, message);
+        }
+
+        /// <summary>
+        /// Writes the debug.
+        /// </summary>
+        /// <param name="message">The message.</param>
+        public static void WriteDebug(object message)
+        {
+            WriteDebug("{0}", message);
+        }
+
+        /// <summary>
+        /// Writes the debug.
+        /// </summary>
+        /// <param name="format">The format string.</param>
+        /// <param name="message">The message.</param>
+        public static void WriteDebug(string format, params object[] message)
+        {
+            WriteLine(LogLevel.Debug, format, message);
+        }
+
+        /// <summary>
+        /// Writes the info.
+        /// </summary>
+        /// <param name="message">The message.</param>
+        public static void WriteInfo(object message)
+        {
+            WriteInfo("{0}", message);
+        }
+
+        /// <summary>
+        /// Writes the info.
+        /// </summary>
+        /// <param name="format">The format string.</param>
+        /// <param name="message">The message.</param>
+        public static void WriteInfo(string format, params object[] message)
+        {
+            WriteLine(LogLevel.Info, format, message);
+        }
+
+        /// <summary>
+        /// Writes the error.
+        /// </summary>
+        /// <param name="message">The message.</param>
+        public static void WriteError(object message)
+        {
+            WriteError("{0}", message);
+        }
+
+        /// <summary>
+        /// Writes the error.
+        /// </summary>
+        /// <param name="format">The format string.</param>
+        /// <param name="message">The message.</param>
+        public static void WriteError(string format, params object[] message)
+        {
+            WriteLine(LogLevel.Error, format, message);
+        }
+
+
+        /// <summary>
+        /// Writes the line.
+        /// </summary>
+        /// <param name="level">The level.</param>
+        /// <param name="format">The format string</param>
+        /// <param name="message">The message.</param>
+        public static void WriteLine(LogLevel level, string format, params object[] message)
+        {
+           // A level not matched below falls through the switch and writes nothing.
+           switch (level)
+            {
+                case LogLevel.Info:
+
+                    // string.Format throws FormatException when the format's placeholders exceed
+                    // the supplied arguments, so callers must match them.
+                    Trace.WriteLine(string.Format(format, message), "I");
+
+                    break;
+
+                case LogLevel.Warning:
+
+                    Trace.WriteLine(string.Format(format, message), "W");
+
+
+                    // Warnings reach listeners twice, once as a "W" line and once as a warning
+                    // trace event.
+                    Trace.TraceWarning(format, message);
+
+                    break;
+
+                case LogLevel.Error:
+
+                    // Errors only go out as an "E" line, with no separate TraceError event.
+                    Trace.WriteLine(string.Format(format, message), "E");
+
+
+                    break;
+
+
+                case LogLevel.Debug:
+
+                    // Debug.WriteLine is conditional on the DEBUG symbol, so debug messages vanish
+                    // from builds without it.
+                    Debug.WriteLine(string.Format(format, message), "D");
+
+                    break;
+
+
+
+            }
+
+
+
+        }
+
+    }
+}
+
+
+#region APMSPInvoke
+
+namespace NativeStatus
+{
+    internal class NativeStatusCodes
+    {
+        /// <summary>
+        /// The status and error values each run consecutively, one apart, so keep that sequence
+        /// when adding entries.
+        /// </summary>
+        public const int StatusCode1 = 267008;
+        public const int StatusCode2 = 267009;
+        public const int StatusCode3 = 267010;
+        public const int StatusCode4 = 267011;
+        public const int StatusCode5 = 267012;
+        public const int StatusCode6 = 267013;
+        public const int StatusCode7 = 267014;
+        public const int StatusCode8 = 267015;
+        public const int StatusCode9 = 267016;
+        public const int ErrorCode1 = -2147216631;
+        public const int ErrorCode2 = -2147216630;
+        public const int ErrorCode3 = -2147216629;
+        public const int ErrorCode4 = -2147216628;
+        public const int ErrorCode5 = -2147216627;
+        public const int ErrorCode6 = -2147216626;
+        public const int ErrorCode7 = -2147216625;
+        public const int ErrorCode8 = -2147216624;
+        public const int ErrorCode9 = -2147216623;
+        public const int ErrorCode10 = -2147216622;
+        public const int ErrorCode11 = -2147216621;
+        public const int ErrorCode12 = -2147216620;
+        public const int ErrorCode13 = -2147216619;
+        public const int ErrorCode14 = -2147216618;
+    }
+}
+
+
+#endregion
+
+
+#region Service Management Functions (WINAPI)
+
+
+namespace Interop
+{
+    /// <summary>
+    /// PropertySheet takes the block by reference, so the native call receives a pointer to the
+    /// caller's structure.
+    /// </summary>
+    internal class ComCtl32Methods
+    {
+        /// <summary>
+        /// Creates a modeless or modal property sheet.
+        /// </summary>
+        [DllImport("comctl32.dll", EntryPoint = "PropertySheet")]
+        public static extern int PropertySheet([In, MarshalAs(UnmanagedType.Struct)] ref HandleLayouts.HandleBlock peps);
+    }
+}
+
+#endregion
