@@ -12,7 +12,7 @@ namespace PasswordManager.TaskSchedulerAddin
         {
             ActivityLog activityLog = new ActivityLog()
                                           {
-                                              Operation = Operation.ServicesOperation,
+                                              Operation = Operation.ChangeTaskSchedulerPassword,
                                               Name = passwordAccount.Name
                                           };
             // Any failure, including a missing task, is returned as an error entry with the
@@ -26,7 +26,7 @@ namespace PasswordManager.TaskSchedulerAddin
                         // The account is qualified in place as MACHINE\name or DOMAIN\name, which
                         // changes the caller's object; calling this twice with the same object
                         // prefixes the name again.
-                        if (serviceSchedulerAccount.Type != ManagerType.DomainAccount)
+                        if (serviceSchedulerAccount.Type != ManagerType.ActiveDirectory)
                             serviceSchedulerAccount.AccountName =
                                 String.Format(@"{0}\{1}", Environment.MachineName, serviceSchedulerAccount.AccountName);
                         else
@@ -40,14 +40,14 @@ namespace PasswordManager.TaskSchedulerAddin
                         activityLog.Time = DateTime.Now;
                         activityLog.Result = ActivityResult.Success;
                         activityLog.Message = "Task scheduler account was changed";
-                        activityLog.Severity = Severity.Success;
+                        activityLog.Severity = Severity.Information;
                     }
                 }
             }
             catch (System.Exception ex)
             {
                 activityLog.Time = DateTime.Now;
-                activityLog.Result = ActivityResult.Error;
+                activityLog.Result = ActivityResult.Failure;
                 activityLog.Severity = Severity.Error;
                 activityLog.Message = ex.ToString();
             }

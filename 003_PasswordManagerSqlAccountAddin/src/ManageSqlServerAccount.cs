@@ -11,7 +11,7 @@ namespace PasswordManager.SqlAccountAddin
         {
             ActivityLog activityLog = new ActivityLog();
             activityLog.Name = passwordAccount.Name;
-            activityLog.Operation = Operation.ResetPassword;
+            activityLog.Operation = Operation.ChangeSqlServerAccount;
 
             string machineName = server.MachineName;
             // A named instance is addressed as "machine\instance"; an empty or null instance name
@@ -30,13 +30,13 @@ namespace PasswordManager.SqlAccountAddin
                 activityLog.Time = DateTime.Now;
                 activityLog.Result = ActivityResult.Success;
                 activityLog.Message = @"Password resetted successfully";
-                activityLog.Severity = Severity.Low;
+                activityLog.Severity = Severity.Information;
             }
             catch (Exception ex)
             {
                 activityLog.Time = DateTime.Now;
-                activityLog.Result = ActivityResult.Fail;
-                activityLog.Severity = Severity.High;
+                activityLog.Result = ActivityResult.Failure;
+                activityLog.Severity = Severity.Error;
                 // Any failure, including a wrong current password or unreachable server, is
                 // reported here rather than thrown.
                 activityLog.Message = ex.Message;

@@ -6,7 +6,6 @@ using System.Xml.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PasswordManager.Interfaces;
-using PasswordManager.Interfaces.Communicator;
 using PasswordManager.JobManager.Communicator;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Container = PasswordManager.Interfaces.Container;

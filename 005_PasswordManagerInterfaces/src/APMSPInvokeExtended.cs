@@ -207,6 +207,17 @@ namespace Interop
         [DllImport("comctl32.dll", EntryPoint = "PropertySheet")]
         public static extern int PropertySheet([In, MarshalAs(UnmanagedType.Struct)] ref HandleLayouts.HandleBlock peps);
     }
+
+    internal static class HandleLayouts
+    {
+        /// <summary>
+        /// The property sheet header block that PropertySheet receives; nothing fills it yet.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        internal struct HandleBlock
+        {
+        }
+    }
 }
 
 #endregion

@@ -24,7 +24,7 @@ namespace PasswordManager.Interfaces
 			SettingXmlSerializer = factory.CreateSerializer(typeof(ConfigurationFileSetting));
 		}
 
-		public static void CopyObject(object source, object destination)
+		public static void CopyObject(this object source, object destination)
 		{
 			Type typeSource = source.GetType();
 
