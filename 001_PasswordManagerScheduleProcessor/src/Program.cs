@@ -25,7 +25,7 @@ namespace PasswordManager.ScheduleProcessor
 
             // Only jobs not yet running, starting today, and whose start minute falls between the
             // previous run and now are picked.
-            var jobs = APMSJob.Configuration.Jobs.Where(c => c.Status == JobStatus.NotRunning && c.Start.IsCurrentDay() && c.Start.BetweenMinute(SchedulerSetting.Configuration.LastExecutionTime, currentTime)).ToList();
+            var jobs = APMSJob.Configuration.Jobs.Where(c => c.Status == JobStatus.New && c.Start.IsCurrentDay() && c.Start.BetweenMinute(SchedulerSetting.Configuration.LastExecutionTime, currentTime)).ToList();
             // The run time is stored before any job is processed, so the next run's window begins
             // here even if this run stops partway.
             SchedulerSetting.Configuration.LastExecutionTime = DateTime.Now;
@@ -49,7 +49,7 @@ namespace PasswordManager.ScheduleProcessor
                         // failure log.
                         if (!jobProcessor.ValidateGroup(group, logMessages))
                         {
-                            job.Status = JobStatus.Failed;
+                            job.Status = JobStatus.Error;
                             job.Message = "Job begin failed.";
                             SaveFailedJobLog(passwordStore, job, job.Message, logMessages);
                         }
@@ -58,12 +58,12 @@ namespace PasswordManager.ScheduleProcessor
                             var result = jobProcessor.Process(group);
                             JobProcessor.SaveLog(passwordStore, group, job.Name, result);
                             LogWriter.WriteDebug("PasswordStore: {0} saved at {1}", pmContainer.Name, DateTime.Now);
-                            job.Status = JobStatus.Success;
+                            job.Status = JobStatus.Complete;
                         }
                     }
                     else
                     {
-                        job.Status = JobStatus.Failed;
+                        job.Status = JobStatus.Error;
                         job.Message = "Job status: Group does not found.";
                         SaveFailedJobLog(passwordStore, job, job.Message, logMessages);
                     }
@@ -74,12 +74,12 @@ namespace PasswordManager.ScheduleProcessor
                 catch (EncryptedContainerException ex)
                 {
                     job.Message = ex.Message;
-                    job.Status = JobStatus.Failed;
+                    job.Status = JobStatus.Error;
                     LogWriter.WriteError(ex);
                 }
                 catch (Exception ex)
                 {
-                    job.Status = JobStatus.Failed;
+                    job.Status = JobStatus.Error;
                     LogWriter.WriteError(ex);
                 }
 
@@ -96,11 +96,11 @@ namespace PasswordManager.ScheduleProcessor
             var activityLog = new ActivityLog()
             {
                 Message = message,
-                Operation = Operation.ScheduleProcessor,
+                Operation = Operation.ExecuteJob,
                 Time = DateTime.Now,
                 Type = ManagerType.Server,
-                Result = ActivityResult.Failed,
-                Severity = Severity.Fair
+                Result = ActivityResult.Failure,
+                Severity = Severity.Warning
             };
 
             logMessages.Add(activityLog);
@@ -108,7 +108,7 @@ namespace PasswordManager.ScheduleProcessor
             JobProcessor.SaveLog(passwordStore, default(Group), job.Name, new JobProcessingResult()
             {
                 Logs = logMessages,
-                Result = ActivityResult.Failed
+                Result = ActivityResult.Failure
             });
         }
 

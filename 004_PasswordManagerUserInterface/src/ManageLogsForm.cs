@@ -257,7 +257,7 @@ namespace PasswordManager.UserInterface
                 // Each activityLog element is re-serialized to text and parsed by ActivityLog, in
                 // document order.
                 e.ChildList =
-                    xDocument.Descendants("activityLog").Select(element => ActivityLog.CreateFromReader(element.ToString()))
+                    xDocument.Descendants("ActivityLog").Select(element => ActivityLog.CreateFromReader(element.ToString()))
                         .ToList();
                 _gridView_EmbeddedNavigator_Activities.OptionsBehavior.Editable = false;
             }

@@ -15,7 +15,6 @@ namespace PasswordManager.Tests
         {
             using (var data = new TestData())
             {
-                Environment.SetEnvironmentVariable("APMS_SQL_FOLDER", data.Folder);
                 File.WriteAllText(ServerConnection.GetLoginsFile("dbhost\\SALES"), "app\told-secret\n");
                 var server = new Manager { MachineName = "dbhost" };
                 var login = new Manager { Name = "App login", AccountName = "app", InstanceName = "SALES", CurrentPassword = "old-secret", NewPassword = "new-secret" };
@@ -28,7 +27,6 @@ namespace PasswordManager.Tests
                 Assert.Equal(ActivityResult.Failure, refused.Result);
                 Assert.Equal(Severity.Error, refused.Severity);
                 Assert.Contains("Login failed", refused.Message);
-                Environment.SetEnvironmentVariable("APMS_SQL_FOLDER", null);
             }
         }
 
@@ -37,7 +35,6 @@ namespace PasswordManager.Tests
         {
             using (var data = new TestData())
             {
-                Environment.SetEnvironmentVariable("APMS_TASK_FOLDER", data.Folder);
                 File.WriteAllText(data.PathOf("Backup.task"), "RunAs=nobody\n");
                 var task = new Manager { Name = "Backup task", ServiceName = "Backup" };
                 var local = new Manager { Type = ManagerType.WindowsAccount, AccountName = "runner", NewPassword = "p1" };
@@ -53,7 +50,6 @@ namespace PasswordManager.Tests
                 ActivityLog missing = new ManageTaskScheduler().ChangePassword(null, task, local);
                 Assert.Equal(ActivityResult.Failure, missing.Result);
                 Assert.Contains("Missing", missing.Message);
-                Environment.SetEnvironmentVariable("APMS_TASK_FOLDER", null);
             }
         }
     }

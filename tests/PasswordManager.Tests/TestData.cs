@@ -7,7 +7,8 @@ using Xunit;
 namespace PasswordManager.Tests
 {
     /// <summary>
-    /// A scratch folder that is deleted afterwards; files of the APMS data folder that a test
+    /// A scratch folder, where the SQL Server and Task Scheduler stand-ins keep their files, that is
+    /// deleted afterwards; files of the APMS data folder that a test
     /// replaces are put back.
     /// </summary>
     public sealed class TestData : IDisposable
@@ -20,6 +21,8 @@ namespace PasswordManager.Tests
             Directory.CreateDirectory(Folder);
             m_Backup = Path.Combine(Folder, "backup");
             Directory.CreateDirectory(m_Backup);
+            Environment.SetEnvironmentVariable("APMS_SQL_FOLDER", Folder);
+            Environment.SetEnvironmentVariable("APMS_TASK_FOLDER", Folder);
             foreach (string file in DataFiles)
                 if (File.Exists(file))
                     File.Copy(file, Path.Combine(m_Backup, Path.GetFileName(file)));
@@ -51,6 +54,8 @@ namespace PasswordManager.Tests
                 else if (File.Exists(file))
                     File.Delete(file);
             }
+            Environment.SetEnvironmentVariable("APMS_SQL_FOLDER", null);
+            Environment.SetEnvironmentVariable("APMS_TASK_FOLDER", null);
             Directory.Delete(Folder, true);
         }
     }
