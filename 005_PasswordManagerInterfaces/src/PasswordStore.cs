@@ -46,7 +46,7 @@ namespace PasswordManager.Interfaces
 
         public static string StartMarkerFormat => "brirelio.org:documentation:{0}:start";
 
-        private static char[] ValidStartMarkerCharacters => "0123456789".ToCharArray();
+        private static char[] ValidStartMarkerCharacters => (MarkerPrefix + "start ").ToCharArray();
 
         /// <summary>
         ///     The marker prefix
@@ -57,7 +57,7 @@ namespace PasswordManager.Interfaces
 
         private static string EndMarkerPrefix => "brirelio.org:documentation:";
 
-        private static char[] ValidEndMarkerCharacters => "0123456789".ToCharArray();
+        private static char[] ValidEndMarkerCharacters => (EndMarkerPrefix + "end ").ToCharArray();
 
         public static int StartMarkerLength => string.Format(StartMarkerFormat, 1).Length;
         public static int EndMarkerLength => string.Format(EndMarkerFormat, 1).Length;

@@ -36,6 +36,12 @@ namespace ICSharpCode.TextEditor
 
         public bool ShowVRuler { get; set; }
 
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            textAreaControl.TextArea.ContextMenuStrip = ContextMenuStrip;
+        }
+
         public override string Text
         {
             get { return document.TextContent; }
@@ -135,6 +141,15 @@ namespace ICSharpCode.TextEditor
             this.textArea = textArea;
             textArea.KeyUp += (s, e) => Check();
             textArea.MouseUp += (s, e) => Check();
+            // A right-click moves the caret to the clicked place before the context menu shows.
+            textArea.MouseDown += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Right && textArea.SelectedText.Length == 0)
+                {
+                    textArea.Select(textArea.GetCharIndexFromPosition(e.Location), 0);
+                    Check();
+                }
+            };
         }
 
         public event EventHandler PositionChanged;
