@@ -9,7 +9,7 @@ using PasswordManager.JobManager;
 using PasswordManager.JobManager.Communicator;
 using PasswordManager.Interfaces;
 using DevExpress.XtraTab;
-using PasswordManager.Properties;
+using PasswordManager.UserInterface.Properties;
 
 
 namespace PasswordManager.UserInterface
@@ -254,7 +254,7 @@ namespace PasswordManager.UserInterface
 
             // Distinct compares Manager instances as the type defines equality, so an entry added
             // twice to the configuration list appears once in the combo box.
-            IEnumerable<Manager> listOfUniqueConfigurationObjects = (IEnumerable<Manager>)(listOfConfigurationObjects.Where(p => p.Type == ManagerType.AccessAccountManager)).Distinct();
+            IEnumerable<Manager> listOfUniqueConfigurationObjects = (IEnumerable<Manager>)(listOfConfigurationObjects.Where(p => p.Type == ManagerType.AccessAccount)).Distinct();
 
             foreach (Manager accessAccountManager in listOfUniqueConfigurationObjects)
             {

@@ -67,10 +67,10 @@ namespace PasswordManager.UserInterface
       ((CollectionBase) this.listBoxControl1.Items).Clear();
       foreach (Manager manager in this.m_ParentForm.PasswordContainer.ConfigurationObjects)
       {
-        if (manager.Type != ManagerType.NotSet && manager.Type != ManagerType.Email)
+        if (manager.Type != ManagerType.Server && manager.Type != ManagerType.AccessAccount)
         {
           ConfigureGroups.TDisplayItem tdisplayItem1;
-          if (manager.Type == ManagerType.QueryToImportAfter)
+          if (manager.Type == ManagerType.ConfigurationFile)
           {
             foreach (ConfigurationFileSetting configurationFileSetting in manager.Settings)
             {
@@ -78,7 +78,7 @@ namespace PasswordManager.UserInterface
               {
                 Name = configurationFileSetting.Name,
                 Description = configurationFileSetting.Description,
-                Type = ManagerType.QueryToImportAfterItem,
+                Type = ManagerType.ConfigurationFileSetting,
                 ManagerItem = manager,
                 SettingItem = configurationFileSetting
               };
@@ -163,7 +163,7 @@ namespace PasswordManager.UserInterface
         // manager as the parent.
         if (tdisplayItem.SettingItem != null)
         {
-          groupType = this.m_CurrentGroup.CreateGroupType(ManagerType.QueryToImportAfterItem);
+          groupType = this.m_CurrentGroup.CreateGroupType(ManagerType.ConfigurationFileSetting);
           groupType.LinksToIdentifier = tdisplayItem.SettingItem.Identifier;
           groupType.ParentIdentifier = tdisplayItem.ManagerItem.Identifier;
         }

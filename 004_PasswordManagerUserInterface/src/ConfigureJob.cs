@@ -115,7 +115,7 @@ namespace PasswordManager.UserInterface
             // Fields and the log button are editable only while the job is Waiting; once it has
             // run or failed they are locked.
             this.NameEdit.Enabled = this.StartDateEdit.Enabled = this.StartTimeEdit.Enabled = this.DescriptionEdit.Enabled
-                = this.comboGroup.Enabled = this.btnLogs.Enabled = this.configItem.Status == JobStatus.Waiting;
+                = this.comboGroup.Enabled = this.btnLogs.Enabled = this.configItem.Status == JobStatus.New;
 
             // The save button is enabled exactly when the fields are disabled, the inverse of the
             // Waiting check.

@@ -1167,6 +1167,8 @@ namespace PasswordManager.UserInterface
             this.managersGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this._managerListView});
             this.managersGrid.DoubleClick += new System.EventHandler(this.managersGrid_DoubleClick);
+            this.managersGrid.UseEmbeddedNavigator = true;
+            this.managersGrid.EmbeddedNavigator.ButtonClick += new DevExpress.XtraEditors.NavigatorButtonClickEventHandler(this.XtraDeleteServerManager);
             // 
             // _managerListView
             // 

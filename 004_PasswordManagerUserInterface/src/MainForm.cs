@@ -310,25 +310,25 @@ namespace PasswordManager.UserInterface
             // Types not listed here fall back to index 4. Several types share index 12.
             switch (type)
             {
-                case ManagerType.Agent:
+                case ManagerType.Server:
                     return 8;
-                case ManagerType.Windows:
+                case ManagerType.WindowsAccount:
                     return 12;
                 case ManagerType.ActiveDirectory:
                     return 2;
-                case ManagerType.SqlServer:
+                case ManagerType.DatabaseAccount:
                     return 5;
-                case ManagerType.Server:
+                case ManagerType.ConfigurationFile:
                     return 4;
-                case ManagerType.Service:
+                case ManagerType.AccessAccount:
                     return 1;
-                case ManagerType.Sustainer:
+                case ManagerType.CommonAccount:
                     return 11;
-                case ManagerType.VMwareEsxAccount:
+                case ManagerType.ServiceAccount:
                     return 9;
-                case ManagerType.ViClient:
+                case ManagerType.TaskScheduler:
                     return 12;
-                case ManagerType.SqlServerJobAccount:
+                case ManagerType.OracleAccount:
                     return 12;
                 default:
                     return 4;
@@ -791,6 +791,15 @@ namespace PasswordManager.UserInterface
         }
 
         /// <summary>
+        /// Shows a manager that was just added to the container in the managers list.
+        /// </summary>
+        /// <param name="configuration">The configuration.</param>
+        internal void AddNodeToTreeView(Manager configuration)
+        {
+            RefreshDataSource();
+        }
+
+        /// <summary>
         /// Refreshes the job data source.
         /// </summary>
         private void RefreshJobDataSource()
@@ -822,18 +831,18 @@ namespace PasswordManager.UserInterface
             // when a link cannot be resolved.
             switch (configuration.Type)
             {
-                case ManagerType.Agent:
-                    return configuration.MachineName;
-                case ManagerType.Windows:
-                case ManagerType.ActiveDirectory:
-                case ManagerType.SqlServer:
                 case ManagerType.Server:
-                case ManagerType.ViClient:
+                    return configuration.MachineName;
+                case ManagerType.WindowsAccount:
+                case ManagerType.ActiveDirectory:
+                case ManagerType.DatabaseAccount:
+                case ManagerType.ConfigurationFile:
+                case ManagerType.TaskScheduler:
                     var accountManager = PasswordContainer.FindServer(configuration);
                     if (accountManager == null)
                         return string.Empty;
                     return accountManager.MachineName;
-                case ManagerType.VMwareEsxAccount:
+                case ManagerType.ServiceAccount:
                     // This type reaches its server in two steps: through the manager it links to,
                     // then through that manager's server. It is empty if either step fails.
                     var loggedManager = PasswordContainer.FindManager(configuration.LinksTo);
@@ -843,9 +852,8 @@ namespace PasswordManager.UserInterface
                     if (server == null)
                         return string.Empty;
                     return server.MachineName;
-                case ManagerType.Service:
-                case ManagerType.ServiceAccount:
-                case ManagerType.Sustainer:
+                case ManagerType.AccessAccount:
+                case ManagerType.CommonAccount:
                     return Localization.ProcessMemoryInterop.DecryptString(3984);
                 default:
                     return String.Empty;
@@ -873,7 +881,7 @@ namespace PasswordManager.UserInterface
         private void XtraManagerListServer(object sender, ItemClickEventArgs e)
         {
             // New agents start set to use the local system account before the editor opens.
-            var configuration = PasswordContainer.CreateManager(ManagerType.Agent);
+            var configuration = PasswordContainer.CreateManager(ManagerType.Server);
             configuration.UseLocalSystem = true;
             ShowAddServer(configuration);
         }
@@ -885,7 +893,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">The <see cref="ItemClickEventArgs"/> instance containing the event data.</param>
         private void XtraManagerListWindowsAccount(object sender, ItemClickEventArgs e)
         {
-            ShowWindowsAccount(PasswordContainer.CreateManager(ManagerType.Windows));
+            ShowWindowsAccount(PasswordContainer.CreateManager(ManagerType.WindowsAccount));
         }
 
         /// <summary>
@@ -895,7 +903,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">The <see cref="ItemClickEventArgs"/> instance containing the event data.</param>
         private void XtraManagerListFile(object sender, ItemClickEventArgs e)
         {
-            ShowFileManager(PasswordContainer.CreateManager(ManagerType.Server));
+            ShowFileManager(PasswordContainer.CreateManager(ManagerType.ConfigurationFile));
         }
 
         /// <summary>
@@ -973,34 +981,34 @@ namespace PasswordManager.UserInterface
             // types not listed here open nothing.
             switch (configuration.Type)
             {
-                case ManagerType.Server:
+                case ManagerType.ConfigurationFile:
                     ShowFileManager(configuration);
                     break;
-                case ManagerType.Windows:
+                case ManagerType.WindowsAccount:
                     ShowWindowsAccount(configuration);
                     break;
-                case ManagerType.Agent:
+                case ManagerType.Server:
                     ShowAddServer(configuration);
                     break;
-                case ManagerType.Service:
+                case ManagerType.AccessAccount:
                     ShowAccessAccount(configuration);
                     break;
-                case ManagerType.SqlServer:
+                case ManagerType.DatabaseAccount:
                     ShowSqlServerAccount(configuration);
                     break;
-                case ManagerType.SqlServerJobAccount:
+                case ManagerType.OracleAccount:
                     ShowSqlServerAccount(configuration);
                     break;
                 case ManagerType.ActiveDirectory:
                     ShowActiveDirectoryAccount(configuration);
                     break;
-                case ManagerType.VMwareEsxAccount:
+                case ManagerType.ServiceAccount:
                     ShowServiceAccount(configuration);
                     break;
-                case ManagerType.ViClient:
+                case ManagerType.TaskScheduler:
                     ShowTaskSchedulerAccount(configuration);
                     break;
-                case ManagerType.Sustainer:
+                case ManagerType.CommonAccount:
                     ShowCommonAccount(configuration);
                     break;
             }
@@ -1049,7 +1057,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">The <see cref="ItemClickEventArgs"/> instance containing the event data.</param>
         private void XtraManagerListAccessAccount(object sender, ItemClickEventArgs e)
         {
-            ShowAccessAccount(PasswordContainer.CreateManager(ManagerType.Service));
+            ShowAccessAccount(PasswordContainer.CreateManager(ManagerType.AccessAccount));
         }
 
         /// <summary>
@@ -1389,7 +1397,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">The <see cref="ItemClickEventArgs"/> instance containing the event data.</param>
         private void XtraManagerListSqlServerAccount(object sender, ItemClickEventArgs e)
         {
-            ShowSqlServerAccount(PasswordContainer.CreateManager(ManagerType.SqlServer));
+            ShowSqlServerAccount(PasswordContainer.CreateManager(ManagerType.DatabaseAccount));
         }
 
         /// <summary>
@@ -1516,7 +1524,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">The <see cref="DevExpress.XtraBars.ItemClickEventArgs"/> instance containing the event data.</param>
         void XtraManagerListServiceAccount(object sender, ItemClickEventArgs e)
         {
-            var configuration = PasswordContainer.CreateManager(ManagerType.VMwareEsxAccount);
+            var configuration = PasswordContainer.CreateManager(ManagerType.ServiceAccount);
             ShowServiceAccount(configuration);
         }
 
@@ -1527,7 +1535,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">The <see cref="DevExpress.XtraBars.ItemClickEventArgs"/> instance containing the event data.</param>
         void XtraManagerListCommonAccount(object sender, ItemClickEventArgs e)
         {
-            var configuration = PasswordContainer.CreateManager(ManagerType.Sustainer);
+            var configuration = PasswordContainer.CreateManager(ManagerType.CommonAccount);
             ShowCommonAccount(configuration);
         }
 
@@ -2019,7 +2027,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">The <see cref="ItemClickEventArgs"/> instance containing the event data.</param>
         private void XtraManagerList_TaskSchedulerServer(object sender, ItemClickEventArgs e)
         {
-            var manager = PasswordContainer.CreateManager(ManagerType.ViClient);
+            var manager = PasswordContainer.CreateManager(ManagerType.TaskScheduler);
             ShowTaskSchedulerAccount(manager);
         }
     }

@@ -160,7 +160,7 @@ namespace PasswordManager.UserInterface
 
             cboLinkedTo.Properties.Items.Clear();
             var linkedToNode = from e in m_ParentForm.PasswordContainer.ConfigurationObjects
-                               where e.Type == ManagerType.WindowsMachine
+                               where e.Type == ManagerType.Server
                                select e;
 
             foreach (var e in linkedToNode.Distinct())

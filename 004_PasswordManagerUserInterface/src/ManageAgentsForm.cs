@@ -29,7 +29,7 @@ namespace PasswordManager.UserInterface
         /// filtered out.
         /// </summary>
         private static Func<Manager, bool> LINQFilterAgents =
-            m => m.Type == PasswordManager.Interfaces.ManagerType.Agent;
+            m => m.Type == PasswordManager.Interfaces.ManagerType.Server;
 
         protected override void Dispose(bool disposing)
         {

@@ -48,7 +48,7 @@ namespace PasswordManager.UserInterface
             lstLinkedTo.Items.Clear();
 
             var linkedToMachine = from e in m_ParentForm.PasswordContainer.ConfigurationObjects
-                                  where e.Type == ManagerType.WindowsMachine
+                                  where e.Type == ManagerType.Server
                                   select e;
 
             availableAgents = new List<TDisplayItem>();

@@ -106,7 +106,7 @@ namespace PasswordManager.UserInterface
       this.m_CurrentObject.LinksTo = selectedItem.Identifier;
       // For a UserNameValidation target, the parent is taken from that entry's own link rather
       // than from the entry itself.
-      if (selectedItem.Type == ManagerType.UserNameValidation)
+      if (selectedItem.Type == ManagerType.WindowsAccount)
         this.m_CurrentObject.Parent = selectedItem.LinksTo;
       // The dependency is added only when missing, so saving again does not record this entry
       // twice.
@@ -147,8 +147,8 @@ namespace PasswordManager.UserInterface
       {
         ManagerType[] managerTypeArray = new ManagerType[2]
         {
-          ManagerType.UserNameValidation,
-          ManagerType.UserNamePasswordValidation
+          ManagerType.WindowsAccount,
+          ManagerType.ActiveDirectory
         };
         return ((IEnumerable<ManagerType>) managerTypeArray).Contains<ManagerType>(e.Type);
       })).Distinct<Manager>();

@@ -225,7 +225,7 @@ namespace PasswordManager.UserInterface
             // identifier to reselect is captured first.
             this.cboServer.Properties.Items.Clear();
             var sqlServers = from manager in this.m_ParentForm.PasswordContainer.ConfigurationObjects
-                             where manager.Type == ManagerType.SQLServer
+                             where manager.Type == ManagerType.Server
                              select manager;
 
             // Entries without a name are skipped, so a server with an empty Name can never be

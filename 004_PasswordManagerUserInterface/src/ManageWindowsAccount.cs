@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using PasswordManager.Interfaces;
+using PasswordManager.UserInterface.Properties;
 
 namespace PasswordManager.UserInterface
 {
@@ -215,7 +216,7 @@ namespace PasswordManager.UserInterface
 
 			// Only entries with a name are listed. If nothing matches the identifier,
 			// SelectedIndex stays at -1 after the clear, and SaveValues will then refuse to save.
-			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.ServerLogin).Distinct();
+			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.AccessAccount).Distinct();
 			foreach (var manager in availableAccounts)
 			{
 				if (string.IsNullOrEmpty(manager.Name) == false)
@@ -254,7 +255,7 @@ namespace PasswordManager.UserInterface
 			}
 			serverComboBox.Properties.Items.Clear();
 
-			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Computer).Distinct();
+			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Server).Distinct();
 			foreach (var manager in availableAccounts)
 			{
 				if (string.IsNullOrEmpty(manager.Name) == false)

@@ -2,6 +2,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using PasswordManager.Interfaces;
+using PasswordManager.UserInterface.Properties;
 
 namespace PasswordManager.UserInterface
 {
@@ -199,7 +200,7 @@ namespace PasswordManager.UserInterface
 			// Script entries from scriptThatCanBeScheduled are added in a second pass after the
 			// regular accounts. The duplicate check in the overload keeps the same entry from
 			// appearing twice.
-			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => new[] { ManagerType.Account, ManagerType.LocalAccount, ManagerType.ApplicationIdentity }.Contains(manager.Type)).Distinct();
+			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => new[] { ManagerType.WindowsAccount, ManagerType.ActiveDirectory, ManagerType.CommonAccount }.Contains(manager.Type)).Distinct();
 			PopulateTaskSchedulerAccounts(availableAccounts, serverAccountId, accessAccountId);
 			if (scriptThatCanBeScheduled != null)
 			{
@@ -215,7 +216,7 @@ namespace PasswordManager.UserInterface
 
 				// Local accounts and application identities are always offered. Other accounts are
 				// offered only when they link to the chosen server.
-				if (manager.Type == ManagerType.LocalAccount || manager.Type == ManagerType.ApplicationIdentity || manager.LinksTo == serverAccountId)
+				if (manager.Type == ManagerType.ActiveDirectory || manager.Type == ManagerType.CommonAccount || manager.LinksTo == serverAccountId)
 				{
 					// Skips entries already in the list, which can happen when both sources
 					// contain the same object.
@@ -243,7 +244,7 @@ namespace PasswordManager.UserInterface
 			}
 			serverComboBox.Properties.Items.Clear();
 
-			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Computer).Distinct();
+			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Server).Distinct();
 			foreach (var manager in availableAccounts)
 			{
 				if (string.IsNullOrEmpty(manager.Name)) continue;
@@ -293,7 +294,7 @@ namespace PasswordManager.UserInterface
 			}
 			m_CurrentObject.LinksTo = selectedItem.Identifier;
 			// For an Account entry, Parent is taken from that account's own LinksTo.
-			if (selectedItem.Type == ManagerType.Account)
+			if (selectedItem.Type == ManagerType.WindowsAccount)
 			{
 				m_CurrentObject.Parent = selectedItem.LinksTo;
 			}

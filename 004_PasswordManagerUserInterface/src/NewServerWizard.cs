@@ -273,7 +273,7 @@ namespace PasswordManager.UserInterface
             managers = new List<Manager>();
 
             accessAccount = PasswordContainer.CreateManager(ManagerType.AccessAccount);
-            server = PasswordContainer.CreateManager(ManagerType.ProcessingServer);
+            server = PasswordContainer.CreateManager(ManagerType.Server);
 
             // A new server is linked to its new access account before any page reads either one.
             server.LinksToAccessAccount = accessAccount.Identifier;
@@ -594,23 +594,23 @@ namespace PasswordManager.UserInterface
             ManagerType mType = (ManagerType)Enum.Parse(typeof(ManagerType), selObjectType);
             switch (mType)
             {
-                case ManagerType.MapFileToConfigFileAgent:
+                case ManagerType.WindowsAccount:
                     e.Page = mapFileUpdaterPage;
                     SetupMapFileUpdater();
                     break;
-                case ManagerType.DtsRemoteExecuteRuntimeAgent:
+                case ManagerType.ConfigurationFile:
                     e.Page = runPackagePage;
                     SetupRunPackageAgent();
                     break;
-                case ManagerType.DeployMapFileAgent:
+                case ManagerType.DatabaseAccount:
                     e.Page = deployAgentPage;
                     SetupDeployMapFileAgent();
                     break;
-                case ManagerType.UpdateDatabaseConnectionStringAgent:
+                case ManagerType.TaskScheduler:
                     e.Page = schedulerPage;
                     SetupUpdateDataSourceAgent();
                     break;
-                case ManagerType.ServiceRunnerAgent:
+                case ManagerType.ServiceAccount:
                     e.Page = serviceRunnerPage;
                     SetupStartServiceAgent();
                     break;
@@ -627,7 +627,7 @@ namespace PasswordManager.UserInterface
             // already set and its links exist, so nothing new is created.
             if (!bypassPageChanging)
             {
-                this.currentManager = PasswordContainer.CreateManager(ManagerType.MapFileToConfigFileAgent);
+                this.currentManager = PasswordContainer.CreateManager(ManagerType.WindowsAccount);
                 SetupServerLink();
                 // Only the map file agent is tied to the access account as well; the other agents
                 // link only to the server.
@@ -708,7 +708,7 @@ namespace PasswordManager.UserInterface
         {
             if (!bypassPageChanging)
             {
-                this.currentManager = PasswordContainer.CreateManager(ManagerType.DeployMapFileAgent);
+                this.currentManager = PasswordContainer.CreateManager(ManagerType.DatabaseAccount);
                 SetupServerLink();
             }
 
@@ -826,7 +826,7 @@ namespace PasswordManager.UserInterface
         {
             if (!bypassPageChanging)
             {
-                this.currentManager = PasswordContainer.CreateManager(ManagerType.ServiceRunnerAgent);
+                this.currentManager = PasswordContainer.CreateManager(ManagerType.ServiceAccount);
                 SetupServerLink();
             }
 
@@ -852,7 +852,7 @@ namespace PasswordManager.UserInterface
         {
             // Get the list of manager objects that the current processing server owns.
             var availableAccounts = PasswordContainer.ConfigurationObjects.Where
-                (manager => new ManagerType[] { ManagerType.MapFileToConfigFileAgent }.Contains(manager.Type) && manager.Parent == server.Identifier).Distinct();
+                (manager => new ManagerType[] { ManagerType.WindowsAccount }.Contains(manager.Type) && manager.Parent == server.Identifier).Distinct();
 
             // The saved link is the default selection, but a choice already made in the combo box
             // takes priority so reloading does not reset it.
@@ -937,7 +937,7 @@ namespace PasswordManager.UserInterface
         {
             if (!bypassPageChanging)
             {
-                this.currentManager = PasswordContainer.CreateManager(ManagerType.DtsRemoteExecuteRuntimeAgent);
+                this.currentManager = PasswordContainer.CreateManager(ManagerType.ConfigurationFile);
                 SetupServerLink();
             }
 
@@ -1282,7 +1282,7 @@ namespace PasswordManager.UserInterface
 
                 // Only map file and deploy agents of this wizard can supply passwords to a marker;
                 // Distinct drops repeated references.
-                var availableManagers = managers.Where(manager => new ManagerType[] { ManagerType.DeployMapFileAgent, ManagerType.MapFileToConfigFileAgent }.Contains(manager.Type)).Distinct();
+                var availableManagers = managers.Where(manager => new ManagerType[] { ManagerType.DatabaseAccount, ManagerType.WindowsAccount }.Contains(manager.Type)).Distinct();
                 var captureMarkerFrm = new CaptureConfigSetting(selText, this.parentForm, this.currentManager, markerSetting, bypassCreateSetting, availableManagers);
 
                 if (captureMarkerFrm.ShowDialog(this) == DialogResult.OK)
@@ -1331,7 +1331,7 @@ namespace PasswordManager.UserInterface
         {
             if (!bypassPageChanging)
             {
-                this.currentManager = PasswordContainer.CreateManager(ManagerType.UpdateDatabaseConnectionStringAgent);
+                this.currentManager = PasswordContainer.CreateManager(ManagerType.TaskScheduler);
                 SetupServerLink();
             }
 
@@ -1377,7 +1377,7 @@ namespace PasswordManager.UserInterface
             schedulerAccountComboBox.SelectedItem = null;
 
             // Load the list of all accounts that can run the scheduler service.
-            availableServices = parentForm.PasswordContainer.ConfigurationObjects.Where(manager => new ManagerType[] { ManagerType.MapFileToConfigFileAgent, ManagerType.ServiceSchedulerAccount }.Contains(manager.Type)).Distinct();
+            availableServices = parentForm.PasswordContainer.ConfigurationObjects.Where(manager => new ManagerType[] { ManagerType.WindowsAccount, ManagerType.ActiveDirectory }.Contains(manager.Type)).Distinct();
             
             UpdateDataSourceAvailableServices(availableServices, curProc, selServer);
         }
@@ -1397,7 +1397,7 @@ namespace PasswordManager.UserInterface
                 {
                     // Scheduler accounts are offered from any server; map file agents only when
                     // they link to the same target as the current agent.
-                    if (server.Type == ManagerType.ServiceSchedulerAccount || server.LinksTo == curProc)
+                    if (server.Type == ManagerType.ActiveDirectory || server.LinksTo == curProc)
                     {
                         // Add the account if it has not been previously added.
                         if (schedulerAccountComboBox.Properties.Items.IndexOf(server) == -1)
@@ -1541,19 +1541,19 @@ namespace PasswordManager.UserInterface
             bypassPageChanging = true;
             switch (this.currentManager.Type)
             {
-                case ManagerType.UpdateDatabaseConnectionStringAgent:
+                case ManagerType.TaskScheduler:
                     wizardControl.SelectedPage = schedulerPage;
                     break;
-                case ManagerType.MapFileToConfigFileAgent:
+                case ManagerType.WindowsAccount:
                     wizardControl.SelectedPage = mapFileUpdaterPage;
                     break;
-                case ManagerType.ServiceRunnerAgent:
+                case ManagerType.ServiceAccount:
                     wizardControl.SelectedPage = serviceRunnerPage;
                     break;
-                case ManagerType.DeployMapFileAgent:
+                case ManagerType.DatabaseAccount:
                     wizardControl.SelectedPage = deployAgentPage;
                     break;
-                case ManagerType.DtsRemoteExecuteRuntimeAgent:
+                case ManagerType.ConfigurationFile:
                     wizardControl.SelectedPage = runPackagePage;
                     break;
             }

@@ -6,6 +6,7 @@ namespace PasswordManager.UserInterface
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraWizard;
+    using PasswordManager.UserInterface.Properties;
 
     /// <summary>
     /// Form to guide users through the process of cloning server objects.
@@ -268,7 +269,7 @@ namespace PasswordManager.UserInterface
                 if (targetServer != this.serverToClone)
                 {
                     this.serverToClone = targetServer;
-                    var list = this.store.ConfigurationObjects.Where(e1 => (e1.Parent == targetServer.Identifier) && !new[] { PasswordManager.Interfaces.ManagerType.Server, PasswordManager.Interfaces.ManagerType.Database, PasswordManager.Interfaces.ManagerType.ScheduledTask }.Contains(e1.Type));
+                    var list = this.store.ConfigurationObjects.Where(e1 => (e1.Parent == targetServer.Identifier) && !new[] { PasswordManager.Interfaces.ManagerType.Server, PasswordManager.Interfaces.ManagerType.DatabaseAccount, PasswordManager.Interfaces.ManagerType.TaskScheduler }.Contains(e1.Type));
                     this.cloneGrid.DataSource = list.Select(e1 => new DisplayManager { Name = e1.Name, Description = e1.Description, Type = e1.Type, Manager = e1, SelectionColumn = true }).ToList();
                 }
             }
@@ -367,7 +368,7 @@ namespace PasswordManager.UserInterface
             var createdManagers = new System.Collections.Generic.List<PasswordManager.Interfaces.Manager>();
             createdManagers.Add(this.clonedServer);
 
-            var otherDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.Script);
+            var otherDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.WindowsAccount);
             foreach (var displayManager in otherDisplayManagers)
             {
                 PasswordManager.Interfaces.Manager clone = DuplicateManager(displayManager, this.clonedServer, createdManagers);
@@ -376,7 +377,7 @@ namespace PasswordManager.UserInterface
                 hashtable.Add(displayManager.Manager.Identifier, clone);
             }
 
-            var chilloutDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.ChilloutPage);
+            var chilloutDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.ServiceAccount);
             foreach (var displayManager in chilloutDisplayManagers)
             {
                 PasswordManager.Interfaces.Manager clone = DuplicateManager(displayManager, this.clonedServer, createdManagers);
@@ -405,7 +406,7 @@ namespace PasswordManager.UserInterface
 
         private bool CloneManagerSettings(PasswordManager.Interfaces.Manager server, System.Collections.Generic.List<PasswordManager.Interfaces.Manager> clonedObjects, System.Collections.Hashtable hashtable, PasswordManager.JobManager.Communicator.AgentContractClient originalAgent, PasswordManager.JobManager.Communicator.AgentContractClient agent)
         {
-            var managersWithSettings = this.displayManagers.Where(f => f.Manager.Type == PasswordManager.Interfaces.ManagerType.ConfigurationFilesManager);
+            var managersWithSettings = this.displayManagers.Where(f => f.Manager.Type == PasswordManager.Interfaces.ManagerType.ConfigurationFile);
             foreach (var displayManager in managersWithSettings)
             {
                 PasswordManager.Interfaces.Manager clone = DuplicateManager(displayManager, server, clonedObjects);

@@ -46,5 +46,245 @@ namespace PasswordManager.UserInterface.Properties {
                 resourceCulture = value;
             }
         }
+        
+        internal static string AddingChilloutPage {
+            get {
+                return CachedResourceManager.GetString("AddingChilloutPage", resourceCulture);
+            }
+        }
+        
+        internal static string AddingLinkedObject {
+            get {
+                return CachedResourceManager.GetString("AddingLinkedObject", resourceCulture);
+            }
+        }
+        
+        internal static string AddingSetting {
+            get {
+                return CachedResourceManager.GetString("AddingSetting", resourceCulture);
+            }
+        }
+        
+        internal static string AddServer_SaveValues_Invalid_settings {
+            get {
+                return CachedResourceManager.GetString("AddServer_SaveValues_Invalid_settings", resourceCulture);
+            }
+        }
+        
+        internal static string AddServer_SaveValues_Save_ {
+            get {
+                return CachedResourceManager.GetString("AddServer_SaveValues_Save_", resourceCulture);
+            }
+        }
+        
+        internal static string AddServer_SaveValues_You_must_select_an_access_account_for_this_server_ {
+            get {
+                return CachedResourceManager.GetString("AddServer_SaveValues_You_must_select_an_access_account_for_this_server_", resourceCulture);
+            }
+        }
+        
+        internal static string AddServer_SetupValues_Add {
+            get {
+                return CachedResourceManager.GetString("AddServer_SetupValues_Add", resourceCulture);
+            }
+        }
+        
+        internal static string AddServer_SetupValues_Save {
+            get {
+                return CachedResourceManager.GetString("AddServer_SetupValues_Save", resourceCulture);
+            }
+        }
+        
+        internal static string CloneOf {
+            get {
+                return CachedResourceManager.GetString("CloneOf", resourceCulture);
+            }
+        }
+        
+        internal static string CloningServerLog {
+            get {
+                return CachedResourceManager.GetString("CloningServerLog", resourceCulture);
+            }
+        }
+        
+        internal static string CloningWizardTestConnection {
+            get {
+                return CachedResourceManager.GetString("CloningWizardTestConnection", resourceCulture);
+            }
+        }
+        
+        internal static string Completed {
+            get {
+                return CachedResourceManager.GetString("Completed", resourceCulture);
+            }
+        }
+        
+        internal static string ConnectionTestFailed {
+            get {
+                return CachedResourceManager.GetString("ConnectionTestFailed", resourceCulture);
+            }
+        }
+        
+        internal static string CopyingFile {
+            get {
+                return CachedResourceManager.GetString("CopyingFile", resourceCulture);
+            }
+        }
+        
+        internal static string DoubleClickToSelect {
+            get {
+                return CachedResourceManager.GetString("DoubleClickToSelect", resourceCulture);
+            }
+        }
+        
+        internal static string DoYouWantToConfigureYourNewServer {
+            get {
+                return CachedResourceManager.GetString("DoYouWantToConfigureYourNewServer", resourceCulture);
+            }
+        }
+        
+        internal static string EmptyContent {
+            get {
+                return CachedResourceManager.GetString("EmptyContent", resourceCulture);
+            }
+        }
+        
+        internal static string Error {
+            get {
+                return CachedResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+        
+        internal static string File {
+            get {
+                return CachedResourceManager.GetString("File", resourceCulture);
+            }
+        }
+        
+        internal static string Finish {
+            get {
+                return CachedResourceManager.GetString("Finish", resourceCulture);
+            }
+        }
+        
+        internal static string NewFileEmpty {
+            get {
+                return CachedResourceManager.GetString("NewFileEmpty", resourceCulture);
+            }
+        }
+        
+        internal static string NoChildrenSelected {
+            get {
+                return CachedResourceManager.GetString("NoChildrenSelected", resourceCulture);
+            }
+        }
+        
+        internal static string NotAbleToConnect {
+            get {
+                return CachedResourceManager.GetString("NotAbleToConnect", resourceCulture);
+            }
+        }
+        
+        internal static string OriginalContent {
+            get {
+                return CachedResourceManager.GetString("OriginalContent", resourceCulture);
+            }
+        }
+        
+        internal static string SaveCompleted {
+            get {
+                return CachedResourceManager.GetString("SaveCompleted", resourceCulture);
+            }
+        }
+        
+        internal static string SavingFile {
+            get {
+                return CachedResourceManager.GetString("SavingFile", resourceCulture);
+            }
+        }
+        
+        internal static string SavingNewServerToDisk {
+            get {
+                return CachedResourceManager.GetString("SavingNewServerToDisk", resourceCulture);
+            }
+        }
+        
+        internal static string SavingNotification {
+            get {
+                return CachedResourceManager.GetString("SavingNotification", resourceCulture);
+            }
+        }
+        
+        internal static string SelectChildrenToClone {
+            get {
+                return CachedResourceManager.GetString("SelectChildrenToClone", resourceCulture);
+            }
+        }
+        
+        internal static string SelectServerToClone {
+            get {
+                return CachedResourceManager.GetString("SelectServerToClone", resourceCulture);
+            }
+        }
+        
+        internal static string Start {
+            get {
+                return CachedResourceManager.GetString("Start", resourceCulture);
+            }
+        }
+        
+        internal static string Success {
+            get {
+                return CachedResourceManager.GetString("Success", resourceCulture);
+            }
+        }
+        
+        internal static string TestConnection {
+            get {
+                return CachedResourceManager.GetString("TestConnection", resourceCulture);
+            }
+        }
+        
+        internal static string TestResults {
+            get {
+                return CachedResourceManager.GetString("TestResults", resourceCulture);
+            }
+        }
+        
+        internal static string TimeLogFormat {
+            get {
+                return CachedResourceManager.GetString("TimeLogFormat", resourceCulture);
+            }
+        }
+        
+        internal static string VALIDATION_REQUIRED_BROWSE_FAIL_TITLE {
+            get {
+                return CachedResourceManager.GetString("VALIDATION_REQUIRED_BROWSE_FAIL_TITLE", resourceCulture);
+            }
+        }
+        
+        internal static string VALIDATION_REQUIRED_SAVE_FAIL_TITLE {
+            get {
+                return CachedResourceManager.GetString("VALIDATION_REQUIRED_SAVE_FAIL_TITLE", resourceCulture);
+            }
+        }
+        
+        internal static string VALIDATION_SELECT_ACTIVE_ACCOUNT {
+            get {
+                return CachedResourceManager.GetString("VALIDATION_SELECT_ACTIVE_ACCOUNT", resourceCulture);
+            }
+        }
+        
+        internal static string VALIDATION_SELECT_MANAGING_ACCOUNT {
+            get {
+                return CachedResourceManager.GetString("VALIDATION_SELECT_MANAGING_ACCOUNT", resourceCulture);
+            }
+        }
+        
+        internal static string VALIDATION_SELECT_SERVER {
+            get {
+                return CachedResourceManager.GetString("VALIDATION_SELECT_SERVER", resourceCulture);
+            }
+        }
     }
 }

@@ -1,0 +1,6 @@
+namespace ItemKind
+{
+    internal enum PasswordStrength
+    {
+    }
+}
