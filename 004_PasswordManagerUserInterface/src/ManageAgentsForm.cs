@@ -59,10 +59,10 @@ namespace PasswordManager.UserInterface
         /// </summary>
         private void DisplayListOfAgents()
         {
-            // Where is lazy, so the grid enumerates the live configuration list; reassigning the
-            // data source is how changes are picked up.
+            // The grid holds a copy of the filtered list; reassigning the data source is how
+            // changes are picked up.
             this.managerBindingSource.DataSource = this.mMainForm.PasswordContainer.ConfigurationObjects
-                .Where(LINQFilterAgents);
+                .Where(LINQFilterAgents).ToList();
         }
 
         private void btnDeploy_Click(object sender, EventArgs e)

@@ -63,10 +63,10 @@ namespace PasswordManager.UserInterface
             // Holds the container's own list rather than a copy, so removals below change the logs
             // the main form saves.
             _logs = parentForm.PasswordContainer.Logs;
-            // With a job filter the grid binds to a deferred query over that list, so a refresh
-            // re-evaluates it after deletions.
+            // With a job filter the grid binds to a copy of the job's logs, which a refresh does
+            // not re-filter after deletions.
             _logBindingSource.DataSource = (filterForJob != null)
-                ? _logs.Where(e => e.PartOfJob == filterForJob.Name)
+                ? _logs.Where(e => e.PartOfJob == filterForJob.Name).ToList()
                 : (IEnumerable<LogInformation>)_logs;
         }
 

@@ -46,7 +46,7 @@ namespace PasswordManager.UserInterface
       this.currentDesktopLinksTo.Name = "currentDesktopLinksTo";
       this.currentDesktopLinksTo.Size = new System.Drawing.Size(260, 20);
       this.currentDesktopLinksTo.TabIndex = 2;
-      this.currentDesktopLinksTo.SelectedIndexChanged += new System.EventHandler(this.currentDesktopLinksTo_SelectedIndexChanged);
+      this.currentDesktopLinksTo.Enter += new System.EventHandler(this.currentDesktopLinksTo_SelectedIndexChanged);
       this.labelControl1.Location = new System.Drawing.Point(12, 132);
       this.labelControl1.Name = "labelControl1";
       this.labelControl1.Text = "Service name";

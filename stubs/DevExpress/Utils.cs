@@ -18,17 +18,6 @@ namespace DevExpress.Utils
             : base(buttons, clicks, x, y, delta)
         {
         }
-
-        public bool Handled { get; set; }
-
-        public static DXMouseEventArgs GetMouseArgs(Control control, EventArgs e)
-        {
-            var me = e as MouseEventArgs;
-            if (me is DXMouseEventArgs dx) return dx;
-            if (me != null) return new DXMouseEventArgs(me.Button, me.Clicks, me.X, me.Y, me.Delta);
-            Point p = control.PointToClient(Control.MousePosition);
-            return new DXMouseEventArgs(Control.MouseButtons, 1, p.X, p.Y, 0);
-        }
     }
 
     public class TextOptions
@@ -40,27 +29,22 @@ namespace DevExpress.Utils
     {
         public bool UseImage { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
     }
 
-    /// <summary>Colours, font, image and text options of a control element.</summary>
+    /// <summary>Colours, image and text options of a control element.</summary>
     public class AppearanceObject
     {
         public event EventHandler Changed;
 
         private Image image;
         private Color backColor, backColor2, foreColor;
-        private Font font;
 
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Image Image { get { return image; } set { image = value; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; OnChanged(); } }
         public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
-        public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = true; OnChanged(); } }
-        public Font Font { get { return font; } set { font = value; Options.UseFont = true; OnChanged(); } }
+        public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
 
         private void OnChanged()
         {
@@ -72,20 +56,11 @@ namespace DevExpress.Utils
     [Serializable]
     public class ImageCollectionStreamer
     {
-        public ImageCollectionStreamer()
-        {
-        }
-
-        public ImageCollectionStreamer(IEnumerable<Image> images)
-        {
-            if (images != null) Images.AddRange(images);
-        }
-
         public List<Image> Images { get; } = new List<Image>();
     }
 
     /// <summary>Images by index; an index it lacks gives null.</summary>
-    public class Images
+    public class ImageCollectionImages
     {
         private readonly List<Image> list = new List<Image>();
 
@@ -96,12 +71,12 @@ namespace DevExpress.Utils
 
         public int Count { get { return list.Count; } }
 
-        public void Add(Image image)
+        internal void Add(Image image)
         {
             list.Add(image);
         }
 
-        public void Clear()
+        internal void Clear()
         {
             list.Clear();
         }
@@ -120,7 +95,7 @@ namespace DevExpress.Utils
             container?.Add(this);
         }
 
-        public Images Images { get; } = new Images();
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
 
         public ImageCollectionStreamer ImageStream
         {
@@ -145,8 +120,6 @@ namespace DevExpress.Utils
 
     public class ToolTipController : Component
     {
-        private readonly ToolTip toolTip = new ToolTip();
-
         public ToolTipController()
         {
         }
@@ -154,17 +127,6 @@ namespace DevExpress.Utils
         public ToolTipController(IContainer container)
         {
             container?.Add(this);
-        }
-
-        public void SetToolTip(Control control, string text)
-        {
-            toolTip.SetToolTip(control, text);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) toolTip.Dispose();
-            base.Dispose(disposing);
         }
     }
 }

@@ -84,7 +84,7 @@ namespace DevExpress.XtraBars.Docking
 
         public DockPanel()
         {
-            caption = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+            caption = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
             Controls.Add(caption);
             BorderStyle = BorderStyle.FixedSingle;
             UpdateCaption();

@@ -63,7 +63,6 @@ namespace DevExpress.XtraEditors
             ReadOnly = properties.ReadOnly;
             PasswordChar = properties.PasswordChar;
             UseSystemPasswordChar = properties.UseSystemPasswordChar;
-            MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -116,7 +115,6 @@ namespace DevExpress.XtraEditors
             bool limited = properties.MinValue != 0 || properties.MaxValue != 0;
             Minimum = limited ? properties.MinValue : decimal.MinValue;
             Maximum = limited ? properties.MaxValue : decimal.MaxValue;
-            Increment = properties.Increment;
             ReadOnly = properties.ReadOnly;
             InterceptArrowKeys = !properties.ReadOnly;
             if (!properties.IsFloatValue) Value = Math.Round(Value);
@@ -457,10 +455,11 @@ namespace DevExpress.XtraEditors
     {
         private readonly RepositoryItemHyperLinkEdit properties = new RepositoryItemHyperLinkEdit();
         private object editValue;
+        private bool showing;
 
         public HyperLinkEdit()
         {
-            properties.PropertiesChanged += (s, e) => ShowCaption();
+            properties.PropertiesChanged += (s, e) => Enabled = !properties.ReadOnly;
         }
 
         public event OpenLinkEventHandler OpenLink;
@@ -482,13 +481,15 @@ namespace DevExpress.XtraEditors
 
         private void ShowCaption()
         {
-            base.Text = !string.IsNullOrEmpty(properties.Caption) ? properties.Caption : Convert.ToString(editValue);
+            showing = true;
+            Text = Convert.ToString(editValue);
+            showing = false;
         }
 
-        public override string Text
+        protected override void OnTextChanged(EventArgs e)
         {
-            get { return Convert.ToString(editValue); }
-            set { EditValue = value; }
+            base.OnTextChanged(e);
+            if (!showing) EditValue = Text;
         }
 
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
@@ -537,17 +538,6 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             AutoSize = true;
-            Appearance.Changed += (s, e) => ApplyAppearance();
-        }
-
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-
-        private void ApplyAppearance()
-        {
-            if (Appearance.Options.UseFont && Appearance.Font != null) Font = Appearance.Font;
-            if (Appearance.Options.UseForeColor) ForeColor = Appearance.ForeColor;
-            if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
-            Image = Appearance.Image;
         }
     }
 
@@ -658,11 +648,6 @@ namespace DevExpress.XtraEditors
 
         public NavigatorButtonType ButtonType { get; }
 
-        public bool Visible { get; set; } = true;
-
-        public bool Enabled { get; set; } = true;
-
-        public string Hint { get; set; }
     }
 
     public class NavigatorButtonClickEventArgs : EventArgs

@@ -8,7 +8,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType { Default, Information, Warning, Critical }
 
-    public enum ConditionOperator { None, Equals, NotEquals, IsBlank, IsNotBlank }
+    public enum ConditionOperator { None, IsBlank, IsNotBlank }
 
     public abstract class ValidationRuleBase
     {
@@ -19,22 +19,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public abstract bool Validate(Control control, object value);
     }
 
-    /// <summary>Checks an editor's value against the operator (and Value1 where the operator takes one).</summary>
+    /// <summary>Checks an editor's value against the operator.</summary>
     public class ConditionValidationRule : ValidationRuleBase
     {
-        public ConditionValidationRule()
-        {
-        }
-
-        public ConditionValidationRule(ConditionOperator conditionOperator, object value1)
-        {
-            ConditionOperator = conditionOperator;
-            Value1 = value1;
-        }
-
         public ConditionOperator ConditionOperator { get; set; }
-
-        public object Value1 { get; set; }
 
         public override bool Validate(Control control, object value)
         {
@@ -43,8 +31,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             {
                 case ConditionOperator.IsBlank: return blank;
                 case ConditionOperator.IsNotBlank: return !blank;
-                case ConditionOperator.Equals: return string.Equals(Convert.ToString(value), Convert.ToString(Value1));
-                case ConditionOperator.NotEquals: return !string.Equals(Convert.ToString(value), Convert.ToString(Value1));
                 default: return true;
             }
         }
@@ -54,7 +40,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class DXValidationProvider : Component
     {
         private readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();
-        private readonly List<Control> invalidControls = new List<Control>();
         private readonly ErrorProvider errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         public DXValidationProvider()
@@ -72,12 +57,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             else rules[control] = rule;
         }
 
-        public ValidationRuleBase GetValidationRule(Control control)
-        {
-            ValidationRuleBase rule;
-            return rules.TryGetValue(control, out rule) ? rule : null;
-        }
-
         public bool Validate()
         {
             bool valid = true;
@@ -87,25 +66,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public bool Validate(Control control)
         {
-            ValidationRuleBase rule = GetValidationRule(control);
-            if (rule == null) return true;
+            ValidationRuleBase rule;
+            if (!rules.TryGetValue(control, out rule)) return true;
             var owner = control as IEditValueOwner;
             bool valid = rule.Validate(control, owner != null ? owner.EditValue : control.Text);
             errorProvider.SetError(control, valid ? string.Empty : rule.ErrorText ?? string.Empty);
-            invalidControls.Remove(control);
-            if (!valid) invalidControls.Add(control);
             return valid;
-        }
-
-        public void RemoveControlError(Control control)
-        {
-            errorProvider.SetError(control, string.Empty);
-            invalidControls.Remove(control);
-        }
-
-        public IList<Control> GetInvalidControls()
-        {
-            return invalidControls.AsReadOnly();
         }
 
         protected override void Dispose(bool disposing)

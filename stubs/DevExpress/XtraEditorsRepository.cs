@@ -39,7 +39,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private char passwordChar;
         private bool useSystemPasswordChar;
-        private int maxLength;
 
         public char PasswordChar
         {
@@ -51,12 +50,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return useSystemPasswordChar; }
             set { useSystemPasswordChar = value; OnPropertiesChanged(); }
-        }
-
-        public int MaxLength
-        {
-            get { return maxLength; }
-            set { maxLength = value; OnPropertiesChanged(); }
         }
     }
 
@@ -84,7 +77,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemTextEdit
     {
-        private decimal minValue, maxValue, increment = 1;
+        private decimal minValue, maxValue;
         private bool isFloatValue = true;
 
         public decimal MinValue
@@ -97,12 +90,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return maxValue; }
             set { maxValue = value; OnPropertiesChanged(); }
-        }
-
-        public decimal Increment
-        {
-            get { return increment; }
-            set { increment = value; OnPropertiesChanged(); }
         }
 
         public bool IsFloatValue
@@ -143,12 +130,5 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit
     {
-        private string caption;
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; OnPropertiesChanged(); }
-        }
     }
 }

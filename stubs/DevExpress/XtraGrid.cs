@@ -134,6 +134,12 @@ namespace DevExpress.XtraGrid
             View?.LoadRows();
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (View != null && View.Columns.Count == 0) View.LoadRows();
+        }
+
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) Grid.Invalidate();

@@ -218,7 +218,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (source != null && ListBindingHelper.GetList(source) is IEnumerable list)
                 foreach (object row in list) rows.Add(row);
             SortRows();
-            if (Columns.Count == 0 && source != null && Table != null) PopulateColumns(source);
+            if (Columns.Count == 0 && source != null && Table != null && GridControl.IsHandleCreated) PopulateColumns(source);
             if (!IsInitializing) UpdateTable(true);
             OnRowsLoaded();
         }

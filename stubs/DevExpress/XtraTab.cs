@@ -23,7 +23,7 @@ namespace DevExpress.XtraTab
 
         public XtraTabPage()
         {
-            Appearance.Header.Changed += (s, e) => Parent?.Invalidate();
+            Appearance.Header.Changed += (s, e) => HeaderChanged();
         }
 
         public PageAppearance Appearance { get; } = new PageAppearance();
@@ -31,13 +31,24 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowCloseButton
         {
             get { return showCloseButton; }
-            set { showCloseButton = value; Parent?.Invalidate(); }
+            set { showCloseButton = value; HeaderChanged(); }
         }
 
         public Image Image
         {
             get { return image; }
-            set { image = value; Parent?.Invalidate(); }
+            set { image = value; HeaderChanged(); }
+        }
+
+        private void HeaderChanged()
+        {
+            (Parent as XtraTabControl)?.UpdateItemSize();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            HeaderChanged();
         }
 
         internal Image HeaderImage
@@ -69,21 +80,9 @@ namespace DevExpress.XtraTab
             return page;
         }
 
-        public XtraTabPage Add(string text)
-        {
-            XtraTabPage page = Add();
-            page.Text = text;
-            return page;
-        }
-
         public void Add(XtraTabPage page)
         {
             Pages.Add(page);
-        }
-
-        public void AddRange(XtraTabPage[] pages)
-        {
-            foreach (XtraTabPage page in pages) Pages.Add(page);
         }
 
         public void Insert(int index, XtraTabPage page)
@@ -104,11 +103,6 @@ namespace DevExpress.XtraTab
         public int IndexOf(XtraTabPage page)
         {
             return Pages.IndexOf(page);
-        }
-
-        public bool Contains(XtraTabPage page)
-        {
-            return Pages.Contains(page);
         }
 
         /// <summary>Moves the page to the index (clamped to the collection), keeping the selection.</summary>
@@ -142,7 +136,8 @@ namespace DevExpress.XtraTab
         {
             TabPages = new XtraTabPageCollection(this);
             DrawMode = TabDrawMode.OwnerDrawFixed;
-            Padding = new Point(14, 3);
+            SizeMode = TabSizeMode.Fixed;
+            UpdateItemSize();
         }
 
         /// <summary>Raised with ClosePageButtonEventArgs when a page's close glyph is clicked.</summary>
@@ -159,7 +154,36 @@ namespace DevExpress.XtraTab
         public ClosePageButtonShowMode ClosePageButtonShowMode
         {
             get { return closePageButtonShowMode; }
-            set { closePageButtonShowMode = value; Invalidate(); }
+            set { closePageButtonShowMode = value; UpdateItemSize(); }
+        }
+
+        /// <summary>Makes every header wide enough for the widest image, text and close glyph.</summary>
+        internal void UpdateItemSize()
+        {
+            if (TabPages == null) return;
+            int width = 60;
+            foreach (XtraTabPage page in TabPages)
+            {
+                int needed = TextRenderer.MeasureText(page.Text ?? string.Empty, Font).Width + 12;
+                if (page.HeaderImage != null) needed += 18;
+                if (page.ShowCloseButton != DefaultBoolean.False && closePageButtonShowMode != ClosePageButtonShowMode.Default
+                    || page.ShowCloseButton == DefaultBoolean.True) needed += CloseSize + 6;
+                width = Math.Max(width, needed);
+            }
+            ItemSize = new Size(width, Font.Height + 8);
+            Invalidate();
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            UpdateItemSize();
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            UpdateItemSize();
         }
 
         public XtraTabHitInfo CalcHitInfo(Point point)

@@ -236,8 +236,6 @@ namespace DevExpress.XtraTreeList.Columns
         public bool Visible { get; set; }
 
         public int VisibleIndex { get; set; } = -1;
-
-        public int Width { get; set; }
     }
 
     public class TreeListColumnCollection : CollectionBase

@@ -13,7 +13,7 @@ namespace DevExpress.XtraWizard
     public class BaseWizardPage : Panel
     {
         private string descriptionText;
-        private bool allowBack = true, allowNext = true, allowCancel = true, allowFinish = true;
+        private bool allowBack = true, allowCancel = true;
 
         public BaseWizardPage()
         {
@@ -32,25 +32,13 @@ namespace DevExpress.XtraWizard
             set { allowBack = value; Changed(); }
         }
 
-        public bool AllowNext
-        {
-            get { return allowNext; }
-            set { allowNext = value; Changed(); }
-        }
-
         public bool AllowCancel
         {
             get { return allowCancel; }
             set { allowCancel = value; Changed(); }
         }
 
-        public bool AllowFinish
-        {
-            get { return allowFinish; }
-            set { allowFinish = value; Changed(); }
-        }
-
-        public WizardControl Owner
+        private WizardControl Owner
         {
             get { return Parent as WizardControl; }
         }
@@ -170,17 +158,11 @@ namespace DevExpress.XtraWizard
             get { return button.Visible; }
             set { button.Visible = value; }
         }
-
-        public bool Enabled
-        {
-            get { return button.Enabled; }
-            set { button.Enabled = value; }
-        }
     }
 
-    public class WizardPageChangedEventArgs : EventArgs
+    public class WizardPageChangingEventArgs : EventArgs
     {
-        public WizardPageChangedEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction)
+        public WizardPageChangingEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction)
         {
             PrevPage = prevPage;
             Page = page;
@@ -192,27 +174,17 @@ namespace DevExpress.XtraWizard
         public BaseWizardPage Page { get; set; }
 
         public Direction Direction { get; }
-    }
-
-    public class WizardPageChangingEventArgs : WizardPageChangedEventArgs
-    {
-        public WizardPageChangingEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction)
-            : base(prevPage, page, direction)
-        {
-        }
 
         public bool Cancel { get; set; }
     }
 
     public class CustomizeCommandButtonsEventArgs : EventArgs
     {
-        internal CustomizeCommandButtonsEventArgs(BaseWizardPage page, WizardButton prev, WizardButton next, WizardButton cancel, WizardButton finish)
+        internal CustomizeCommandButtonsEventArgs(BaseWizardPage page, WizardButton prev, WizardButton next)
         {
             Page = page;
             PrevButton = prev;
             NextButton = next;
-            CancelButton = cancel;
-            FinishButton = finish;
         }
 
         public BaseWizardPage Page { get; }
@@ -220,15 +192,9 @@ namespace DevExpress.XtraWizard
         public WizardButton PrevButton { get; }
 
         public WizardButton NextButton { get; }
-
-        public WizardButton CancelButton { get; }
-
-        public WizardButton FinishButton { get; }
     }
 
     public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
-
-    public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
 
     public delegate void WizardCustomizeCommandButtonsEventHandler(object sender, CustomizeCommandButtonsEventArgs e);
 
@@ -263,8 +229,6 @@ namespace DevExpress.XtraWizard
         }
 
         public event WizardPageChangingEventHandler SelectedPageChanging;
-
-        public event WizardPageChangedEventHandler SelectedPageChanged;
 
         public event WizardCustomizeCommandButtonsEventHandler CustomizeCommandButtons;
 
@@ -302,7 +266,6 @@ namespace DevExpress.XtraWizard
             SelectedPageChanging?.Invoke(this, args);
             if (args.Cancel || args.Page == null || args.Page == prevPage) return;
             ShowPage(args.Page);
-            SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prevPage, args.Page, direction));
         }
 
         private void Step(int delta)
@@ -356,13 +319,11 @@ namespace DevExpress.XtraWizard
             backButton.Enabled = index > 0 && selectedPage.AllowBack;
             nextButton.Text = nextText;
             nextButton.Visible = !last;
-            nextButton.Enabled = selectedPage.AllowNext;
             finishButton.Visible = last;
-            finishButton.Enabled = selectedPage.AllowFinish;
             cancelButton.Visible = true;
             cancelButton.Enabled = selectedPage.AllowCancel;
             CustomizeCommandButtons?.Invoke(this, new CustomizeCommandButtonsEventArgs(selectedPage,
-                new WizardButton(backButton), new WizardButton(nextButton), new WizardButton(cancelButton), new WizardButton(finishButton)));
+                new WizardButton(backButton), new WizardButton(nextButton)));
             PerformLayout();
         }
 
