@@ -10,7 +10,7 @@ namespace PasswordManager.Tests
 {
     public class UiTests
     {
-        private static MainForm OpenMainForm(TestData data, string key, out PasswordStore store)
+        internal static MainForm OpenMainForm(TestData data, string key, out PasswordStore store)
         {
             Group group;
             store = JobTests.CreateStore(data, out group);
