@@ -36,9 +36,8 @@ namespace PasswordManager.UserInterface
         {
             if (this.validationProvider.Validate())
             {
-                // The existence check uses the dialog's last file name, not the text box. A path
-                // typed by hand is checked only against that earlier choice.
-                if (System.IO.File.Exists(this.saveFileDialog.FileName))
+                // The path in the text box is checked, so a path typed by hand never overwrites a file.
+                if (System.IO.File.Exists(this.fileNameTextEdit.Text))
                 {
                     System.Windows.Forms.MessageBox.Show(this, "A file with that name already exists!", "Error Saving Container", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }

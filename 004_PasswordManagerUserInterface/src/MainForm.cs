@@ -762,8 +762,13 @@ namespace PasswordManager.UserInterface
                 _loginForm.BtnOKClick(this, null);
             }
 
-            // PasswordContainer is used from here on, so the login step is expected to have set
-            // it.
+            // A stored key that no longer opens the file, with the login then cancelled, leaves
+            // no store to show.
+            if (PasswordContainer == null)
+            {
+                return false;
+            }
+
             RefreshDataSource();
             groupsGrid.DataSource = PasswordContainer.Groups;
             ChangeStatus(true);
@@ -1172,9 +1177,13 @@ namespace PasswordManager.UserInterface
             jobsGrid.DataSource = null;
 
             ChangeStatus(false);
-            // LoadContainer reopens the store and turns the file watchers back on. The loop below
-            // reads _container and needs it set again.
+            // LoadContainer reopens the store and turns the file watchers back on. If the file no
+            // longer opens and the login is cancelled, no tabs are reopened.
             LoadContainer();
+            if (_container == null)
+            {
+                return true;
+            }
 
             for (var count = 0; count < lastTabPageFingerprints.Count; count++)
             {
