@@ -1113,6 +1113,8 @@ namespace PasswordManager.UserInterface
             // from the loaded container.
             if (OpenFile())
             {
+                // Switched off first: under Mono a running watcher keeps its old filter.
+                _containerFileFileSystemWatcher.EnableRaisingEvents = _jobDefinitionFileSystemWatcher.EnableRaisingEvents = false;
                 _containerFileFileSystemWatcher.Path = APMS.DataFilePath;
                 // Only the store's own file in the data folder is watched, not the whole folder.
                 _containerFileFileSystemWatcher.Filter = Path.GetFileName(_container.FileName);

@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using PasswordManager.Interfaces;
+using PasswordManager.UserInterface;
+using Xunit;
+using static PasswordManager.Tests.UiTests;
+
+namespace PasswordManager.Tests
+{
+    public class EditorUiTests
+    {
+        private const string Key = "container key";
+        private const int AgentPort = 9988; // the browse forms' port
+
+        // Load asks for a container (the dialogs cancel it), so the container is opened again.
+        private static MainForm ShowMainForm(TestData data, out PasswordStore store)
+        {
+            MainForm main = OpenMainForm(data, Key, out store);
+            main.Show();
+            main.LoadContainer();
+            main.PasswordContainer.Preference.AgentPort = AgentPort.ToString();
+            return main;
+        }
+
+        private static Control Open(MainForm main, string ribbonButton)
+        {
+            Field<BarItem>(main, ribbonButton).PerformClick();
+            return Field<XtraTabControl>(main, "_tabControl").SelectedTabPage.Controls[0];
+        }
+
+        // Works fields in order: a text is typed, a combo or grid takes the item whose text starts
+        // with the value ("#n": the n-th), a button (value null) is clicked.
+        private static void Fill(Control editor, params string[] steps)
+        {
+            for (int i = 0; i < steps.Length; i += 2)
+            {
+                object field = Field<object>(editor, steps[i]);
+                string value = steps[i + 1];
+                if (field is SimpleButton)
+                    ((SimpleButton)field).PerformClick();
+                else if (field is ComboBoxEdit)
+                    ((ComboBoxEdit)field).SelectedIndex = IndexOf(((ComboBoxEdit)field).Properties.Items.Cast<object>(), value);
+                else if (field is ColumnView)
+                    ((ColumnView)field).FocusedRowHandle = IndexOf(Enumerable.Range(0, ((ColumnView)field).RowCount).Select(((ColumnView)field).GetRow), value);
+                else
+                    ((Control)field).Text = value;
+                Application.DoEvents();
+            }
+        }
+
+        private static int IndexOf(IEnumerable<object> items, string value)
+        {
+            return value.StartsWith("#") ? int.Parse(value.Substring(1)) : items.ToList().FindIndex(item => ((item as DisplayManager)?.Name ?? item.ToString()).StartsWith(value));
+        }
+
+        // Double-clicks a grid's row as the mouse would: the grid's own hit test finds the row.
+        private static void DoubleClickRow(GridControl grid, string value)
+        {
+            var view = (ColumnView)grid.MainView;
+            int row = IndexOf(Enumerable.Range(0, view.RowCount).Select(view.GetRow), value);
+            DataGridView table = grid.Controls.OfType<DataGridView>().Single();
+            System.Drawing.Rectangle cell = System.Drawing.Rectangle.Empty;
+            Assert.True(Dialogs.WaitFor(() => !(cell = table.GetCellDisplayRectangle(table.ColumnCount - 1, row, false)).IsEmpty, 5));
+            typeof(DataGridView).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+        }
+
+        private static PasswordStore Saved(PasswordStore store)
+        {
+            return PasswordStore.CreateContainer(Key, true, store.FileName);
+        }
+
+        [Fact]
+        public void EachEditorSavesItsAccountIntoTheContainerFile()
+        {
+            using (var data = new TestData())
+            using (ServiceHost agent = Agent.Program.Start(AgentPort))
+            {
+                File.WriteAllText(data.PathOf("Backup.task"), "RunAs=nobody\n");
+                var picked = new List<string>();
+                using (new Dialogs(form =>
+                {
+                    TreeList tree = form is BrowseRemoteService ? Field<TreeList>(form, "serviceTreeList")
+                        : form is BrowseRemoteScheduler ? Field<TreeList>(form, "taskTreeList") : null;
+                    if (tree == null)
+                        return false;
+                    if (tree.Nodes.Count > 0 && form.Tag == null)
+                    {
+                        form.Tag = tree;
+                        tree.FocusedNode = (TreeListNode)tree.Nodes[0];
+                        picked.Add(tree.FocusedNode.Text);
+                        form.BeginInvoke((Action)Field<SimpleButton>(form, "okButton").PerformClick);
+                    }
+                    return true;
+                }))
+                {
+                    PasswordStore store;
+                    MainForm main = ShowMainForm(data, out store);
+                    Fill(Open(main, "_accessAccountButton"), "txtName", "Robot", "txtAccountName", "robot", "txtAccountPassword", "p", "btnSave", null);
+                    Fill(Open(main, "_serverButton"), "txtName", "Box", "txtMachine", Environment.MachineName, "cboAccessAccounts", "Robot", "btnSave", null);
+                    Fill(Open(main, "_windowsAccountButton"), "nameTextEdit", "Win", "serverComboBox", "Box", "accessAccountComboBox", "Robot",
+                        "accountNameTextEdit", "win", "currentPasswordTextEdit", "p", "simpleButton3", null);
+                    Fill(Open(main, "_activeDirectoryButton"), "txtName", "Dir", "txtDomain", "CORP", "cboLinkedTo", "Box", "cboLinkedTo2", "Robot",
+                        "txtAccountName", "dir", "txtAccountPassword", "p", "btnSave", null);
+                    Fill(Open(main, "_sqlServerButton"), "txtName", "Sql", "cboServer", "Box", "txtInstanceName", "SALES", "cboVersion", "#0",
+                        "txtAccountName", "sa", "txtCurrentPassword", "p", "btnSave", null);
+                    Fill(Open(main, "_commonAccountButton"), "txtName", "Common", "txtAccountName", "admin", "txtCurrentPassword", "p",
+                        "gvASagents", "Box", "btnRemove", null, "btnSave", null);
+                    Fill(Open(main, "_serviceAccountButton"), "objectName", "Svc", "currentDesktopLinksTo", "Win", "simpleButton4", null, "simpleButton2", null);
+                    Fill(Open(main, "_taskSchedulerButton"), "nameTextEdit", "Job", "serverComboBox", "Box", "accountComboBox", "Win",
+                        "simpleButton4", null, "simpleButton2", null);
+                    var file = (ManageFile)Open(main, "_fileButton");
+                    Fill(file, "nameTextEdit", "Web", "serverComboBox", "Box", "pathTextEdit", data.PathOf("web.config"), "loadButton", null);
+                    var content = Field<XmlEditorControl>(file, "XmlEditor");
+                    Assert.Equal(File.ReadAllText(data.PathOf("web.config")), content.Text);
+                    content.Text += "<!-- saved -->";
+                    Fill(file, "saveButton", null);
+                    main.Dispose();
+
+                    Assert.EndsWith("<!-- saved -->", File.ReadAllText(data.PathOf("web.config")));
+                    PasswordStore saved = Saved(store);
+                    Func<string, Manager> find = name => saved.ConfigurationObjects.Single(m => m.Name == name);
+                    Assert.Equal(new[] { ManagerType.AccessAccount, ManagerType.Server, ManagerType.WindowsAccount, ManagerType.ActiveDirectory, ManagerType.DatabaseAccount,
+                        ManagerType.CommonAccount, ManagerType.ServiceAccount, ManagerType.TaskScheduler, ManagerType.ConfigurationFile },
+                        new[] { "Robot", "Box", "Win", "Dir", "Sql", "Common", "Svc", "Job", "Web" }.Select(name => find(name).Type).ToArray());
+                    Assert.Equal(find("Robot").Identifier, find("Box").LinksToAccessAccount);
+                    Assert.All(new[] { "Win", "Dir", "Sql", "Job", "Web" }, name => Assert.Equal(find("Box").Identifier, find(name).LinksTo));
+                    Assert.Equal(find("Box").Identifier, find("Common").Machines.Single().LinksToIdentifier);
+                    Assert.Equal(find("Win").Identifier, find("Svc").LinksTo);
+                    Assert.Equal(new[] { picked[0], "Backup" }, new[] { find("Svc").ServiceName, find("Job").ServiceName });
+                    Assert.Equal(find("Win").Identifier, find("Job").LinksToServiceSchedulerAccount);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheManagersGridReopensAnEditorAndDeletesItsItems()
+        {
+            using (var data = new TestData())
+            using (ServiceHost agent = Agent.Program.Start(AgentPort))
+            using (new Dialogs(form =>
+            {
+                if (form is ManageContainersForm)
+                    return false;
+                if (form is CaptureConfigSetting)
+                {
+                    Field<TextEdit>(form, "nameTextEdit").Text = "password";
+                    form.BeginInvoke((Action)Field<SimpleButton>(form, "okButton").PerformClick);
+                }
+                else
+                    form.DialogResult = DialogResult.Yes; // confirms the deletes
+                return true;
+            }))
+            {
+                PasswordStore store;
+                MainForm main = ShowMainForm(data, out store);
+                var grid = Field<GridControl>(main, "managersGrid");
+                var tabs = Field<XtraTabControl>(main, "_tabControl");
+                string content = File.ReadAllText(data.PathOf("web.config"));
+
+                DoubleClickRow(grid, "web.config");
+                var file = (ManageFile)tabs.SelectedTabPage.Controls[0];
+                Assert.Equal(content, Field<XmlEditorControl>(file, "XmlEditor").Text);
+                DoubleClickRow(Field<GridControl>(file, "SettingsGrid"), "pwd");
+                Fill(file, "saveButton", null);
+                Assert.Equal("password", Saved(store).ConfigurationObjects.Single(m => m.Type == ManagerType.ConfigurationFile).Settings.Single().Name);
+                Assert.Equal(content, File.ReadAllText(data.PathOf("web.config")));
+
+                Fill(main, "_managerListView", "App login");
+                grid.EmbeddedNavigator.Items[4].PerformClick();
+                Assert.DoesNotContain(Saved(store).ConfigurationObjects, m => m.Type == ManagerType.DatabaseAccount);
+
+                Field<ToolStripMenuItem>(main, "_deleteMenuItem").PerformClick();
+                Assert.Equal(0, tabs.TabPages.Count);
+                Assert.Equal(ManagerType.Server, Saved(store).ConfigurationObjects.Single().Type);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TestingAnAgentMarksItDeployedAndReportsAnUnreachableOne()
+        {
+            using (var data = new TestData())
+            {
+                // 0: the agents form is to be asked, 1: its test is running, 2: the test's message is answered.
+                int step = 0;
+                using (var dialogs = new Dialogs(form =>
+                {
+                    var agents = form as ManageAgentsForm;
+                    if (agents == null)
+                    {
+                        step = step == 1 ? 2 : step;
+                        return false;
+                    }
+                    if (step == 0)
+                    {
+                        step = 1;
+                        Field<ColumnView>(agents, "gridView1").FocusedRowHandle = 0;
+                        agents.BeginInvoke((Action)Field<SimpleButton>(agents, "btnTestConn").PerformClick);
+                    }
+                    return step == 1;
+                }))
+                {
+                    PasswordStore store;
+                    MainForm main = ShowMainForm(data, out store);
+                    main.PasswordContainer.Preference.AgentPort = "1";
+                    Field<BarItem>(main, "_manageAgentsButton").PerformClick();
+                    Assert.Contains(MessageBoxTitle.TestConnection, dialogs.Shown);
+                    Assert.False(main.PasswordContainer.ConfigurationObjects.Single(m => m.Type == ManagerType.Server).IsDeployed);
+
+                    main.PasswordContainer.Preference.AgentPort = AgentPort.ToString();
+                    step = 0;
+                    using (ServiceHost agent = Agent.Program.Start(AgentPort))
+                        Field<BarItem>(main, "_manageAgentsButton").PerformClick();
+                    Assert.Contains(MessageBoxTitle.ConnectionSucess, dialogs.Shown);
+                    Assert.True(Saved(store).ConfigurationObjects.Single(m => m.Type == ManagerType.Server).IsDeployed);
+                    main.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnEditorThatFailsItsChecksAddsNothing()
+        {
+            using (var data = new TestData())
+            using (new Dialogs())
+            {
+                PasswordStore store;
+                MainForm main = ShowMainForm(data, out store);
+                int count = main.PasswordContainer.ConfigurationObjects.Count;
+                Fill(Open(main, "_accessAccountButton"), "txtAccountName", "robot", "txtAccountPassword", "p", "btnSave", null);
+                Fill(Open(main, "_serverButton"), "txtName", "Box", "txtMachine", "box", "btnSave", null);
+                Assert.Equal(count, main.PasswordContainer.ConfigurationObjects.Count);
+                Assert.Equal(count, Saved(store).ConfigurationObjects.Count);
+                main.Dispose();
+            }
+        }
+    }
+}
