@@ -117,9 +117,8 @@ namespace PasswordManager.UserInterface
             this.NameEdit.Enabled = this.StartDateEdit.Enabled = this.StartTimeEdit.Enabled = this.DescriptionEdit.Enabled
                 = this.comboGroup.Enabled = this.btnLogs.Enabled = this.configItem.Status == JobStatus.New;
 
-            // The save button is enabled exactly when the fields are disabled, the inverse of the
-            // Waiting check.
-            this.btnSaveAll.Enabled = !this.NameEdit.Enabled;
+            // The save button is enabled exactly when the fields are.
+            this.btnSaveAll.Enabled = this.NameEdit.Enabled;
             if (!string.IsNullOrEmpty(this.configItem.Message))
             {
                 this.lineMessage.Text = this.configItem.Message;

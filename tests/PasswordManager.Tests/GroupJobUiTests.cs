@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using DevExpress.XtraWizard;
+using Microsoft.SqlServer.Management.Common;
+using PasswordManager.Interfaces;
+using PasswordManager.JobManager;
+using PasswordManager.UserInterface;
+using Xunit;
+using static PasswordManager.Tests.UiTests;
+
+namespace PasswordManager.Tests
+{
+    public class GroupJobUiTests
+    {
+        private const int AgentPort = 19977;
+
+        // Opened off the UI thread, so that the agent does not answer through the thread that waits.
+        private static ServiceHost StartAgent()
+        {
+            return System.Threading.Tasks.Task.Run(() => Agent.Program.Start(AgentPort)).Result;
+        }
+
+        // Shown first, so that its buttons can be clicked; the container it asks for on load is
+        // not chosen, and the test's container is opened with its key instead.
+        private static MainForm ShowMainForm(TestData data, out PasswordStore store)
+        {
+            store = JobTests.CreateStore(data, out Group group);
+            store.Preference.AgentPort = AgentPort.ToString();
+            store.Save();
+            var main = new MainForm();
+            using (new Dialogs())
+                main.Show();
+            main.CurrentContainer = new Container { Identifier = "c1", Name = "Main", Location = store.FileName, Key = "container key" };
+            main.LoadContainer();
+            return main;
+        }
+
+        private static PasswordStore Saved(PasswordStore store)
+        {
+            return PasswordStore.CreateContainer("container key", true, store.FileName);
+        }
+
+        private static T OpenTab<T>(MainForm main, string button) where T : Control
+        {
+            Field<BarItem>(main, button).PerformClick();
+            return (T)Field<XtraTabControl>(main, "_tabControl").SelectedTabPage.Controls[0];
+        }
+
+        private static void Click(object owner, string button)
+        {
+            Field<Button>(owner, button).PerformClick();
+        }
+
+        private static void Enter(object owner, string edit, string text)
+        {
+            Field<TextEdit>(owner, edit).Text = text;
+        }
+
+        // Closes the run-now form once its run is over.
+        private static bool FinishRun(Form form)
+        {
+            if (!(form is RunJobNowForm))
+                return false;
+            if (Field<SimpleButton>(form, "closeButton").Enabled)
+                Click(form, "closeButton");
+            return true;
+        }
+
+        // Takes the steps on the form once, posted so that a box they open is answered too; the
+        // form is left open while they run and closed on the next round after.
+        private static Func<Form, bool> Post<T>(Action<Form> steps) where T : Form
+        {
+            int state = 0;
+            return form =>
+            {
+                if (!(form is T))
+                    return false;
+                if (state == 0)
+                    form.BeginInvoke((Action)(() => { steps(form); state = 2; }));
+                state = Math.Max(state, 1);
+                return state == 1;
+            };
+        }
+
+        private static ConfigureGroups NewGroup(MainForm main, string name, string item = null)
+        {
+            var editor = OpenTab<ConfigureGroups>(main, "_newGroupButton");
+            var view = (GridView)Field<GridControl>(editor, "availableGrid").MainView;
+            if (item != null)
+            {
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => view.GetRow(i).ToString().StartsWith(item));
+                Click(editor, "addObject");
+            }
+            Enter(editor, "nameField", name);
+            return editor;
+        }
+
+        [Fact]
+        public void ANewGroupRunNowChangesThePasswordAndWritesItsLog()
+        {
+            using (var data = new TestData())
+            using (StartAgent())
+            using (new Dialogs(FinishRun))
+            {
+                MainForm main = ShowMainForm(data, out PasswordStore store);
+                ConfigureGroups editor = NewGroup(main, "Weekly", "App login");
+                Click(editor, "simpleButton2");
+                Click(editor, "simpleButton4");
+
+                Assert.Equal("app\tnew", File.ReadAllLines(ServerConnection.GetLoginsFile(Environment.MachineName + "\\SALES"))[0]);
+                PasswordStore saved = Saved(store);
+                Assert.Single(saved.Groups, g => g.Name == "Weekly" && g.Items.Count == 1);
+                LogInformation log = saved.Logs.Single();
+                Assert.Equal(ActivityResult.Success, log.Result);
+                Assert.True(File.Exists(log.FileName));
+                File.Delete(log.FileName);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RunNowIsRefusedWithUnsavedChangesAndAnEmptyGroupLogsAFailure()
+        {
+            using (var data = new TestData())
+            using (var dialogs = new Dialogs(FinishRun))
+            {
+                MainForm main = ShowMainForm(data, out PasswordStore store);
+                ConfigureGroups editor = NewGroup(main, "Empty");
+                Click(editor, "simpleButton4");
+                Assert.DoesNotContain("Run now: Empty", dialogs.Shown);
+                Assert.Empty(main.PasswordContainer.Logs);
+
+                Click(editor, "simpleButton2");
+                Click(editor, "simpleButton4");
+                LogInformation log = main.PasswordContainer.Logs.Single();
+                Assert.Equal(ActivityResult.Failure, log.Result);
+                Assert.Equal("old", main.PasswordContainer.ConfigurationObjects.Single(m => m.Type == ManagerType.DatabaseAccount).CurrentPassword);
+                File.Delete(log.FileName);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ASavedJobIsWrittenToTheJobFileForTheScheduleProcessor()
+        {
+            using (var data = new TestData())
+            using (new Dialogs())
+            {
+                MainForm main = ShowMainForm(data, out PasswordStore store);
+                var editor = OpenTab<ConfigureJob>(main, "_newJobButton");
+                Enter(editor, "NameEdit", "Weekly run");
+                Field<ComboBoxEdit>(editor, "comboGroup").SelectedIndex = 0;
+                Click(editor, "btnSaveAll");
+
+                APMSJob.Initialize();
+                Job job = APMSJob.Configuration.Jobs.Single(j => j.Name == "Weekly run");
+                Assert.Equal(JobStatus.New, job.Status);
+                Assert.Equal("c1", job.ContainerIdentifier);
+                Assert.Equal(store.Groups.Single().Identifier, job.GroupIdentifier);
+                Assert.Equal(DateTime.Now.Date.AddHours(DateTime.Now.Hour + 1), job.Start);
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AJobWithAPastStartOrNoGroupIsNotSaved()
+        {
+            using (var data = new TestData())
+            using (new Dialogs())
+            {
+                MainForm main = ShowMainForm(data, out PasswordStore store);
+                var editor = OpenTab<ConfigureJob>(main, "_newJobButton");
+                Enter(editor, "NameEdit", "Late");
+                Click(editor, "btnSaveAll");
+                Field<ComboBoxEdit>(editor, "comboGroup").SelectedIndex = 0;
+                Field<DateEdit>(editor, "StartDateEdit").DateTime = DateTime.Now.Date.AddDays(-1);
+                Click(editor, "btnSaveAll");
+                APMSJob.Initialize();
+                Assert.DoesNotContain(APMSJob.Configuration.Jobs, j => j.Name == "Late");
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MarkedLogsAreDeletedWithTheirFiles()
+        {
+            using (var data = new TestData())
+            {
+                MainForm main = ShowMainForm(data, out PasswordStore store);
+                foreach (string name in new[] { "First", "Second" })
+                    JobProcessor.SaveLog(main.PasswordContainer, store.Groups[0], name, new JobProcessingResult { Result = ActivityResult.Success });
+                LogInformation[] logs = main.PasswordContainer.Logs.ToArray();
+                int listed = 0;
+                Func<Form, bool> delete = Post<ManageLogsForm>(form =>
+                {
+                    var view = (GridView)Field<GridControl>(form, "_logGridControl").MainView;
+                    listed = view.RowCount;
+                    ((LogInformation)view.GetRow(0)).DeleteLog = true;
+                    Click(form, "_deleteLogsSimpleButton");
+                });
+                using (new Dialogs(form =>
+                {
+                    if (form.Text != "Logs Delete Confirmation")
+                        return delete(form);
+                    form.DialogResult = DialogResult.Yes;
+                    return true;
+                }))
+                    Field<BarItem>(main, "_browseLogButton").PerformClick();
+
+                Assert.Equal(2, listed);
+                Assert.Equal(new[] { logs[1].Identifier }, Saved(store).Logs.Select(l => l.Identifier));
+                Assert.False(File.Exists(logs[0].FileName));
+                File.Delete(logs[1].FileName);
+                main.Dispose();
+            }
+        }
+
+        private static int Next(Form wizard, int times = 1, string control = "wizardControl")
+        {
+            var pages = Field<WizardControl>(wizard, control);
+            for (; times > 0; times--)
+                Click(pages, "nextButton");
+            return pages.Pages.IndexOf(pages.SelectedPage);
+        }
+
+        [Fact]
+        public void TheNewServerWizardSavesAServerAndItsObject()
+        {
+            int refused = 0;
+            using (var data = new TestData())
+            using (StartAgent())
+            using (new Dialogs(Post<NewServerWizard>(form =>
+            {
+                refused = Next(form, 2);
+                Enter(form, "serverNameTextEdit", "Web");
+                Enter(form, "serverMachineNameTextEdit", Environment.MachineName);
+                Next(form);
+                Enter(form, "accessAccountNameTextEdit", "Access");
+                Enter(form, "accessAccountUserNameTextEdit", "admin");
+                Next(form);
+                Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = 0;
+                Next(form);
+                Enter(form, "mapFileNameTextEdit", "Map");
+                Enter(form, "mapFileAccountNameTextEdit", "mapuser");
+                Next(form);
+                Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = 5;
+                Next(form);
+                Click(Field<WizardControl>(form, "wizardControl"), "finishButton");
+            })))
+            {
+                MainForm main = ShowMainForm(data, out PasswordStore store);
+                Field<BarItem>(main, "_serverWizardButton").PerformClick();
+
+                Assert.Equal(1, refused);
+                PasswordStore saved = Saved(store);
+                Manager server = saved.ConfigurationObjects.Single(m => m.Name == "Web");
+                Manager map = saved.ConfigurationObjects.Single(m => m.Name == "Map");
+                Assert.Equal(ManagerType.WindowsAccount, map.Type);
+                Assert.Equal(server.Identifier, map.Parent);
+                Assert.Equal(saved.ConfigurationObjects.Single(m => m.Name == "Access").Identifier, server.LinksToAccessAccount);
+                main.Dispose();
+            }
+        }
+
+        // Points the mouse at the grid's first row and clicks it.
+        private static void ClickFirstRow(GridControl grid)
+        {
+            var table = Field<DataGridView>(grid, "Grid");
+            Rectangle cell = table.GetCellDisplayRectangle(0, 0, false);
+            Cursor.Position = table.PointToScreen(new Point(cell.X + 2, cell.Y + 2));
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+        }
+
+        [Fact]
+        public void TheCloningWizardCopiesAServerAndItsFileThroughTheAgent()
+        {
+            using (var data = new TestData())
+            using (StartAgent())
+            {
+                MainForm main = ShowMainForm(data, out PasswordStore store);
+                List<Manager> objects = main.PasswordContainer.ConfigurationObjects;
+                objects.Single(m => m.Type == ManagerType.ConfigurationFile).Parent = objects.Single(m => m.Type == ManagerType.Server).Identifier;
+                int refused = 0;
+                using (new Dialogs(Post<ServerCloningWizard>(form =>
+                {
+                    refused = Next(form, 2, "wizardControl1");
+                    ClickFirstRow(Field<GridControl>(form, "serverGrid"));
+                    Next(form, 2, "wizardControl1");
+                    Enter(form, "txtServerAddress", Environment.MachineName);
+                    Enter(form, "txtNewName", "Copy");
+                    Next(form, 3, "wizardControl1");
+                })))
+                    Field<BarItem>(main, "_cloneServerButton").PerformClick();
+
+                Assert.Equal(1, refused);
+                PasswordStore saved = Saved(store);
+                Manager copy = saved.ConfigurationObjects.Single(m => m.Name == "Copy");
+                Assert.Equal(ManagerType.Server, copy.Type);
+                Manager file = saved.ConfigurationObjects.Single(m => m.Type == ManagerType.ConfigurationFile && m.Parent == copy.Identifier);
+                Assert.Equal("pwd", file.Settings.Single().Name);
+                main.Dispose();
+            }
+        }
+    }
+}
