@@ -49,7 +49,11 @@ namespace DevExpress.XtraGrid
             Grid.CellValueNeeded += (s, e) => View?.OnCellValueNeeded(e);
             Grid.CellValuePushed += (s, e) => View?.OnCellValuePushed(e);
             Grid.CellFormatting += (s, e) => View?.OnCellFormatting(e);
-            Grid.CellContentClick += (s, e) => View?.OnCellContentClick(e);
+            Grid.CellContentClick += (s, e) =>
+            {
+                if (e.ColumnIndex >= 0 && Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && Grid.IsCurrentCellInEditMode) Grid.EndEdit();
+                View?.OnCellContentClick(e);
+            };
             Grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
                 if (Grid.IsCurrentCellDirty && Grid.CurrentCell is DataGridViewCheckBoxCell)
@@ -58,10 +62,14 @@ namespace DevExpress.XtraGrid
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.MouseClick += (s, e) =>
             {
+                // Raised once the table has handled the click, so a check box it toggles is already written back.
                 var args = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-                OnClick(args);
-                OnMouseClick(args);
-                mainView?.RaiseClick(args);
+                BeginInvoke(new Action(() =>
+                {
+                    OnClick(args);
+                    OnMouseClick(args);
+                    mainView?.RaiseClick(args);
+                }));
             };
             Grid.MouseDoubleClick += (s, e) =>
             {

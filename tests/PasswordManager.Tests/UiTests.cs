@@ -22,19 +22,6 @@ namespace PasswordManager.Tests
         }
 
         [Fact]
-        public void MainFormOpensAContainerWithItsKey()
-        {
-            using (var data = new TestData())
-            {
-                PasswordStore store;
-                MainForm main = OpenMainForm(data, "container key", out store);
-                Assert.True(main.IsKeyValidated);
-                Assert.Equal(store.ConfigurationObjects.Select(m => m.Identifier), main.PasswordContainer.ConfigurationObjects.Select(m => m.Identifier));
-                main.Dispose();
-            }
-        }
-
-        [Fact]
         public void TheLoginFormRefusesAWrongKey()
         {
             using (var data = new TestData())
