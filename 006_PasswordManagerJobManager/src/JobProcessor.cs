@@ -197,8 +197,9 @@ namespace PasswordManager.JobManager
         private static Change Check(Change change)
         {
             Manager passwordAccount = change.ChangesPassword ? change.Manager : change.Account;
-            if (change.Error != null) { }
-            else if (change.Server == null || string.IsNullOrEmpty(change.MachineName))
+            if (change.Error != null)
+                return change;
+            if (change.Server == null || string.IsNullOrEmpty(change.MachineName))
                 change.Error = "The item is on no server with a machine name.";
             else if (passwordAccount == null)
                 change.Error = "The item's run-as or password account is not in the container.";

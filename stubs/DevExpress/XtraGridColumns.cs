@@ -100,16 +100,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
 
-        public GridColumn this[string fieldName]
-        {
-            get
-            {
-                foreach (GridColumn column in List)
-                    if (column.FieldName == fieldName) return column;
-                return null;
-            }
-        }
-
         public GridColumn Add(GridColumn column)
         {
             List.Add(column);

@@ -55,17 +55,6 @@ namespace PasswordManager.Interfaces
             }
         }
 
-        public string Name
-        {
-            get { return Path.GetFileNameWithoutExtension(m_Path); }
-        }
-
-        public string GetAccountName()
-        {
-            string account;
-            return m_Values.TryGetValue("RunAs", out account) ? account : string.Empty;
-        }
-
         public void SetAccountInformation(string accountName, string password)
         {
             m_Values["RunAs"] = accountName;
