@@ -134,8 +134,8 @@ namespace PasswordManager.UserInterface
 				}
 
 				/// <summary>
-				/// Closes the dialog only when the first selected node is a folder. Drives and
-				/// files are rejected with a message.
+				/// Closes the dialog when the first selected node is a folder or a file. Drives
+				/// are rejected with a message.
 				/// </summary>
 				private void okButton_Click(object sender, EventArgs e)
 				{
@@ -147,7 +147,7 @@ namespace PasswordManager.UserInterface
 
 						ExplorerItem item = (ExplorerItem)(this.treeList1.Selection[0].GetValue(this.treeListColumn1));
 
-						if (item.Type != "Folder") 
+						if (item.Type == "Drive") 
 						{
 								MessageBox.Show(this,"Not a valid folder. Please select a folder.","Information",MessageBoxButtons.OK,MessageBoxIcon.Stop);
 								return;
@@ -169,7 +169,7 @@ namespace PasswordManager.UserInterface
 
 						ExplorerItem item = (ExplorerItem)(this.treeList1.Selection[0].GetValue(this.treeListColumn1));
 
-						if (item.Type != "Folder")
+						if (item.Type == "Drive")
 						{
 								return;
 						}

@@ -25,7 +25,7 @@ namespace PasswordManager.UserInterface
             // 
             this.lblName.Location = new System.Drawing.Point(12, 15);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(80, 13);
+            this.lblName.AutoSize = true;
             this.lblName.Text = "Name:";
             // 
             // NameEdit
@@ -43,7 +43,7 @@ namespace PasswordManager.UserInterface
             // 
             this.lblGroup.Location = new System.Drawing.Point(12, 41);
             this.lblGroup.Name = "lblGroup";
-            this.lblGroup.Size = new System.Drawing.Size(80, 13);
+            this.lblGroup.AutoSize = true;
             this.lblGroup.Text = "Group:";
             // 
             // comboGroup
@@ -57,7 +57,7 @@ namespace PasswordManager.UserInterface
             // 
             this.lblStart.Location = new System.Drawing.Point(12, 67);
             this.lblStart.Name = "lblStart";
-            this.lblStart.Size = new System.Drawing.Size(80, 13);
+            this.lblStart.AutoSize = true;
             this.lblStart.Text = "Start:";
             // 
             // StartDateEdit
@@ -78,7 +78,7 @@ namespace PasswordManager.UserInterface
             // 
             this.lblDescription.Location = new System.Drawing.Point(12, 93);
             this.lblDescription.Name = "lblDescription";
-            this.lblDescription.Size = new System.Drawing.Size(80, 13);
+            this.lblDescription.AutoSize = true;
             this.lblDescription.Text = "Description:";
             // 
             // DescriptionEdit

@@ -112,10 +112,10 @@ namespace PasswordManager.UserInterface
 
             this.DescriptionEdit.Text = this.configItem.Description;
 
-            // Fields and the log button are editable only while the job is Waiting; once it has
+            // Fields are editable only while the job is Waiting; once it has
             // run or failed they are locked.
             this.NameEdit.Enabled = this.StartDateEdit.Enabled = this.StartTimeEdit.Enabled = this.DescriptionEdit.Enabled
-                = this.comboGroup.Enabled = this.btnLogs.Enabled = this.configItem.Status == JobStatus.New;
+                = this.comboGroup.Enabled = this.configItem.Status == JobStatus.New;
 
             // The save button is enabled exactly when the fields are.
             this.btnSaveAll.Enabled = this.NameEdit.Enabled;

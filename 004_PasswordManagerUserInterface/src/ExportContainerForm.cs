@@ -36,7 +36,7 @@ namespace PasswordManager.UserInterface
         {
             if (this.validationProvider.Validate())
             {
-                // The path in the text box is checked, so a path typed by hand never overwrites a file.
+                // Refuses the path in the text box when a file already exists there.
                 if (System.IO.File.Exists(this.fileNameTextEdit.Text))
                 {
                     System.Windows.Forms.MessageBox.Show(this, "A file with that name already exists!", "Error Saving Container", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);

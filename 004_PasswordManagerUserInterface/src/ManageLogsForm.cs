@@ -63,8 +63,8 @@ namespace PasswordManager.UserInterface
             // Holds the container's own list rather than a copy, so removals below change the logs
             // the main form saves.
             _logs = parentForm.PasswordContainer.Logs;
-            // With a job filter the grid binds to a copy of the job's logs, which a refresh does
-            // not re-filter after deletions.
+            // With a job filter the grid binds to a copy of the job's logs, from which
+            // DeleteLogs removes too.
             _logBindingSource.DataSource = (filterForJob != null)
                 ? _logs.Where(e => e.PartOfJob == filterForJob.Name).ToList()
                 : (IEnumerable<LogInformation>)_logs;
@@ -219,6 +219,7 @@ namespace PasswordManager.UserInterface
                     File.Delete(log.FileName);
                 }
 
+                _logBindingSource.Remove(log);
                 _logs.Remove(log);
             }
 

@@ -977,7 +977,7 @@ namespace PasswordManager.UserInterface
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    // Picking a folder stores the path on the manager and loads its contents into
+                    // Picking a file stores the path on the manager and loads its content into
                     // the editor at once.
                     runPackagePathTextEdit.Text = this.currentManager.Path = frm.SelectedItem.Name;
                     LoadConfigurationFiles();

@@ -66,7 +66,7 @@ namespace PasswordManager.Tests
         }
 
         // Double-clicks a grid's row as the mouse would: the grid's own hit test finds the row.
-        private static void DoubleClickRow(GridControl grid, string value)
+        internal static void DoubleClickRow(GridControl grid, string value)
         {
             var view = (ColumnView)grid.MainView;
             int row = IndexOf(Enumerable.Range(0, view.RowCount).Select(view.GetRow), value);
@@ -75,6 +75,24 @@ namespace PasswordManager.Tests
             Assert.True(Dialogs.WaitFor(() => !(cell = table.GetCellDisplayRectangle(table.ColumnCount - 1, row, false)).IsEmpty, 5));
             typeof(DataGridView).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+        }
+
+        // Opens the remote browser's folders down to the path and picks it.
+        private static void Pick(Form browser, string path)
+        {
+            var tree = Field<TreeList>(browser, "treeList1");
+            Assert.True(Dialogs.WaitFor(() => tree.Nodes.Count > 0, 5));
+            for (TreeNodeCollection nodes = tree.Nodes; tree.FocusedNode == null;)
+            {
+                TreeListNode node = nodes.OfType<TreeListNode>().Select(n => new { Node = n, ((ExplorerItem)n.Tag).Name })
+                    .Where(n => path.StartsWith(n.Name.TrimEnd('/') + "/") || n.Name == path).OrderBy(n => n.Name.Length).Last().Node;
+                if (((ExplorerItem)node.Tag).Name == path)
+                    tree.FocusedNode = node;
+                else
+                    node.Expanded = true;
+                nodes = node.Nodes;
+            }
+            Field<SimpleButton>(browser, "okButton").PerformClick();
         }
 
         private static PasswordStore Saved(PasswordStore store)
@@ -90,8 +108,11 @@ namespace PasswordManager.Tests
             {
                 File.WriteAllText(data.PathOf("Backup.task"), "RunAs=nobody\n");
                 var picked = new List<string>();
+                Func<Form, bool> browse = GroupJobUiTests.Post<BrowseRemoteFolderForm>(form => Pick(form, data.PathOf("web.config")));
                 using (new Dialogs(form =>
                 {
+                    if (browse(form))
+                        return true;
                     TreeList tree = form is BrowseRemoteService ? Field<TreeList>(form, "serviceTreeList")
                         : form is BrowseRemoteScheduler ? Field<TreeList>(form, "taskTreeList") : null;
                     if (tree == null)
@@ -122,7 +143,7 @@ namespace PasswordManager.Tests
                     Fill(Open(main, "_taskSchedulerButton"), "nameTextEdit", "Job", "serverComboBox", "Box", "accountComboBox", "Win",
                         "simpleButton4", null, "simpleButton2", null);
                     var file = (ManageFile)Open(main, "_fileButton");
-                    Fill(file, "nameTextEdit", "Web", "serverComboBox", "Box", "pathTextEdit", data.PathOf("web.config"), "loadButton", null);
+                    Fill(file, "nameTextEdit", "Web", "serverComboBox", "Box", "browseButton", null, "loadButton", null);
                     var content = Field<XmlEditorControl>(file, "XmlEditor");
                     Assert.Equal(File.ReadAllText(data.PathOf("web.config")), content.Text);
                     content.Text += "<!-- saved -->";

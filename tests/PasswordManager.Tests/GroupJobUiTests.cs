@@ -79,7 +79,7 @@ namespace PasswordManager.Tests
 
         // Takes the steps on the form once, posted so that a box they open is answered too; the
         // form is left open while they run and closed on the next round after.
-        private static Func<Form, bool> Post<T>(Action<Form> steps) where T : Form
+        internal static Func<Form, bool> Post<T>(Action<Form> steps) where T : Form
         {
             int state = 0;
             return form =>
@@ -192,36 +192,62 @@ namespace PasswordManager.Tests
             }
         }
 
+        // Lists the logs form's rows, opens the first one's activities, deletes it and lists the rows again.
+        private static Func<Form, bool> DeleteFirstLog(List<int> rows)
+        {
+            return Post<ManageLogsForm>(form =>
+            {
+                var grid = Field<GridControl>(form, "_logGridControl");
+                var view = (GridView)grid.MainView;
+                rows.Add(view.RowCount);
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Field<DataGridView>(grid, "Grid"), new object[] { new DataGridViewCellEventArgs(0, 0) });
+                ((LogInformation)view.GetRow(0)).DeleteLog = true;
+                Click(form, "_deleteLogsSimpleButton");
+                rows.Add(view.RowCount);
+            });
+        }
+
         [Fact]
-        public void MarkedLogsAreDeletedWithTheirFiles()
+        public void MarkedLogsAreDeletedWithTheirFilesAndACompletedJobShowsItsLogsAndActivities()
         {
             using (var data = new TestData())
+            using (StartAgent())
             {
+                APMSJob.Initialize();
+                APMSJob.Configuration.Jobs.Add(new Job { Identifier = "done", Name = "Nightly run", ContainerIdentifier = "c1", Start = DateTime.Now, Status = JobStatus.Complete });
                 MainForm main = ShowMainForm(data, out PasswordStore store);
-                foreach (string name in new[] { "First", "Second" })
-                    JobProcessor.SaveLog(main.PasswordContainer, store.Groups[0], name, new JobProcessingResult { Result = ActivityResult.Success });
+                // The other job's log, then the completed job's run as the schedule processor logs it.
+                Group group = main.PasswordContainer.Groups[0];
+                JobProcessor.SaveLog(main.PasswordContainer, group, "Other", new JobProcessingResult { Result = ActivityResult.Success });
+                JobProcessor.SaveLog(main.PasswordContainer, group, "Nightly run", new JobProcessor(main.PasswordContainer).Process(group));
                 LogInformation[] logs = main.PasswordContainer.Logs.ToArray();
-                int listed = 0;
-                Func<Form, bool> delete = Post<ManageLogsForm>(form =>
-                {
-                    var view = (GridView)Field<GridControl>(form, "_logGridControl").MainView;
-                    listed = view.RowCount;
-                    ((LogInformation)view.GetRow(0)).DeleteLog = true;
-                    Click(form, "_deleteLogsSimpleButton");
-                });
+                var rows = new List<int>();
+                int activities = 0;
+                Func<Form, bool> step = null;
                 using (new Dialogs(form =>
                 {
-                    if (form.Text != "Logs Delete Confirmation")
-                        return delete(form);
-                    form.DialogResult = DialogResult.Yes;
-                    return true;
+                    if (form.Text == "Logs Delete Confirmation")
+                    {
+                        form.DialogResult = DialogResult.Yes;
+                        return true;
+                    }
+                    if (form.Text == "Activities")
+                        activities = ((GridView)form.Controls.OfType<GridControl>().Single().MainView).RowCount;
+                    return step(form);
                 }))
+                {
+                    step = DeleteFirstLog(rows);
                     Field<BarItem>(main, "_browseLogButton").PerformClick();
+                    EditorUiTests.DoubleClickRow(Field<GridControl>(main, "jobsGrid"), "Nightly run");
+                    step = DeleteFirstLog(rows);
+                    Click(Field<XtraTabControl>(main, "_tabControl").SelectedTabPage.Controls[0], "btnLogs");
+                }
 
-                Assert.Equal(2, listed);
-                Assert.Equal(new[] { logs[1].Identifier }, Saved(store).Logs.Select(l => l.Identifier));
-                Assert.False(File.Exists(logs[0].FileName));
-                File.Delete(logs[1].FileName);
+                Assert.Equal(new[] { 2, 1, 1, 0 }, rows);
+                Assert.Equal(2, activities);
+                Assert.Empty(Saved(store).Logs);
+                Assert.All(logs, log => Assert.False(File.Exists(log.FileName)));
                 main.Dispose();
             }
         }

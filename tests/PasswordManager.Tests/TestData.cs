@@ -23,6 +23,7 @@ namespace PasswordManager.Tests
             Directory.CreateDirectory(m_Backup);
             Environment.SetEnvironmentVariable("APMS_SQL_FOLDER", Folder);
             Environment.SetEnvironmentVariable("APMS_TASK_FOLDER", Folder);
+            Directory.CreateDirectory(Interfaces.APMS.DataFilePath); // as the console's first start leaves it
             foreach (string file in DataFiles)
                 if (File.Exists(file))
                     File.Copy(file, Path.Combine(m_Backup, Path.GetFileName(file)));
