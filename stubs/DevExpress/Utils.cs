@@ -37,14 +37,13 @@ namespace DevExpress.Utils
         public event EventHandler Changed;
 
         private Image image;
-        private Color backColor, backColor2, foreColor;
+        private Color backColor, backColor2;
 
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Image Image { get { return image; } set { image = value; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; OnChanged(); } }
         public Color BackColor2 { get { return backColor2; } set { backColor2 = value; OnChanged(); } }
-        public Color ForeColor { get { return foreColor; } set { foreColor = value; OnChanged(); } }
 
         private void OnChanged()
         {

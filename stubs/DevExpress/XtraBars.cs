@@ -9,7 +9,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -153,11 +153,6 @@ namespace DevExpress.XtraBars
     public class LinksInfo : CollectionBase
     {
         public LinkPersistInfo this[int index] { get { return (LinkPersistInfo)List[index]; } }
-
-        public int Add(LinkPersistInfo info)
-        {
-            return List.Add(info);
-        }
 
         public void AddRange(LinkPersistInfo[] infos)
         {

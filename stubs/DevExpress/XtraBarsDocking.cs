@@ -11,9 +11,9 @@ namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
 
-    public enum DockVisibility { Visible, Hidden, AutoHide }
+    public enum DockVisibility { Visible, Hidden }
 
-    public enum TabsPosition { Bottom, Top, Left, Right }
+    public enum TabsPosition { Top }
 
     /// <summary>Keeps the form's dock panels and activates them.</summary>
     public class DockManager : Component, ISupportInitialize
@@ -58,11 +58,6 @@ namespace DevExpress.XtraBars.Docking
     public class DockPanelCollection : CollectionBase
     {
         public DockPanel this[int index] { get { return (DockPanel)List[index]; } }
-
-        public int Add(DockPanel panel)
-        {
-            return List.Add(panel);
-        }
 
         public void AddRange(DockPanel[] panels)
         {
@@ -143,16 +138,6 @@ namespace DevExpress.XtraBars.Docking
                 }
                 else Visible = value != DockVisibility.Hidden;
             }
-        }
-
-        public void Show()
-        {
-            Visibility = DockVisibility.Visible;
-        }
-
-        public new void Hide()
-        {
-            Visibility = DockVisibility.Hidden;
         }
 
         /// <summary>Shows this panel and its parents, and brings it to the front of a tabbed parent.</summary>

@@ -173,11 +173,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public BarItem this[int index] { get { return (BarItem)List[index]; } }
 
-        public int Add(BarItem item)
-        {
-            return List.Add(item);
-        }
-
         public void AddRange(BarItem[] items)
         {
             foreach (BarItem item in items) List.Add(item);
@@ -214,11 +209,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonPage this[int index] { get { return (RibbonPage)List[index]; } }
-
-        public int Add(RibbonPage page)
-        {
-            return List.Add(page);
-        }
 
         public void AddRange(RibbonPage[] pages)
         {
@@ -273,11 +263,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonPageGroup this[int index] { get { return (RibbonPageGroup)List[index]; } }
-
-        public int Add(RibbonPageGroup group)
-        {
-            return List.Add(group);
-        }
 
         public void AddRange(RibbonPageGroup[] groups)
         {

@@ -62,7 +62,6 @@ namespace DevExpress.XtraEditors
         {
             ReadOnly = properties.ReadOnly;
             PasswordChar = properties.PasswordChar;
-            UseSystemPasswordChar = properties.UseSystemPasswordChar;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -151,8 +150,6 @@ namespace DevExpress.XtraEditors
             };
         }
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemCheckEdit Properties { get { return properties; } }
 
         public object EditValue
@@ -161,26 +158,14 @@ namespace DevExpress.XtraEditors
             set { Checked = value is bool && (bool)value; }
         }
 
-        protected override void OnCheckedChanged(EventArgs e)
-        {
-            base.OnCheckedChanged(e);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     public class DateEdit : DateTimePicker, IEditValueOwner
     {
-        private readonly RepositoryItemDateEdit properties = new RepositoryItemDateEdit();
-
         public DateEdit()
         {
             Format = DateTimePickerFormat.Short;
-            properties.PropertiesChanged += (s, e) => Enabled = !properties.ReadOnly;
         }
-
-        public event EventHandler EditValueChanged;
-
-        public RepositoryItemDateEdit Properties { get { return properties; } }
 
         public DateTime DateTime
         {
@@ -202,29 +187,16 @@ namespace DevExpress.XtraEditors
             if (value < MinimumDateTime) return MinimumDateTime;
             return value > MaximumDateTime ? MaximumDateTime : value;
         }
-
-        protected override void OnValueChanged(EventArgs eventargs)
-        {
-            base.OnValueChanged(eventargs);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     /// <summary>Time of day editor; EditValue takes a DateTime or a TimeSpan.</summary>
     public class TimeEdit : DateTimePicker, IEditValueOwner
     {
-        private readonly RepositoryItemTimeEdit properties = new RepositoryItemTimeEdit();
-
         public TimeEdit()
         {
             Format = DateTimePickerFormat.Time;
             ShowUpDown = true;
-            properties.PropertiesChanged += (s, e) => Enabled = !properties.ReadOnly;
         }
-
-        public event EventHandler EditValueChanged;
-
-        public RepositoryItemTimeEdit Properties { get { return properties; } }
 
         public DateTime Time
         {
@@ -240,12 +212,6 @@ namespace DevExpress.XtraEditors
                 if (value is TimeSpan) Value = DateTime.Today.Add((TimeSpan)value);
                 else if (value is DateTime) Time = (DateTime)value;
             }
-        }
-
-        protected override void OnValueChanged(EventArgs eventargs)
-        {
-            base.OnValueChanged(eventargs);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 
@@ -264,8 +230,6 @@ namespace DevExpress.XtraEditors
             properties.Items.Changed += (s, e) => SyncItems();
             properties.PropertiesChanged += (s, e) => ApplyProperties();
         }
-
-        public event EventHandler EditValueChanged;
 
         public new event EventHandler SelectedIndexChanged;
 
@@ -347,7 +311,6 @@ namespace DevExpress.XtraEditors
             int oldIndex = SelectedIndex;
             editValue = value;
             ShowEditValue();
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
             if (oldIndex != SelectedIndex || SelectedIndex != -1)
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -363,10 +326,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnTextChanged(e);
             if (syncing == 0 && DropDownStyle == ComboBoxStyle.DropDown && base.SelectedIndex == -1)
-            {
                 editValue = Text;
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-            }
         }
     }
 
@@ -384,10 +344,6 @@ namespace DevExpress.XtraEditors
             properties.PropertiesChanged += (s, e) => Enabled = !properties.ReadOnly;
         }
 
-        public event EventHandler SelectedIndexChanged;
-
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemRadioGroup Properties { get { return properties; } }
 
         public int SelectedIndex
@@ -401,8 +357,6 @@ namespace DevExpress.XtraEditors
                 syncing++;
                 for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == index;
                 syncing--;
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -450,23 +404,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A link; a click raises OpenLink and, unless handled, opens the link.</summary>
+    /// <summary>A link; a click raises OpenLink and opens the link it leaves.</summary>
     public class HyperLinkEdit : LinkLabel, IEditValueOwner
     {
-        private readonly RepositoryItemHyperLinkEdit properties = new RepositoryItemHyperLinkEdit();
         private object editValue;
         private bool showing;
 
-        public HyperLinkEdit()
-        {
-            properties.PropertiesChanged += (s, e) => Enabled = !properties.ReadOnly;
-        }
-
         public event OpenLinkEventHandler OpenLink;
-
-        public event EventHandler EditValueChanged;
-
-        public RepositoryItemHyperLinkEdit Properties { get { return properties; } }
 
         public object EditValue
         {
@@ -475,7 +419,6 @@ namespace DevExpress.XtraEditors
             {
                 editValue = value;
                 ShowCaption();
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -497,7 +440,7 @@ namespace DevExpress.XtraEditors
             base.OnLinkClicked(e);
             var args = new OpenLinkEventArgs(editValue);
             OpenLink?.Invoke(this, args);
-            if (args.Handled || args.EditValue == null) return;
+            if (args.EditValue == null) return;
             try
             {
                 Process.Start(args.EditValue.ToString());
@@ -637,7 +580,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
+    public enum NavigatorButtonType { Remove }
 
     public class NavigatorButton
     {

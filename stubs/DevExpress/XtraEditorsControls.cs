@@ -16,8 +16,6 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public object EditValue { get; set; }
-
-        public bool Handled { get; set; }
     }
 
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
@@ -125,11 +123,6 @@ namespace DevExpress.XtraEditors.Controls
         {
             get { return (RadioGroupItem)List[index]; }
             set { List[index] = value; }
-        }
-
-        public int Add(RadioGroupItem item)
-        {
-            return List.Add(item);
         }
 
         public void AddRange(RadioGroupItem[] items)

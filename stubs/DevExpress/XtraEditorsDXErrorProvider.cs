@@ -6,15 +6,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { Default, Information, Warning, Critical }
-
     public enum ConditionOperator { None, IsBlank, IsNotBlank }
 
     public abstract class ValidationRuleBase
     {
         public string ErrorText { get; set; }
-
-        public ErrorType ErrorType { get; set; }
 
         public abstract bool Validate(Control control, object value);
     }

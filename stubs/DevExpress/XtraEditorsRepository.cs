@@ -38,18 +38,11 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         private char passwordChar;
-        private bool useSystemPasswordChar;
 
         public char PasswordChar
         {
             get { return passwordChar; }
             set { passwordChar = value; OnPropertiesChanged(); }
-        }
-
-        public bool UseSystemPasswordChar
-        {
-            get { return useSystemPasswordChar; }
-            set { useSystemPasswordChar = value; OnPropertiesChanged(); }
         }
     }
 
@@ -99,14 +92,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemDateEdit : RepositoryItemTextEdit
-    {
-    }
-
-    public class RepositoryItemTimeEdit : RepositoryItemTextEdit
-    {
-    }
-
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         private string caption;
@@ -126,9 +111,5 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public RadioGroupItemCollection Items { get; }
-    }
-
-    public class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit
-    {
     }
 }

@@ -131,14 +131,9 @@ namespace DevExpress.XtraGrid
 
         public GridControlNavigator EmbeddedNavigator { get; }
 
-        /// <summary>Reads the rows of the data source again; a BindingSource over a query runs the query again.</summary>
+        /// <summary>Reads the rows of the data source again.</summary>
         public void RefreshDataSource()
         {
-            if (dataSource is BindingSource bindingSource && bindingSource.DataSource is IEnumerable query && !(query is IList) && !(query is IListSource))
-            {
-                bindingSource.DataSource = null;
-                bindingSource.DataSource = query;
-            }
             View?.LoadRows();
         }
 
@@ -166,7 +161,7 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    /// <summary>The navigator bar under the grid: moves the focused row and removes it; ButtonClick may handle a button first.</summary>
+    /// <summary>The navigator bar under the grid: removes the focused row; ButtonClick may handle the button first.</summary>
     public class GridControlNavigator : ToolStrip
     {
         private readonly GridControl grid;
@@ -175,20 +170,11 @@ namespace DevExpress.XtraGrid
         {
             this.grid = grid;
             GripStyle = ToolStripGripStyle.Hidden;
-            AddButton("|<", NavigatorButtonType.First);
-            AddButton("<", NavigatorButtonType.Prev);
-            AddButton(">", NavigatorButtonType.Next);
-            AddButton(">|", NavigatorButtonType.Last);
-            AddButton("-", NavigatorButtonType.Remove);
+            var remove = new NavigatorButton(NavigatorButtonType.Remove);
+            Items.Add(new ToolStripButton("-", null, (s, e) => OnButtonClick(remove)));
         }
 
         public event NavigatorButtonClickEventHandler ButtonClick;
-
-        private void AddButton(string text, NavigatorButtonType type)
-        {
-            var button = new NavigatorButton(type);
-            Items.Add(new ToolStripButton(text, null, (s, e) => OnButtonClick(button)));
-        }
 
         private void OnButtonClick(NavigatorButton button)
         {
@@ -196,21 +182,11 @@ namespace DevExpress.XtraGrid
             ButtonClick?.Invoke(grid, args);
             ColumnView view = grid.View;
             if (args.Handled || view == null) return;
-            int focused = view.FocusedRowHandle;
-            switch (button.ButtonType)
+            object row = view.GetRow(view.FocusedRowHandle);
+            if (row != null && ListBindingHelper.GetList(grid.DataSource) is IList list && !list.IsReadOnly && !list.IsFixedSize)
             {
-                case NavigatorButtonType.First: view.FocusedRowHandle = 0; break;
-                case NavigatorButtonType.Prev: if (focused > 0) view.FocusedRowHandle = focused - 1; break;
-                case NavigatorButtonType.Next: if (focused >= 0 && focused < view.RowCount - 1) view.FocusedRowHandle = focused + 1; break;
-                case NavigatorButtonType.Last: view.FocusedRowHandle = view.RowCount - 1; break;
-                case NavigatorButtonType.Remove:
-                    object row = view.GetRow(focused);
-                    if (row != null && ListBindingHelper.GetList(grid.DataSource) is IList list && !list.IsReadOnly && !list.IsFixedSize)
-                    {
-                        list.Remove(row);
-                        view.LoadRows();
-                    }
-                    break;
+                list.Remove(row);
+                view.LoadRows();
             }
         }
     }

@@ -29,7 +29,6 @@ namespace DevExpress.XtraGrid.Columns
         private bool visible;
         private int visibleIndex = -1, width = 75;
         private RepositoryItem columnEdit;
-        private ColumnSortOrder sortOrder;
 
         public GridColumn()
         {
@@ -71,8 +70,6 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get { return width; } set { width = value; Changed(); } }
 
         public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
-
-        public ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; Changed(); } }
 
         public OptionsColumn OptionsColumn { get; }
 

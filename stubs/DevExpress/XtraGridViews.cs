@@ -100,19 +100,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; changed(); } }
     }
 
-    public class ColumnViewOptionsSelection
-    {
-        private readonly Action changed;
-        private bool multiSelect;
-
-        internal ColumnViewOptionsSelection(Action changed)
-        {
-            this.changed = changed;
-        }
-
-        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; changed(); } }
-    }
-
     /// <summary>A view made of columns: holds the rows read from the data source, sorted, by row handle (row index).</summary>
     public abstract class ColumnView : BaseView
     {
@@ -123,7 +110,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Columns = new GridColumnCollection(this);
             SortInfo = new GridColumnSortInfoCollection(this);
             OptionsBehavior = new ColumnViewOptionsBehavior(ColumnsChanged);
-            OptionsSelection = new ColumnViewOptionsSelection(ColumnsChanged);
         }
 
         public GridColumnCollection Columns { get; }
@@ -131,8 +117,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; }
 
         public ColumnViewOptionsBehavior OptionsBehavior { get; }
-
-        public ColumnViewOptionsSelection OptionsSelection { get; }
 
         public int RowCount { get { return rows.Count; } }
 
@@ -241,9 +225,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var keys = SortInfo.Cast<GridColumnSortInfo>().Where(s => s.Column != null && s.SortOrder != ColumnSortOrder.None)
                 .Select(s => new { s.Column, s.SortOrder }).ToList();
-            foreach (GridColumn column in Columns)
-                if (column.SortOrder != ColumnSortOrder.None && !keys.Any(k => k.Column == column))
-                    keys.Add(new { Column = column, column.SortOrder });
             if (keys.Count == 0) return;
             IOrderedEnumerable<object> sorted = null;
             foreach (var key in keys)
@@ -289,7 +270,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (columns)
             {
                 table.Columns.Clear();
-                table.MultiSelect = OptionsSelection.MultiSelect;
+                table.MultiSelect = false;
                 AddLeadingColumns(table);
                 foreach (GridColumn column in Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
                     table.Columns.Add(CreateTableColumn(column));
@@ -372,11 +353,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public GridColumn Column { get; internal set; }
 
-        public bool InRow { get; internal set; }
-
         public bool InRowCell { get; internal set; }
-
-        public bool InColumn { get; internal set; }
     }
 }
 
@@ -426,8 +403,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (hit.RowIndex >= 0 && hit.RowIndex < RowCount) info.RowHandle = hit.RowIndex;
             if (hit.ColumnIndex >= 0) info.Column = table.Columns[hit.ColumnIndex].Tag as GridColumn;
             info.InRowCell = hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex >= 0;
-            info.InRow = info.InRowCell || hit.Type == DataGridViewHitTestType.RowHeader;
-            info.InColumn = hit.Type == DataGridViewHitTestType.ColumnHeader;
             return info;
         }
 
@@ -452,7 +427,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var appearance = new AppearanceObject();
             RowStyle(this, new RowStyleEventArgs(e.RowIndex, appearance));
             if (appearance.BackColor != Color.Empty) e.CellStyle.BackColor = appearance.BackColor;
-            if (appearance.ForeColor != Color.Empty) e.CellStyle.ForeColor = appearance.ForeColor;
         }
 
         /// <summary>A "+" button column opens the detail rows when the view provides them.</summary>
@@ -478,16 +452,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Asks for the row's detail list through the master-row events and shows it in a window.</summary>
         private void ShowDetail(int rowHandle)
         {
-            var empty = new MasterRowEmptyEventArgs(rowHandle, 0);
+            var empty = new MasterRowEmptyEventArgs(rowHandle);
             MasterRowEmpty?.Invoke(this, empty);
             if (empty.IsEmpty) return;
             GridLevelNodeCollection levels = GridControl.LevelTree.Nodes;
-            var count = new MasterRowGetRelationCountEventArgs(rowHandle) { RelationCount = levels.Count };
+            var count = new MasterRowGetRelationCountEventArgs { RelationCount = levels.Count };
             MasterRowGetRelationCount?.Invoke(this, count);
             if (count.RelationCount < 1) return;
-            var name = new MasterRowGetRelationNameEventArgs(rowHandle, 0) { RelationName = levels.Count > 0 ? levels[0].RelationName : null };
+            var name = new MasterRowGetRelationNameEventArgs { RelationName = levels.Count > 0 ? levels[0].RelationName : null };
             MasterRowGetRelationName?.Invoke(this, name);
-            var childList = new MasterRowGetChildListEventArgs(rowHandle, 0);
+            var childList = new MasterRowGetChildListEventArgs(rowHandle);
             MasterRowGetChildList?.Invoke(this, childList);
             if (childList.ChildList == null) return;
             BaseView template = levels[name.RelationName]?.LevelTemplate;
@@ -515,23 +489,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public GridHitInfo HitInfo { get; }
-
-        public bool Allow { get; set; } = true;
     }
 
     public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
 
     public class MasterRowEmptyEventArgs : EventArgs
     {
-        public MasterRowEmptyEventArgs(int rowHandle, int relationIndex)
+        public MasterRowEmptyEventArgs(int rowHandle)
         {
             RowHandle = rowHandle;
-            RelationIndex = relationIndex;
         }
 
         public int RowHandle { get; }
-
-        public int RelationIndex { get; }
 
         public bool IsEmpty { get; set; }
     }
@@ -540,15 +509,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class MasterRowGetChildListEventArgs : EventArgs
     {
-        public MasterRowGetChildListEventArgs(int rowHandle, int relationIndex)
+        public MasterRowGetChildListEventArgs(int rowHandle)
         {
             RowHandle = rowHandle;
-            RelationIndex = relationIndex;
         }
 
         public int RowHandle { get; }
-
-        public int RelationIndex { get; }
 
         public IList ChildList { get; set; }
     }
@@ -557,13 +523,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class MasterRowGetRelationCountEventArgs : EventArgs
     {
-        public MasterRowGetRelationCountEventArgs(int rowHandle)
-        {
-            RowHandle = rowHandle;
-        }
-
-        public int RowHandle { get; }
-
         public int RelationCount { get; set; }
     }
 
@@ -571,16 +530,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class MasterRowGetRelationNameEventArgs : EventArgs
     {
-        public MasterRowGetRelationNameEventArgs(int rowHandle, int relationIndex)
-        {
-            RowHandle = rowHandle;
-            RelationIndex = relationIndex;
-        }
-
-        public int RowHandle { get; }
-
-        public int RelationIndex { get; }
-
         public string RelationName { get; set; }
     }
 

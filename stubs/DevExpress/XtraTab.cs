@@ -85,11 +85,6 @@ namespace DevExpress.XtraTab
             Pages.Add(page);
         }
 
-        public void Insert(int index, XtraTabPage page)
-        {
-            Pages.Insert(Math.Max(0, Math.Min(index, Count)), page);
-        }
-
         public void Remove(XtraTabPage page)
         {
             Pages.Remove(page);

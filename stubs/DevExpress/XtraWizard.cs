@@ -82,25 +82,15 @@ namespace DevExpress.XtraWizard
 
         public BaseWizardPage this[int index] { get { return (BaseWizardPage)pages[index]; } }
 
-        /// <summary>Adds the page at the end (moving it there when it is already in the list).</summary>
-        public void Add(BaseWizardPage page)
+        /// <summary>Adds the pages at the end (moving a page there when it is already in the list).</summary>
+        public void AddRange(BaseWizardPage[] added)
         {
-            pages.Remove(page);
-            pages.Add(page);
-            if (page.Parent != owner) owner.Controls.Add(page);
-            owner.PagesChanged();
-        }
-
-        public void AddRange(BaseWizardPage[] pages)
-        {
-            foreach (BaseWizardPage page in pages) Add(page);
-        }
-
-        public void Insert(int index, BaseWizardPage page)
-        {
-            pages.Remove(page);
-            pages.Insert(Math.Max(0, Math.Min(index, pages.Count)), page);
-            if (page.Parent != owner) owner.Controls.Add(page);
+            foreach (BaseWizardPage page in added)
+            {
+                pages.Remove(page);
+                pages.Add(page);
+                if (page.Parent != owner) owner.Controls.Add(page);
+            }
             owner.PagesChanged();
         }
 
@@ -270,12 +260,9 @@ namespace DevExpress.XtraWizard
 
         private void Step(int delta)
         {
-            int index = Pages.IndexOf(selectedPage);
-            for (int i = index + delta; i >= 0 && i < Pages.Count; i += delta)
-            {
+            int i = Pages.IndexOf(selectedPage) + delta;
+            if (i >= 0 && i < Pages.Count)
                 ChangePage(Pages[i], delta > 0 ? Direction.Forward : Direction.Backward);
-                return;
-            }
         }
 
         private void OnFinish()

@@ -268,19 +268,25 @@ namespace PasswordManager.Tests
         }
 
         [Fact]
-        public void PreferencesAndAboutOpenFromTheRibbonAndClose()
+        public void PreferencesAreSavedIntoTheContainerAndAboutOpensAndCloses()
         {
             using (var data = new TestData())
             {
                 PasswordStore store;
                 MainForm main = OpenMainForm(data, "container key", out store);
                 var shown = new List<Type>();
-                using (new Dialogs(f => { shown.Add(f.GetType()); return false; }))
+                using (AnswerOnce(f =>
+                {
+                    shown.Add(f.GetType());
+                    if (f is ManagePreferencesForm)
+                        Fill(f, "_saveSimpleButton", "_mailServerTextEdit", "mail.example.org");
+                    return f is ManagePreferencesForm;
+                }))
                 {
                     Ribbon(main, "_preferencesButton");
                     Ribbon(main, "_aboutButton");
                 }
-                Assert.Contains(typeof(ManagePreferencesForm), shown);
+                Assert.Equal("mail.example.org", PasswordStore.CreateContainer("container key", true, store.FileName).Preference.MailServer);
                 Assert.Contains(typeof(UserInterface.AboutDialogs.AboutForm), shown);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ManagePreferencesForm || f is UserInterface.AboutDialogs.AboutForm);
                 main.Dispose();

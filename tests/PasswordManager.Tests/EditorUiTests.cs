@@ -200,7 +200,7 @@ namespace PasswordManager.Tests
                 Assert.Equal(content, File.ReadAllText(data.PathOf("web.config")));
 
                 Fill(main, "_managerListView", "App login");
-                grid.EmbeddedNavigator.Items[4].PerformClick();
+                grid.EmbeddedNavigator.Items[0].PerformClick();
                 Assert.DoesNotContain(Saved(store).ConfigurationObjects, m => m.Type == ManagerType.DatabaseAccount);
 
                 Field<ToolStripMenuItem>(main, "_deleteMenuItem").PerformClick();

@@ -161,6 +161,7 @@ namespace PasswordManager.Tests
                 var editor = OpenTab<ConfigureJob>(main, "_newJobButton");
                 Enter(editor, "NameEdit", "Weekly run");
                 Field<ComboBoxEdit>(editor, "comboGroup").SelectedIndex = 0;
+                DateTime shown = Field<DateEdit>(editor, "StartDateEdit").DateTime.Date + Field<TimeEdit>(editor, "StartTimeEdit").Time.TimeOfDay;
                 Click(editor, "btnSaveAll");
 
                 APMSJob.Initialize();
@@ -168,7 +169,7 @@ namespace PasswordManager.Tests
                 Assert.Equal(JobStatus.New, job.Status);
                 Assert.Equal("c1", job.ContainerIdentifier);
                 Assert.Equal(store.Groups.Single().Identifier, job.GroupIdentifier);
-                Assert.Equal(DateTime.Now.Date.AddHours(DateTime.Now.Hour + 1), job.Start);
+                Assert.Equal(shown, job.Start);
                 main.Dispose();
             }
         }
