@@ -25,7 +25,7 @@ namespace PasswordManager.UserInterface
         public BrowseRemoteScheduler(Manager server, Manager currentObject)
         : this()
         {
-            string serverAgentAddress = string.Format("net.tcp://{0}:9988/AgentContract", server.MachineName);
+            string serverAgentAddress = string.Format(MessageConstants.ACCESS_URL_TEMPLATE, server.MachineName);
             m_agentContractClient = new AgentContractClient();
             m_agentContractClient.Endpoint.Address = new EndpointAddress(serverAgentAddress);
             // A non-null placeholder data source makes the tree ask for its nodes through

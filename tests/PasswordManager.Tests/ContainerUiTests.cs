@@ -261,7 +261,7 @@ namespace PasswordManager.Tests
                 using (new Dialogs(f => (f.DialogResult = DialogResult.Yes) == DialogResult.Yes))
                     menu("_deleteMenuItem").PerformClick();
                 Assert.Equal(0, tabs.TabPages.Count);
-                PasswordStore saved = PasswordStore.CreateContainer("container key", true, store.FileName);
+                PasswordStore saved = Saved(store);
                 Assert.DoesNotContain(saved.ConfigurationObjects, m => m.Identifier == file.Identifier && !m.IsDeleted);
                 main.Dispose();
             }
@@ -286,7 +286,7 @@ namespace PasswordManager.Tests
                     Ribbon(main, "_preferencesButton");
                     Ribbon(main, "_aboutButton");
                 }
-                Assert.Equal("mail.example.org", PasswordStore.CreateContainer("container key", true, store.FileName).Preference.MailServer);
+                Assert.Equal("mail.example.org", Saved(store).Preference.MailServer);
                 Assert.Contains(typeof(UserInterface.AboutDialogs.AboutForm), shown);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ManagePreferencesForm || f is UserInterface.AboutDialogs.AboutForm);
                 main.Dispose();

@@ -21,24 +21,7 @@ namespace PasswordManager.Tests
 {
     public class EditorUiTests
     {
-        private const string Key = "container key";
         private const int AgentPort = 9988; // the browse forms' port
-
-        // Load asks for a container (the dialogs cancel it), so the container is opened again.
-        private static MainForm ShowMainForm(TestData data, out PasswordStore store)
-        {
-            MainForm main = OpenMainForm(data, Key, out store);
-            main.Show();
-            main.LoadContainer();
-            main.PasswordContainer.Preference.AgentPort = AgentPort.ToString();
-            return main;
-        }
-
-        private static Control Open(MainForm main, string ribbonButton)
-        {
-            Field<BarItem>(main, ribbonButton).PerformClick();
-            return Field<XtraTabControl>(main, "_tabControl").SelectedTabPage.Controls[0];
-        }
 
         // Works fields in order: a text is typed, a combo or grid takes the item whose text starts
         // with the value ("#n": the n-th), a button (value null) is clicked.
@@ -95,11 +78,6 @@ namespace PasswordManager.Tests
             Field<SimpleButton>(browser, "okButton").PerformClick();
         }
 
-        private static PasswordStore Saved(PasswordStore store)
-        {
-            return PasswordStore.CreateContainer(Key, true, store.FileName);
-        }
-
         [Fact]
         public void EachEditorSavesItsAccountIntoTheContainerFile()
         {
@@ -128,21 +106,21 @@ namespace PasswordManager.Tests
                 }))
                 {
                     PasswordStore store;
-                    MainForm main = ShowMainForm(data, out store);
-                    Fill(Open(main, "_accessAccountButton"), "txtName", "Robot", "txtAccountName", "robot", "txtAccountPassword", "p", "btnSave", null);
-                    Fill(Open(main, "_serverButton"), "txtName", "Box", "txtMachine", Environment.MachineName, "cboAccessAccounts", "Robot", "btnSave", null);
-                    Fill(Open(main, "_windowsAccountButton"), "nameTextEdit", "Win", "serverComboBox", "Box", "accessAccountComboBox", "Robot",
+                    MainForm main = ShowMainForm(data, AgentPort, out store);
+                    Fill(OpenTab<Control>(main, "_accessAccountButton"), "txtName", "Robot", "txtAccountName", "robot", "txtAccountPassword", "p", "btnSave", null);
+                    Fill(OpenTab<Control>(main, "_serverButton"), "txtName", "Box", "txtMachine", Environment.MachineName, "cboAccessAccounts", "Robot", "btnSave", null);
+                    Fill(OpenTab<Control>(main, "_windowsAccountButton"), "nameTextEdit", "Win", "serverComboBox", "Box", "accessAccountComboBox", "Robot",
                         "accountNameTextEdit", "win", "currentPasswordTextEdit", "p", "simpleButton3", null);
-                    Fill(Open(main, "_activeDirectoryButton"), "txtName", "Dir", "txtDomain", "CORP", "cboLinkedTo", "Box", "cboLinkedTo2", "Robot",
+                    Fill(OpenTab<Control>(main, "_activeDirectoryButton"), "txtName", "Dir", "txtDomain", "CORP", "cboLinkedTo", "Box", "cboLinkedTo2", "Robot",
                         "txtAccountName", "dir", "txtAccountPassword", "p", "btnSave", null);
-                    Fill(Open(main, "_sqlServerButton"), "txtName", "Sql", "cboServer", "Box", "txtInstanceName", "SALES", "cboVersion", "#0",
+                    Fill(OpenTab<Control>(main, "_sqlServerButton"), "txtName", "Sql", "cboServer", "Box", "txtInstanceName", "SALES", "cboVersion", "#0",
                         "txtAccountName", "sa", "txtCurrentPassword", "p", "btnSave", null);
-                    Fill(Open(main, "_commonAccountButton"), "txtName", "Common", "txtAccountName", "admin", "txtCurrentPassword", "p",
+                    Fill(OpenTab<Control>(main, "_commonAccountButton"), "txtName", "Common", "txtAccountName", "admin", "txtCurrentPassword", "p",
                         "gvASagents", "Box", "btnRemove", null, "btnSave", null);
-                    Fill(Open(main, "_serviceAccountButton"), "objectName", "Svc", "currentDesktopLinksTo", "Win", "simpleButton4", null, "simpleButton2", null);
-                    Fill(Open(main, "_taskSchedulerButton"), "nameTextEdit", "Job", "serverComboBox", "Box", "accountComboBox", "Win",
+                    Fill(OpenTab<Control>(main, "_serviceAccountButton"), "objectName", "Svc", "currentDesktopLinksTo", "Win", "simpleButton4", null, "simpleButton2", null);
+                    Fill(OpenTab<Control>(main, "_taskSchedulerButton"), "nameTextEdit", "Job", "serverComboBox", "Box", "accountComboBox", "Win",
                         "simpleButton4", null, "simpleButton2", null);
-                    var file = (ManageFile)Open(main, "_fileButton");
+                    var file = OpenTab<ManageFile>(main, "_fileButton");
                     Fill(file, "nameTextEdit", "Web", "serverComboBox", "Box", "browseButton", null, "loadButton", null);
                     var content = Field<XmlEditorControl>(file, "XmlEditor");
                     Assert.Equal(File.ReadAllText(data.PathOf("web.config")), content.Text);
@@ -186,7 +164,7 @@ namespace PasswordManager.Tests
             }))
             {
                 PasswordStore store;
-                MainForm main = ShowMainForm(data, out store);
+                MainForm main = ShowMainForm(data, AgentPort, out store);
                 var grid = Field<GridControl>(main, "managersGrid");
                 var tabs = Field<XtraTabControl>(main, "_tabControl");
                 string content = File.ReadAllText(data.PathOf("web.config"));
@@ -235,7 +213,7 @@ namespace PasswordManager.Tests
                 }))
                 {
                     PasswordStore store;
-                    MainForm main = ShowMainForm(data, out store);
+                    MainForm main = ShowMainForm(data, AgentPort, out store);
                     main.PasswordContainer.Preference.AgentPort = "1";
                     Field<BarItem>(main, "_manageAgentsButton").PerformClick();
                     Assert.Contains(MessageBoxTitle.TestConnection, dialogs.Shown);
@@ -259,10 +237,10 @@ namespace PasswordManager.Tests
             using (new Dialogs())
             {
                 PasswordStore store;
-                MainForm main = ShowMainForm(data, out store);
+                MainForm main = ShowMainForm(data, AgentPort, out store);
                 int count = main.PasswordContainer.ConfigurationObjects.Count;
-                Fill(Open(main, "_accessAccountButton"), "txtAccountName", "robot", "txtAccountPassword", "p", "btnSave", null);
-                Fill(Open(main, "_serverButton"), "txtName", "Box", "txtMachine", "box", "btnSave", null);
+                Fill(OpenTab<Control>(main, "_accessAccountButton"), "txtAccountName", "robot", "txtAccountPassword", "p", "btnSave", null);
+                Fill(OpenTab<Control>(main, "_serverButton"), "txtName", "Box", "txtMachine", "box", "btnSave", null);
                 Assert.Equal(count, main.PasswordContainer.ConfigurationObjects.Count);
                 Assert.Equal(count, Saved(store).ConfigurationObjects.Count);
                 main.Dispose();

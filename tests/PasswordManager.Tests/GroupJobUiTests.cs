@@ -31,32 +31,6 @@ namespace PasswordManager.Tests
             return System.Threading.Tasks.Task.Run(() => Agent.Program.Start(AgentPort)).Result;
         }
 
-        // Shown first, so that its buttons can be clicked; the container it asks for on load is
-        // not chosen, and the test's container is opened with its key instead.
-        private static MainForm ShowMainForm(TestData data, out PasswordStore store)
-        {
-            store = JobTests.CreateStore(data, out Group group);
-            store.Preference.AgentPort = AgentPort.ToString();
-            store.Save();
-            var main = new MainForm();
-            using (new Dialogs())
-                main.Show();
-            main.CurrentContainer = new Container { Identifier = "c1", Name = "Main", Location = store.FileName, Key = "container key" };
-            main.LoadContainer();
-            return main;
-        }
-
-        private static PasswordStore Saved(PasswordStore store)
-        {
-            return PasswordStore.CreateContainer("container key", true, store.FileName);
-        }
-
-        private static T OpenTab<T>(MainForm main, string button) where T : Control
-        {
-            Field<BarItem>(main, button).PerformClick();
-            return (T)Field<XtraTabControl>(main, "_tabControl").SelectedTabPage.Controls[0];
-        }
-
         private static void Click(object owner, string button)
         {
             Field<Button>(owner, button).PerformClick();
@@ -113,7 +87,7 @@ namespace PasswordManager.Tests
             using (StartAgent())
             using (new Dialogs(FinishRun))
             {
-                MainForm main = ShowMainForm(data, out PasswordStore store);
+                MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 ConfigureGroups editor = NewGroup(main, "Weekly", "App login");
                 Click(editor, "simpleButton2");
                 Click(editor, "simpleButton4");
@@ -135,7 +109,7 @@ namespace PasswordManager.Tests
             using (var data = new TestData())
             using (var dialogs = new Dialogs(FinishRun))
             {
-                MainForm main = ShowMainForm(data, out PasswordStore store);
+                MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 ConfigureGroups editor = NewGroup(main, "Empty");
                 Click(editor, "simpleButton4");
                 Assert.DoesNotContain("Run now: Empty", dialogs.Shown);
@@ -157,7 +131,7 @@ namespace PasswordManager.Tests
             using (var data = new TestData())
             using (new Dialogs())
             {
-                MainForm main = ShowMainForm(data, out PasswordStore store);
+                MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 var editor = OpenTab<ConfigureJob>(main, "_newJobButton");
                 Enter(editor, "NameEdit", "Weekly run");
                 Field<ComboBoxEdit>(editor, "comboGroup").SelectedIndex = 0;
@@ -180,7 +154,7 @@ namespace PasswordManager.Tests
             using (var data = new TestData())
             using (new Dialogs())
             {
-                MainForm main = ShowMainForm(data, out PasswordStore store);
+                MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 var editor = OpenTab<ConfigureJob>(main, "_newJobButton");
                 Enter(editor, "NameEdit", "Late");
                 Click(editor, "btnSaveAll");
@@ -217,7 +191,7 @@ namespace PasswordManager.Tests
             {
                 APMSJob.Initialize();
                 APMSJob.Configuration.Jobs.Add(new Job { Identifier = "done", Name = "Nightly run", ContainerIdentifier = "c1", Start = DateTime.Now, Status = JobStatus.Complete });
-                MainForm main = ShowMainForm(data, out PasswordStore store);
+                MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 // The other job's log, then the completed job's run as the schedule processor logs it.
                 Group group = main.PasswordContainer.Groups[0];
                 JobProcessor.SaveLog(main.PasswordContainer, group, "Other", new JobProcessingResult { Result = ActivityResult.Success });
@@ -286,7 +260,7 @@ namespace PasswordManager.Tests
                 Click(Field<WizardControl>(form, "wizardControl"), "finishButton");
             })))
             {
-                MainForm main = ShowMainForm(data, out PasswordStore store);
+                MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 Field<BarItem>(main, "_serverWizardButton").PerformClick();
 
                 Assert.Equal(1, refused);
@@ -316,7 +290,7 @@ namespace PasswordManager.Tests
             using (var data = new TestData())
             using (StartAgent())
             {
-                MainForm main = ShowMainForm(data, out PasswordStore store);
+                MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 List<Manager> objects = main.PasswordContainer.ConfigurationObjects;
                 objects.Single(m => m.Type == ManagerType.ConfigurationFile).Parent = objects.Single(m => m.Type == ManagerType.Server).Identifier;
                 int refused = 0;
