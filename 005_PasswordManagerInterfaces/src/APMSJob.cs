@@ -61,7 +61,9 @@ namespace PasswordManager.Interfaces
                             }
                             catch
                             {
-                                tryCount += 1;
+                                // The last failure reaches the caller with its cause.
+                                if (++tryCount == 3)
+                                    throw;
                                 System.Threading.Thread.Sleep(1000);
                             }
                         } 

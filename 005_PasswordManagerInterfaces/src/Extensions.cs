@@ -167,7 +167,7 @@ namespace PasswordManager.Interfaces
 
 		private static string EncodeTo64(string key, string toEncode)
 		{
-			byte[] toEncodeAsBytes = Encoding.ASCII.GetBytes(toEncode);
+			byte[] toEncodeAsBytes = Encoding.UTF8.GetBytes(toEncode);
             TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
             des.Key = md5.ComputeHash(Encoding.ASCII.GetBytes(key));
@@ -184,7 +184,7 @@ namespace PasswordManager.Interfaces
             des.Key = md5.ComputeHash(Encoding.ASCII.GetBytes(key));
 			des.IV = initVectorBytes;
 			ICryptoTransform transform = des.CreateDecryptor();
-			return Encoding.ASCII.GetString(transform.TransformFinalBlock(
+			return Encoding.UTF8.GetString(transform.TransformFinalBlock(
 				toDecodeAsBytes, 0, toDecodeAsBytes.Length));
 		}
 

@@ -146,6 +146,9 @@ namespace PasswordManager.Interfaces
                                 }
                             } while (i < 3);
                         }
+                        // Decrypted text that does not deserialize opens no container; the file was
+                        // read to its end above, so it is not parsed again as plain text.
+                        return store;
                     }
 
                     {
@@ -197,11 +200,12 @@ namespace PasswordManager.Interfaces
             {
                 try
                 {
+                    // Encrypted before the writer empties the file, so a failure leaves the file as it was.
+                    var encrypted = IsEncrypted ? Encrypt(ToString()) : null;
                     using (var writer = new StreamWriter(FileName))
                     {
                         if (IsEncrypted)
                         {
-                            var encrypted = Encrypt(ToString());
                             writer.Write(encrypted);
                         }
                         else
@@ -213,7 +217,11 @@ namespace PasswordManager.Interfaces
                 }
                 catch
                 {
-                    i++;
+                    // The last failure reaches the caller, so a save that did not happen is not taken for one.
+                    if (++i == 3)
+                    {
+                        throw;
+                    }
                     Thread.Sleep(1000);
                 }
             } while (i < 3);
@@ -224,11 +232,11 @@ namespace PasswordManager.Interfaces
         /// </summary>
         public void SaveAs(bool isEncrypted, string location)
         {
+            var encrypted = isEncrypted ? Encrypt(ToString()) : null;
             using (var writer = new StreamWriter(location))
             {
                 if (isEncrypted)
                 {
-                    var encrypted = Encrypt(ToString());
                     writer.Write(encrypted);
                 }
                 else
@@ -258,7 +266,7 @@ namespace PasswordManager.Interfaces
             var cTransform = tripleDES.CreateDecryptor();
 
             var resultArray = cTransform.TransformFinalBlock(inputArray, 0, inputArray.Length);
-            return Encoding.ASCII.GetString(resultArray);
+            return Encoding.UTF8.GetString(resultArray);
         }
 
         /// <summary>
@@ -280,7 +288,7 @@ namespace PasswordManager.Interfaces
         /// <returns>the encrypted string</returns>
         private string Encrypt(string input)
         {
-            var inputArray = Encoding.ASCII.GetBytes(input);
+            var inputArray = Encoding.UTF8.GetBytes(input);
 
             var tripleDES = new TripleDESCryptoServiceProvider();
 
@@ -301,7 +309,7 @@ namespace PasswordManager.Interfaces
 
         public static bool IsStartMarker(string input)
         {
-            return input.StartsWith(MarkerPrefix);
+            return input.StartsWith(MarkerPrefix) && input.Contains(":start");
         }
 
         public static bool IsComment(string input)
@@ -316,7 +324,7 @@ namespace PasswordManager.Interfaces
 
         public static bool IsEndMarker(string input)
         {
-            return input.StartsWith(EndMarkerPrefix);
+            return input.StartsWith(EndMarkerPrefix) && input.Contains(":end");
         }
 
         public static int FindMarkerIndexFromString(string input)

@@ -7,7 +7,7 @@ namespace PasswordManager.JobManager
     /// Wraps a FileSystemWatcher and re-raises its created, changed, renamed and deleted
     /// notifications as one FileChanged event, carrying the full path, name and change type.
     /// </summary>
-    public class FileMonitor
+    public class FileMonitor : IDisposable
     {
         private readonly FileSystemWatcher _fileSystemWatcher;
 
@@ -36,6 +36,11 @@ namespace PasswordManager.JobManager
             set { _fileSystemWatcher.EnableRaisingEvents = value; }
         }
 
+        public void Dispose()
+        {
+            _fileSystemWatcher.Dispose();
+        }
+
         void _fileSystemWatcher_Changed(object sender, FileSystemEventArgs e)
         {
             OnFileChanged(e);
@@ -43,10 +48,12 @@ namespace PasswordManager.JobManager
 
         void OnFileChanged(FileSystemEventArgs e)
         {
-            if (FileChanged != null)
+            // Raised on the watcher's thread, not the caller's; the handlers are read once, so a
+            // subscriber leaving on another thread cannot empty them between the check and the call.
+            var handler = FileChanged;
+            if (handler != null)
             {
-                // Raised on the watcher's thread, not the caller's.
-                FileChanged(this, new FileChangedArgs {FullPath = e.FullPath, FileName = e.Name, Operation = e.ChangeType});
+                handler(this, new FileChangedArgs {FullPath = e.FullPath, FileName = e.Name, Operation = e.ChangeType});
             }
         }
     }

@@ -21,12 +21,21 @@ namespace PasswordManager.Tests
                 store.EncryptionKey = "right key";
                 Manager account = store.CreateManager(ManagerType.WindowsAccount);
                 account.Name = "svc-backup";
+                account.Description = "Zürich";
                 store.ConfigurationObjects.Add(account);
                 store.Save();
 
                 Assert.DoesNotContain("svc-backup", File.ReadAllText(file));
                 PasswordStore opened = PasswordStore.CreateContainer("right key", true, file);
                 Assert.Equal("svc-backup", opened.ConfigurationObjects.Single().Name);
+                Assert.Equal("Zürich", opened.ConfigurationObjects.Single().Description);
+                Assert.Equal("Zürich", Extensions.DecryptManager(Extensions.EncryptManager(account)).Description);
+
+                // A save that cannot encrypt fails and leaves the file as it was.
+                string saved = File.ReadAllText(file);
+                opened.EncryptionKey = null;
+                Assert.Throws<ArgumentNullException>(() => opened.Save());
+                Assert.Equal(saved, File.ReadAllText(file));
 
                 PasswordStore wrong = null;
                 Exception error = Record.Exception(() => wrong = PasswordStore.CreateContainer("wrong key", true, file));
@@ -50,6 +59,10 @@ namespace PasswordManager.Tests
                 APMSJob.Configuration.Save();
                 APMSJob.Initialize();
                 Assert.Contains(APMSJob.Configuration.Jobs, j => j.Name == "Nightly" && j.GroupIdentifier == "g1");
+
+                File.WriteAllText(Path.Combine(APMS.DataFilePath, APMSJob.FileName), "<APMSJob");
+                APMSJob.Initialize();
+                Assert.Throws<InvalidOperationException>(() => APMSJob.Configuration);
                 APMSJob.Initialize();
             }
         }
