@@ -270,9 +270,8 @@ namespace PasswordManager.UserInterface
 
             LogWriter.WriteDebug(MessageConstants.S_UNDEPLOY_END);
 
-            // Returns true whenever impersonation succeeded. An uninstall failure is reported only
-            // through the message box.
-            return true;
+            // An uninstall failure is reported through the message box and the result.
+            return unInstallStatus == ServiceReturnCode.Success;
         }
 
         /// <summary>

@@ -650,7 +650,8 @@ namespace PasswordManager.UserInterface
             }
             // The window state is stored separately from the bounds, so a maximized window comes
             // back maximized.
-            ApplicationConfiguration.FormState = WindowState;
+            // A minimized window comes back in its normal state.
+            ApplicationConfiguration.FormState = WindowState == FormWindowState.Minimized ? FormWindowState.Normal : WindowState;
             if (WindowState == FormWindowState.Normal)
             {
                 ApplicationConfiguration.FormSize = Size;
@@ -1091,9 +1092,12 @@ namespace PasswordManager.UserInterface
             {
                 return;
             }
-            // The key check is reset so the next store has to validate its own key.
+            // The key check is reset so the next store has to validate its own key, and the
+            // watchers stop until one opens.
             IsKeyValidated = false;
             ChangeStatus(false);
+            _containerFileFileSystemWatcher.EnableRaisingEvents = false;
+            _jobDefinitionFileSystemWatcher.EnableRaisingEvents = false;
 
             using (var content = new ManageContainersForm(this))
             {

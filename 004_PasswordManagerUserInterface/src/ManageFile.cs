@@ -108,9 +108,7 @@ namespace PasswordManager.UserInterface
                 IDocument document = this.XmlEditor.Document;
                 while (true)
                 {
-                    // Offset 0 is never examined, so an element that starts at the very first
-                    // character cannot be found.
-                    if (offset <= 0 || offset >= document.TextLength)
+                    if (offset < 0 || offset >= document.TextLength)
                     {
                         return -1;
                     }
@@ -138,10 +136,16 @@ namespace PasswordManager.UserInterface
                         }
                         string startTag = Localization.ProcessMemoryInterop.DecryptString(49386) + tagName;
                         // A start marker is skipped by jumping forward past its length. The
-                        // continue bypasses the decrement, so scanning resumes at the new offset.
+                        // continue bypasses the decrement, so scanning resumes at the new offset,
+                        // which must start the element; anything else would lead the scan back to
+                        // the same marker.
                         if (PasswordStore.IsStartMarker(startTag + Localization.ProcessMemoryInterop.DecryptString(49392)))
                         {
                             offset += PasswordStore.StartMarkerLength;
+                            if (offset >= document.TextLength || !TagStartChars.Contains(document.GetCharAt(offset)))
+                            {
+                                return -1;
+                            }
                             continue;
                         }
                         if (PasswordStore.IsComment(startTag + Localization.ProcessMemoryInterop.DecryptString(49398)))
@@ -188,13 +192,12 @@ namespace PasswordManager.UserInterface
         {
             // StartLine is 0-based and caretLine is 1-based, so StartLine + 1 == caretLine means
             // the fold starts on the caret's line. With the caret on line 5, folds at StartLine 4
-            // or above 5 match. StartLine 5, which is line 6, also matches through the second
-            // test.
+            // or above match. StartLine 5, which is line 6, matches through the second test.
             if (foldMarker.StartLine + 1 == this.caretLine)
             {
                 return true;
             }
-            return foldMarker.StartLine > this.caretLine;
+            return foldMarker.StartLine >= this.caretLine;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -392,18 +395,20 @@ namespace PasswordManager.UserInterface
                 setting.Identifier = Extensions.CreateIdentifier();
                 isNew = true;
             }
-            CaptureConfigSetting form = new CaptureConfigSetting(selectedText, this.m_ParentForm, this.m_CurrentObject, setting, isNew);
-            if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+            using (CaptureConfigSetting form = new CaptureConfigSetting(selectedText, this.m_ParentForm, this.m_CurrentObject, setting, isNew))
             {
-                this.RefreshSettingsGrid();
-                if (isNew)
+                if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
-                    // The marker index is assigned only after the dialog is confirmed. The
-                    // post-increment hands out the current counter and advances it, so each new
-                    // setting gets a fresh index.
-                    setting.MarkerIndex = this.m_CurrentObject.MarkerIndex++;
-                    this.XmlEditor.InsertTextAtCursor(setting.MarkerIndex);
-                    this.ToggleChangedStatus(true, this.nameTextEdit.Text);
+                    this.RefreshSettingsGrid();
+                    if (isNew)
+                    {
+                        // The marker index is assigned only after the dialog is confirmed. The
+                        // post-increment hands out the current counter and advances it, so each new
+                        // setting gets a fresh index.
+                        setting.MarkerIndex = this.m_CurrentObject.MarkerIndex++;
+                        this.XmlEditor.InsertTextAtCursor(setting.MarkerIndex);
+                        this.ToggleChangedStatus(true, this.nameTextEdit.Text);
+                    }
                 }
             }
         }
@@ -542,11 +547,13 @@ namespace PasswordManager.UserInterface
             System.Drawing.Point end = document.OffsetToPosition(endIndex);
             this.XmlEditor.ActiveTextAreaControl.SelectionManager.SetSelection(start, end);
             string content = document.TextContent.Substring(startIndex, endIndex - startIndex);
-            CaptureConfigSetting form = new CaptureConfigSetting(content, this.m_ParentForm, this.m_CurrentObject, setting, false);
-            if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+            using (CaptureConfigSetting form = new CaptureConfigSetting(content, this.m_ParentForm, this.m_CurrentObject, setting, false))
             {
-                this.RefreshSettingsGrid();
-                this.ToggleChangedStatus(true, this.nameTextEdit.Text);
+                if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                {
+                    this.RefreshSettingsGrid();
+                    this.ToggleChangedStatus(true, this.nameTextEdit.Text);
+                }
             }
         }
 

@@ -169,7 +169,7 @@ namespace PasswordManager.UserInterface
             this._clearOldLogsSimpleButton.Name = "_clearOldLogsSimpleButton";
             this._clearOldLogsSimpleButton.Size = new System.Drawing.Size(110, 23);
             this._clearOldLogsSimpleButton.TabIndex = 2;
-            this._clearOldLogsSimpleButton.Text = "Clear logs up to";
+            this._clearOldLogsSimpleButton.Text = "Clear logs before";
             this._clearOldLogsSimpleButton.Click += new System.EventHandler(this._clearOldLogsSimpleButtonClear_Click);
             // 
             // _clearBeforeEditor

@@ -130,7 +130,7 @@ namespace PasswordManager.UserInterface
             }
 
             // delete any of the logs older than the clear before date
-            var logsToDelete = _logs.Where(e2 => e2.Date.Date <= _clearBeforeEditor.DateTime.Date).ToList();
+            var logsToDelete = _logs.Where(e2 => e2.Date.Date < _clearBeforeEditor.DateTime.Date).ToList();
             var deleteLogs = DeleteLogs(logsToDelete);
 
             if (deleteLogs == true)

@@ -532,6 +532,9 @@ namespace PasswordManager.UserInterface
                 // User is editing an object.
                 if (this.currentManager.IsNew)
                 {
+                    // The links its setup made are dropped with it.
+                    server.Dependencies.Remove(this.currentManager.Identifier);
+                    accessAccount.Dependencies.Remove(this.currentManager.Identifier);
                     this.currentManager = null;
                 }
 
@@ -805,16 +808,14 @@ namespace PasswordManager.UserInterface
             if (deployVersionComboBox.SelectedItem != null && deployVersionComboBox.SelectedItem.ToString() == "Refresh")
             {
                 // Generate a new password with at least one punctuation character.
-                this.currentManager.NewPassword = RandomPassword.Generate(pwLen, pwLen, ".!@#$%&$#*+-._", false);
+                deployNewPasswordTextEdit.Text = RandomPassword.Generate(pwLen, pwLen, ".!@#$%&$#*+-._", false);
             }
             else
             {
-                this.currentManager.NewPassword = RandomPassword.Generate(pwLen);
+                deployNewPasswordTextEdit.Text = RandomPassword.Generate(pwLen);
             }
 
-            // The generated password is stored on the manager right away, not only when the page
-            // is saved.
-            deployNewPasswordTextEdit.Text = this.currentManager.NewPassword;
+            // The generated password reaches the manager when the page is saved, so Cancel drops it.
         }
         #endregion
         #region Service Manager Event Handlers
@@ -854,11 +855,11 @@ namespace PasswordManager.UserInterface
             var availableAccounts = PasswordContainer.ConfigurationObjects.Where
                 (manager => new ManagerType[] { ManagerType.WindowsAccount }.Contains(manager.Type) && manager.Parent == server.Identifier).Distinct();
 
-            // The saved link is the default selection, but a choice already made in the combo box
-            // takes priority so reloading does not reset it.
+            // The saved account is the default selection. Until one is saved (the link is still the
+            // server), a choice already made in the combo box takes priority.
             var selectedAccountId = this.currentManager.LinksTo;
 
-            if (serviceAccountComboBox.Properties.Items.Count > 0 && serviceAccountComboBox.SelectedItem != null)
+            if (selectedAccountId == server.Identifier && serviceAccountComboBox.Properties.Items.Count > 0 && serviceAccountComboBox.SelectedItem != null)
             {
                 var selAccount = (Manager)serviceAccountComboBox.SelectedItem;
                 selectedAccountId = selAccount.Identifier;
@@ -897,8 +898,19 @@ namespace PasswordManager.UserInterface
 
             this.currentManager.Name = serviceAgentNameTextEdit.Text;
             this.currentManager.Description = serviceDescriptionMemo.Text;
-            // The account chosen in the combo box is not written back here, so LinksTo stays as
-            // set by SetupServerLink.
+            // The account chosen in the combo box becomes the link and records the dependency, as
+            // the service account editor keeps them; with none chosen, LinksTo stays as set by
+            // SetupServerLink.
+            var account = (Manager)serviceAccountComboBox.SelectedItem;
+            if (account != null)
+            {
+                server.Dependencies.Remove(this.currentManager.Identifier);
+                this.currentManager.LinksTo = account.Identifier;
+                if (account.Dependencies.IndexOf(this.currentManager.Identifier) == -1)
+                {
+                    account.Dependencies.Add(this.currentManager.Identifier);
+                }
+            }
             this.currentManager.ServiceName = serviceNameTextEdit.Text;
 
             if (this.currentManager.IsNew)
@@ -1111,9 +1123,7 @@ namespace PasswordManager.UserInterface
                 {
                     if (!foundStart)
                     {
-                        // Offset zero is never examined, so a marker that begins at the very first
-                        // character of the document is not found.
-                        if (currentOffset <= 0)
+                        if (currentOffset < 0)
                         {
                             // Reached start of document.
                             return -1;
@@ -1283,20 +1293,21 @@ namespace PasswordManager.UserInterface
                 // Only map file and deploy agents of this wizard can supply passwords to a marker;
                 // Distinct drops repeated references.
                 var availableManagers = managers.Where(manager => new ManagerType[] { ManagerType.DatabaseAccount, ManagerType.WindowsAccount }.Contains(manager.Type)).Distinct();
-                var captureMarkerFrm = new CaptureConfigSetting(selText, this.parentForm, this.currentManager, markerSetting, bypassCreateSetting, availableManagers);
-
-                if (captureMarkerFrm.ShowDialog(this) == DialogResult.OK)
+                using (var captureMarkerFrm = new CaptureConfigSetting(selText, this.parentForm, this.currentManager, markerSetting, bypassCreateSetting, availableManagers))
                 {
-                    // Insert the new marker if the user clicked OK.
-                    if (bypassCreateSetting)
+                    if (captureMarkerFrm.ShowDialog(this) == DialogResult.OK)
                     {
-                        // The post-increment hands out the current counter and then advances it,
-                        // so an agent at MarkerIndex 3 gives this marker 3 and moves on to 4.
-                        markerSetting.MarkerIndex = this.currentManager.MarkerIndex++;
-                        // The marker text is written into the editor only for a new setting and
-                        // only after OK; editing an existing setting leaves the document
-                        // unchanged.
-                        folderContentEditor.InsertTextAtCursor(markerSetting.MarkerIndex);
+                        // Insert the new marker if the user clicked OK.
+                        if (bypassCreateSetting)
+                        {
+                            // The post-increment hands out the current counter and then advances it,
+                            // so an agent at MarkerIndex 3 gives this marker 3 and moves on to 4.
+                            markerSetting.MarkerIndex = this.currentManager.MarkerIndex++;
+                            // The marker text is written into the editor only for a new setting and
+                            // only after OK; editing an existing setting leaves the document
+                            // unchanged.
+                            folderContentEditor.InsertTextAtCursor(markerSetting.MarkerIndex);
+                        }
                     }
                 }
             }
@@ -1363,8 +1374,8 @@ namespace PasswordManager.UserInterface
             curProc = this.currentManager.LinksTo;
             selServer = this.currentManager.LinksToServiceSchedulerAccount;
 
-            // Remember the selected account identifier so we don't change the selection.
-            if (schedulerAccountComboBox.Properties.Items.Count > 0 && schedulerAccountComboBox.SelectedItem != null)
+            // An agent with no saved account keeps the one already selected in the combo box.
+            if (string.IsNullOrEmpty(selServer) && schedulerAccountComboBox.Properties.Items.Count > 0 && schedulerAccountComboBox.SelectedItem != null)
             {
                 var selSvr = (Manager)schedulerAccountComboBox.SelectedItem;
                 selServer = selSvr.Identifier;

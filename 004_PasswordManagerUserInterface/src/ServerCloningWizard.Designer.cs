@@ -266,7 +266,8 @@ namespace PasswordManager.UserInterface
                 }
 
                 var targetServer = this.selectedManager.Manager;
-                if (targetServer != this.serverToClone)
+                // The list is kept while the server stays the same, once it has been filled.
+                if (targetServer != this.serverToClone || this.cloneGrid.DataSource == null)
                 {
                     this.serverToClone = targetServer;
                     var list = this.store.ConfigurationObjects.Where(e1 => (e1.Parent == targetServer.Identifier) && !new[] { PasswordManager.Interfaces.ManagerType.Server, PasswordManager.Interfaces.ManagerType.DatabaseAccount, PasswordManager.Interfaces.ManagerType.TaskScheduler }.Contains(e1.Type));
@@ -330,6 +331,8 @@ namespace PasswordManager.UserInterface
                 bool result1 = this.StartCloning();
                 if (!result1)
                 {
+                    // A failed clone stays on this page with its log.
+                    e.Cancel = true;
                     return;
                 }
 

@@ -259,8 +259,9 @@ namespace PasswordManager.UserInterface
                 ISelection selection = selectionManager.SelectionCollection[0];
 
                 StringBuilder markerBuffer = new StringBuilder();
-                // startOffset ends up one position before the first character the probe scanned.
-                int startOffset = ProbeForStartMarker(this.ActiveTextAreaControl.Document, selection.Offset - 1, markerBuffer);
+                // The probe returns one position before the first character it scanned, so
+                // startOffset is that first character: the start of the marker.
+                int startOffset = ProbeForStartMarker(this.ActiveTextAreaControl.Document, selection.Offset - 1, markerBuffer) + 1;
                 if (PasswordStore.IsStartMarker(markerBuffer.ToString()))
                 {
                     index = PasswordStore.FindMarkerIndexFromString(markerBuffer.ToString());
@@ -278,15 +279,13 @@ namespace PasswordManager.UserInterface
 
                         // Explicitly clear the selection since it's no longer valid.
                         this.ActiveTextAreaControl.SelectionManager.ClearSelection();
-                        // The index is returned only when both markers were removed. If the start
-                        // marker matched but the end marker did not, the index is still returned
-                        // from line 313 without any text being removed.
+                        // The index is returned only when both markers were removed.
                         return index;
                     }
                 }
             }
 
-            return index;
+            return PasswordStore.EmptyMarkerIndex;
         }
 
         /// <summary>
@@ -310,9 +309,9 @@ namespace PasswordManager.UserInterface
         }
 
         /// <summary>
-        /// Scans backwards from offset for up to StartMarkerLength accepted characters and builds
-        /// the marker text in reading order. It returns the offset one before the last character
-        /// examined.
+        /// Scans backwards from offset for up to StartMarkerLength accepted characters, stopping at
+        /// the start of the document, and builds the marker text in reading order. It returns the
+        /// offset one before the last character examined.
         /// </summary>
         private static int ProbeForStartMarker(
             IDocument document,
@@ -320,7 +319,7 @@ namespace PasswordManager.UserInterface
             StringBuilder markerBuffer)
         {
             int idx;
-            for (idx = 0; idx < PasswordStore.StartMarkerLength; ++idx)
+            for (idx = 0; idx < PasswordStore.StartMarkerLength && offset >= 0; ++idx)
             {
                 char currentChar = document.GetCharAt(offset);
                 if (PasswordStore.IsValidStartMarkerCharacter(currentChar))
@@ -367,8 +366,9 @@ namespace PasswordManager.UserInterface
         }
 
         /// <summary>
-        /// The forward mirror of ProbeForStartMarker. It returns the offset just past the last
-        /// character examined, so endOffset - EndOffset is the length to remove.
+        /// The forward mirror of ProbeForStartMarker, stopping at the end of the document. It returns
+        /// the offset just past the last character examined, so endOffset - EndOffset is the length
+        /// to remove.
         /// </summary>
         private static int ProbeForEndMarker(
             IDocument document,
@@ -376,7 +376,7 @@ namespace PasswordManager.UserInterface
             StringBuilder markerBuffer)
         {
             int idx;
-            for (idx = 0; idx < PasswordStore.EndMarkerLength; ++idx)
+            for (idx = 0; idx < PasswordStore.EndMarkerLength && offset < document.TextLength; ++idx)
             {
                 char currentChar = document.GetCharAt(offset);
                 if (PasswordStore.IsValidEndMarkerCharacter(currentChar))

@@ -125,6 +125,15 @@ namespace PasswordManager.Tests
                 Assert.True(asked);
                 Assert.Null(main.PasswordContainer);
                 Assert.False(WatchersOn(main));
+
+                // Open closes the container first; the watchers stay off when no other is chosen.
+                container.Key = "container key";
+                main.LoadContainer();
+                Assert.True(WatchersOn(main));
+                using (new Dialogs())
+                    Ribbon(main, "_openButton");
+                Assert.Null(main.PasswordContainer);
+                Assert.False(WatchersOn(main));
                 main.Dispose();
                 APMS.Configuration.Containers.Remove(container);
             }

@@ -189,6 +189,35 @@ namespace PasswordManager.Tests
         }
 
         [Fact]
+        public void TheFileEditorFindsAndRemovesOnlyAWholeMarkerPairAndFoldsElementsOfSeveralLines()
+        {
+            string start = string.Format(PasswordStore.StartMarkerFormat, 1), end = string.Format(PasswordStore.EndMarkerFormat, 1);
+            using (var editor = new XmlEditorControl())
+            {
+                Func<string, Func<int>, int> onPwd = (text, action) =>
+                {
+                    editor.Text = text;
+                    editor.ActiveTextAreaControl.TextArea.Select(text.IndexOf("pwd"), 3);
+                    return action();
+                };
+                Assert.Equal(1, onPwd("a=\"" + start + "pwd" + end + "\"", editor.DeleteMarker));
+                Assert.Equal("a=\"pwd\"", editor.Text);
+                Assert.Equal(1, onPwd(start + "pwd" + end, editor.DeleteMarker));
+                Assert.Equal("pwd", editor.Text);
+                // With no end marker after it, the start marker stays, at the document's end too.
+                Assert.Equal(-1, onPwd(start + "pwd\" />" + new string('x', 40), editor.DeleteMarker));
+                Assert.Equal(-1, onPwd(start + "pwd", editor.DeleteMarker));
+                Assert.Equal(start + "pwd", editor.Text);
+                // Text at the document's start, or after an end marker, has no marker.
+                Assert.Equal(-1, onPwd("pwd", editor.IsMarkerPresent));
+                Assert.Equal(-1, onPwd("a=\"" + end + "pwd", editor.IsMarkerPresent));
+
+                editor.Text = "<a>\n<b>x</b>\n</a>";
+                Assert.Single(editor.Markers);
+            }
+        }
+
+        [Fact]
         public void TestingAnAgentMarksItDeployedAndReportsAnUnreachableOne()
         {
             using (var data = new TestData())

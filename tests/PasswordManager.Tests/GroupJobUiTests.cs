@@ -52,7 +52,7 @@ namespace PasswordManager.Tests
         }
 
         // Takes the steps on the form once, posted so that a box they open is answered too; the
-        // form is left open while they run and closed on the next round after.
+        // form is left open while they run and closed on the next round after, also when a step fails.
         internal static Func<Form, bool> Post<T>(Action<Form> steps) where T : Form
         {
             int state = 0;
@@ -61,7 +61,7 @@ namespace PasswordManager.Tests
                 if (!(form is T))
                     return false;
                 if (state == 0)
-                    form.BeginInvoke((Action)(() => { steps(form); state = 2; }));
+                    form.BeginInvoke((Action)(() => { try { steps(form); } finally { state = 2; } }));
                 state = Math.Max(state, 1);
                 return state == 1;
             };
@@ -168,12 +168,18 @@ namespace PasswordManager.Tests
         }
 
         // Lists the logs form's rows, opens the first one's activities, deletes it and lists the rows again.
-        private static Func<Form, bool> DeleteFirstLog(List<int> rows)
+        // First, when asked, clears the logs before today, which keeps today's.
+        private static Func<Form, bool> DeleteFirstLog(List<int> rows, bool clearBeforeToday = false)
         {
             return Post<ManageLogsForm>(form =>
             {
                 var grid = Field<GridControl>(form, "_logGridControl");
                 var view = (GridView)grid.MainView;
+                if (clearBeforeToday)
+                {
+                    Field<DateEdit>(form, "_clearBeforeEditor").DateTime = DateTime.Now.Date;
+                    Click(form, "_clearOldLogsSimpleButton");
+                }
                 rows.Add(view.RowCount);
                 typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(Field<DataGridView>(grid, "Grid"), new object[] { new DataGridViewCellEventArgs(0, 0) });
@@ -212,7 +218,7 @@ namespace PasswordManager.Tests
                     return step(form);
                 }))
                 {
-                    step = DeleteFirstLog(rows);
+                    step = DeleteFirstLog(rows, true);
                     Field<BarItem>(main, "_browseLogButton").PerformClick();
                     EditorUiTests.DoubleClickRow(Field<GridControl>(main, "jobsGrid"), "Nightly run");
                     step = DeleteFirstLog(rows);
@@ -241,27 +247,55 @@ namespace PasswordManager.Tests
             int refused = 0;
             using (var data = new TestData())
             using (StartAgent())
-            using (new Dialogs(Post<NewServerWizard>(form =>
-            {
-                refused = Next(form, 2);
-                Enter(form, "serverNameTextEdit", "Web");
-                Enter(form, "serverMachineNameTextEdit", Environment.MachineName);
-                Next(form);
-                Enter(form, "accessAccountNameTextEdit", "Access");
-                Enter(form, "accessAccountUserNameTextEdit", "admin");
-                Next(form);
-                Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = 0;
-                Next(form);
-                Enter(form, "mapFileNameTextEdit", "Map");
-                Enter(form, "mapFileAccountNameTextEdit", "mapuser");
-                Next(form);
-                Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = 5;
-                Next(form);
-                Click(Field<WizardControl>(form, "wizardControl"), "finishButton");
-            })))
             {
                 MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
-                Field<BarItem>(main, "_serverWizardButton").PerformClick();
+                main.PasswordContainer.ConfigurationObjects.Add(new Manager { Identifier = "dir", Type = ManagerType.ActiveDirectory, Name = "Dir" });
+                using (new Dialogs(Post<NewServerWizard>(form =>
+                {
+                    refused = Next(form, 2);
+                    Enter(form, "serverNameTextEdit", "Web");
+                    Enter(form, "serverMachineNameTextEdit", Environment.MachineName);
+                    Next(form);
+                    Enter(form, "accessAccountNameTextEdit", "Access");
+                    Enter(form, "accessAccountUserNameTextEdit", "admin");
+                    Next(form);
+                    Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = 0;
+                    Next(form);
+                    Enter(form, "mapFileNameTextEdit", "Map");
+                    Enter(form, "mapFileAccountNameTextEdit", "mapuser");
+                    Next(form);
+                    Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = 5;
+                    Next(form);
+                    Click(Field<WizardControl>(form, "wizardControl"), "finishButton");
+                })))
+                    Field<BarItem>(main, "_serverWizardButton").PerformClick();
+
+                // Opened again from the server's editor: a service runner and two scheduler agents,
+                // each saved with the account chosen for it, also after another agent was edited.
+                using (new Dialogs(Post<NewServerWizard>(form =>
+                {
+                    Next(form, 2);
+                    foreach (var agent in new[] { new[] { "3", "service", "serviceNameTextEdit", "Svc", "Map" },
+                        new[] { "4", "scheduler", "schedulerServiceNameTextEdit", "UpA", "Map" }, new[] { "4", "scheduler", "schedulerServiceNameTextEdit", "UpB", "Dir" } })
+                    {
+                        Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = int.Parse(agent[0]);
+                        Next(form);
+                        Enter(form, agent[1] + "AgentNameTextEdit", agent[3]);
+                        Enter(form, agent[2], "W3SVC");
+                        var accounts = Field<ComboBoxEdit>(form, agent[1] + "AccountComboBox");
+                        accounts.SelectedIndex = accounts.Properties.Items.Cast<Manager>().ToList().FindIndex(m => m.Name == agent[4]);
+                        Next(form);
+                    }
+                    EditorUiTests.DoubleClickRow(Field<GridControl>(form, "objectsGridControl"), "UpA");
+                    Next(form);
+                    Field<RadioGroup>(form, "objectTypeRadioGroup").SelectedIndex = 5;
+                    Next(form);
+                    Click(Field<WizardControl>(form, "wizardControl"), "finishButton");
+                })))
+                {
+                    EditorUiTests.DoubleClickRow(Field<GridControl>(main, "managersGrid"), "Web");
+                    Click(Field<XtraTabControl>(main, "_tabControl").SelectedTabPage.Controls[0], "btnDeploy");
+                }
 
                 Assert.Equal(1, refused);
                 PasswordStore saved = Saved(store);
@@ -270,6 +304,8 @@ namespace PasswordManager.Tests
                 Assert.Equal(ManagerType.WindowsAccount, map.Type);
                 Assert.Equal(server.Identifier, map.Parent);
                 Assert.Equal(saved.ConfigurationObjects.Single(m => m.Name == "Access").Identifier, server.LinksToAccessAccount);
+                Assert.Equal(map.Identifier, saved.ConfigurationObjects.Single(m => m.Name == "Svc").LinksTo);
+                Assert.Equal(new[] { map.Identifier, "dir" }, new[] { "UpA", "UpB" }.Select(name => saved.ConfigurationObjects.Single(m => m.Name == name).LinksToServiceSchedulerAccount));
                 main.Dispose();
             }
         }
@@ -293,7 +329,7 @@ namespace PasswordManager.Tests
                 MainForm main = ShowMainForm(data, AgentPort, out PasswordStore store);
                 List<Manager> objects = main.PasswordContainer.ConfigurationObjects;
                 objects.Single(m => m.Type == ManagerType.ConfigurationFile).Parent = objects.Single(m => m.Type == ManagerType.Server).Identifier;
-                int refused = 0;
+                int refused = 0, failed = 0;
                 using (new Dialogs(Post<ServerCloningWizard>(form =>
                 {
                     refused = Next(form, 2, "wizardControl1");
@@ -301,11 +337,17 @@ namespace PasswordManager.Tests
                     Next(form, 2, "wizardControl1");
                     Enter(form, "txtServerAddress", Environment.MachineName);
                     Enter(form, "txtNewName", "Copy");
-                    Next(form, 3, "wizardControl1");
+                    // An empty file fails the clone, which stays on its page; with content it goes through.
+                    string content = File.ReadAllText(data.PathOf("web.config"));
+                    File.WriteAllText(data.PathOf("web.config"), "");
+                    failed = Next(form, 3, "wizardControl1");
+                    File.WriteAllText(data.PathOf("web.config"), content);
+                    Next(form, 1, "wizardControl1");
                 })))
                     Field<BarItem>(main, "_cloneServerButton").PerformClick();
 
                 Assert.Equal(1, refused);
+                Assert.Equal(4, failed);
                 PasswordStore saved = Saved(store);
                 Manager copy = saved.ConfigurationObjects.Single(m => m.Name == "Copy");
                 Assert.Equal(ManagerType.Server, copy.Type);

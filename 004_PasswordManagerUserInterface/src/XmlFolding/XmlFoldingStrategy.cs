@@ -101,7 +101,7 @@ namespace XmlFolding
 
             public string GetFoldText()
             {
-                return "<" + GetQualifiedName() + "></" + ">";
+                return "<" + GetQualifiedName() + "></" + GetQualifiedName() + ">";
             }
 
             /// <summary>
@@ -140,14 +140,13 @@ namespace XmlFolding
 
         private FoldMarker CreateElementFoldMarker(IDocument document, XmlTextReader xReader, ElementInfo info)
         {
-            // This is still one-based, while info.Line() is zero-based, so the end line is stored
-            // one higher than the start line's convention.
-            int newCurrentPosLine = xReader.LineNumber;
+            // The reader's line is one-based; info.Line() is zero-based, and so is the end line.
+            int newCurrentPosLine = xReader.LineNumber - 1;
 
             FoldMarker folding = null;
 
             //Folding Exists only if the End node Exists on different lines.
-            if (newCurrentPosLine >= info.Line())
+            if (newCurrentPosLine > info.Line())
                 folding = new FoldMarker(document,
                     info.Line(), // Start Line
                     info.Column(),  // Start Offset; also end textmarker from below
