@@ -19,7 +19,7 @@ namespace PasswordManager.TaskSchedulerAddin
             // exception text instead of being thrown.
             try
             {
-                using (PasswordManager.Interfaces.ScheduledTasks tasks = new ScheduledTasks())
+                using (ScheduledTasks tasks = new ScheduledTasks())
                 {
                     using (Task task = tasks.OpenTask(passwordAccount.ServiceName))
                     {
@@ -44,7 +44,7 @@ namespace PasswordManager.TaskSchedulerAddin
                     }
                 }
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 activityLog.Time = DateTime.Now;
                 activityLog.Result = ActivityResult.Failure;
