@@ -120,23 +120,23 @@ namespace PasswordManager.Agent
 
         // The asynchronous forms belong to the client's side of the contract; this agent answers
         // every call through the synchronous operations above.
-        public IAsyncResult BeginUpdateAccount(string c, string p, string a, string[] x, AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public ActivityLog[] EndUpdateAccount(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginUpdateConfigurationSetting(string c, string p, string s, bool r, AsyncCallback cb, object st) { throw new NotSupportedException(); }
-        public ActivityLog[] EndUpdateConfigurationSetting(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginGetAvailableDrives(AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public ExplorerItem[] EndGetAvailableDrives(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginGetExplorerItems(ExplorerItem e, AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public ExplorerItem[] EndGetExplorerItems(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginGetServices(ServiceItem i, AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public ServiceItem[] EndGetServices(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginGetScheduledTasks(ScheduledTaskItem i, AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public ScheduledTaskItem[] EndGetScheduledTasks(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginGetExplorerItemContent(ExplorerItem e, AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public string EndGetExplorerItemContent(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginSaveExplorerItemContent(ExplorerItem e, string c, AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public ActivityLog EndSaveExplorerItemContent(IAsyncResult r) { throw new NotSupportedException(); }
-        public IAsyncResult BeginTestConnection(string m, AsyncCallback cb, object s) { throw new NotSupportedException(); }
-        public ConnectionTestResult EndTestConnection(IAsyncResult r) { throw new NotSupportedException(); }
+        public IAsyncResult BeginUpdateAccount(string configurationString, string passwordAccountString, string accessAccountString, string[] additionalParameters, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ActivityLog[] EndUpdateAccount(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginUpdateConfigurationSetting(string configurationString, string passwordAccountString, string settingString, bool rollback, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ActivityLog[] EndUpdateConfigurationSetting(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginGetAvailableDrives(AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ExplorerItem[] EndGetAvailableDrives(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginGetExplorerItems(ExplorerItem explorerItem, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ExplorerItem[] EndGetExplorerItems(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginGetServices(ServiceItem serviceItem, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ServiceItem[] EndGetServices(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginGetScheduledTasks(ScheduledTaskItem serviceItem, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ScheduledTaskItem[] EndGetScheduledTasks(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginGetExplorerItemContent(ExplorerItem explorerItem, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public string EndGetExplorerItemContent(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginSaveExplorerItemContent(ExplorerItem explorerItem, string content, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ActivityLog EndSaveExplorerItemContent(IAsyncResult result) { throw new NotSupportedException(); }
+        public IAsyncResult BeginTestConnection(string message, AsyncCallback callback, object asyncState) { throw new NotSupportedException(); }
+        public ConnectionTestResult EndTestConnection(IAsyncResult result) { throw new NotSupportedException(); }
     }
 }
