@@ -12,7 +12,7 @@ namespace PasswordManager.JobManager.Communicator
         /// A client for the agent on this machine, at the default port; callers set Endpoint.Address.
         /// </summary>
         public AgentContractClient()
-            : base(CreateBinding(), new EndpointAddress("net.tcp://localhost:9988/AgentContract"))
+            : base(CreateBinding(), new EndpointAddress(string.Format("net.tcp://localhost:{0}/AgentContract", JobProcessor.DefaultAgentPort)))
         {
         }
 

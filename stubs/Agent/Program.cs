@@ -2,6 +2,7 @@
 // on net.tcp://<this machine>:<port>/AgentContract until Enter is pressed or the input closes.
 using System;
 using System.ServiceModel;
+using PasswordManager.JobManager;
 using PasswordManager.JobManager.Communicator;
 
 namespace PasswordManager.Agent
@@ -10,7 +11,7 @@ namespace PasswordManager.Agent
     {
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 9988;
+            int port = args.Length > 0 ? int.Parse(args[0]) : JobProcessor.DefaultAgentPort;
             using (ServiceHost host = Start(port))
             {
                 Console.WriteLine("Agent listening on {0}", host.BaseAddresses[0]);
