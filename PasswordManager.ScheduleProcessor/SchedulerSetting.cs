@@ -25,9 +25,7 @@ namespace PasswordManager.ScheduleProcessor
         }
 
         public static SchedulerSetting CreateFromReader(TextReader reader) {
-            SchedulerSetting result = (SchedulerSetting)m_Serializer.Deserialize(reader);
-
-            return result;
+            return (SchedulerSetting)m_Serializer.Deserialize(reader);
         }
 
         public static SchedulerSetting Configuration {
