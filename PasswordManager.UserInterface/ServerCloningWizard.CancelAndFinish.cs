@@ -24,7 +24,7 @@ namespace PasswordManager.UserInterface
         }
 
         /// <summary>
-        /// Event handler for the results page.
+        /// Event handler for the FinishClick event.
         /// </summary>
         /// <param name="sender">
         /// The object sending the event.
@@ -32,7 +32,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">
         /// Additional event information.
         /// </param>
-        private void SetupWizardPage5(object sender, CancelEventArgs e)
+        private void FinishClick(object sender, CancelEventArgs e)
         {
         }
     }

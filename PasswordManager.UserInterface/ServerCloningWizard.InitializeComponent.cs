@@ -18,14 +18,14 @@ namespace PasswordManager.UserInterface
             this.completionWizardPage1 = new DevExpress.XtraWizard.CompletionWizardPage();
             this.serverGrid = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.chilloutTitleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.serverSelectedColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.titleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.chkSelectServerManager = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.cloneGrid = new DevExpress.XtraGrid.GridControl();
             this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.selectionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.serverTitleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.serverNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.objectNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.objectDescriptionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.typeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.checkEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
@@ -60,18 +60,18 @@ namespace PasswordManager.UserInterface
             this.serverGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView1});
             this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.chilloutTitleColumn,
+            this.serverSelectedColumn,
             this.titleColumn});
             this.gridView1.GridControl = this.serverGrid;
             this.gridView1.OptionsBehavior.Editable = false;
             this.gridView1.OptionsView.ShowGroupPanel = false;
             this.gridView1.Click += this.HandleServerRowClick;
-            this.chilloutTitleColumn.Caption = "Selected";
-            this.chilloutTitleColumn.ColumnEdit = this.chkSelectServerManager;
-            this.chilloutTitleColumn.FieldName = "SelectionColumn";
-            this.chilloutTitleColumn.Visible = true;
-            this.chilloutTitleColumn.VisibleIndex = 0;
-            this.chilloutTitleColumn.Width = 60;
+            this.serverSelectedColumn.Caption = "Selected";
+            this.serverSelectedColumn.ColumnEdit = this.chkSelectServerManager;
+            this.serverSelectedColumn.FieldName = "SelectionColumn";
+            this.serverSelectedColumn.Visible = true;
+            this.serverSelectedColumn.VisibleIndex = 0;
+            this.serverSelectedColumn.Width = 60;
             this.titleColumn.Caption = "Name";
             this.titleColumn.FieldName = "Name";
             this.titleColumn.Visible = true;
@@ -88,8 +88,8 @@ namespace PasswordManager.UserInterface
             this.gridView2});
             this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.selectionColumn,
-            this.serverTitleColumn,
-            this.serverNameColumn,
+            this.objectNameColumn,
+            this.objectDescriptionColumn,
             this.typeColumn});
             this.gridView2.GridControl = this.cloneGrid;
             this.gridView2.OptionsView.ShowGroupPanel = false;
@@ -99,16 +99,16 @@ namespace PasswordManager.UserInterface
             this.selectionColumn.Visible = true;
             this.selectionColumn.VisibleIndex = 0;
             this.selectionColumn.Width = 50;
-            this.serverTitleColumn.Caption = "Name";
-            this.serverTitleColumn.FieldName = "Name";
-            this.serverTitleColumn.OptionsColumn.AllowEdit = false;
-            this.serverTitleColumn.Visible = true;
-            this.serverTitleColumn.VisibleIndex = 1;
-            this.serverNameColumn.Caption = "Description";
-            this.serverNameColumn.FieldName = "Description";
-            this.serverNameColumn.OptionsColumn.AllowEdit = false;
-            this.serverNameColumn.Visible = true;
-            this.serverNameColumn.VisibleIndex = 2;
+            this.objectNameColumn.Caption = "Name";
+            this.objectNameColumn.FieldName = "Name";
+            this.objectNameColumn.OptionsColumn.AllowEdit = false;
+            this.objectNameColumn.Visible = true;
+            this.objectNameColumn.VisibleIndex = 1;
+            this.objectDescriptionColumn.Caption = "Description";
+            this.objectDescriptionColumn.FieldName = "Description";
+            this.objectDescriptionColumn.OptionsColumn.AllowEdit = false;
+            this.objectDescriptionColumn.Visible = true;
+            this.objectDescriptionColumn.VisibleIndex = 2;
             this.typeColumn.Caption = "Type";
             this.typeColumn.FieldName = "Type";
             this.typeColumn.OptionsColumn.AllowEdit = false;
@@ -175,7 +175,7 @@ namespace PasswordManager.UserInterface
             this.wizardControl1.SelectedPageChanging += this.PrevNextChange;
             this.wizardControl1.CustomizeCommandButtons += this.CustomizeCommandButtons;
             this.wizardControl1.CancelButtonClick += this.CancelClick;
-            this.wizardControl1.FinishButtonClick += this.SetupWizardPage5;
+            this.wizardControl1.FinishButtonClick += this.FinishClick;
             // 
             // ServerCloningWizard
             // 

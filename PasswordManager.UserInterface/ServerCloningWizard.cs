@@ -31,7 +31,7 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// The server row that was selected before the current one.
         /// </summary>
-        private DisplayManager managerToOpenAfterSave;
+        private DisplayManager previousSelectedManager;
 
         /// <summary>
         /// The server to select in the server list.
@@ -86,7 +86,7 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// Column in the server list.
         /// </summary>
-        private DevExpress.XtraGrid.Columns.GridColumn chilloutTitleColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn serverSelectedColumn;
 
         /// <summary>
         /// Column in the server list.
@@ -108,12 +108,12 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// Column in the server objects list.
         /// </summary>
-        private DevExpress.XtraGrid.Columns.GridColumn serverTitleColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn objectNameColumn;
 
         /// <summary>
         /// Column in the server objects list.
         /// </summary>
-        private DevExpress.XtraGrid.Columns.GridColumn serverNameColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn objectDescriptionColumn;
 
         /// <summary>
         /// Column in the server objects list.
@@ -279,10 +279,10 @@ namespace PasswordManager.UserInterface
                 var list = (List<DisplayManager>)this.cloneGrid.DataSource;
                 int count = 0;
                 this.displayManagers.Clear();
-                foreach (var e1 in list.Where(e2 => e2.SelectionColumn))
+                foreach (var displayManager in list.Where(dm => dm.SelectionColumn))
                 {
                     count++;
-                    this.displayManagers.Add(e1);
+                    this.displayManagers.Add(displayManager);
                 }
 
                 if (count == 0)
@@ -328,8 +328,7 @@ namespace PasswordManager.UserInterface
                 }
 
                 // Start button was clicked.
-                bool result1 = this.StartCloning();
-                if (!result1)
+                if (!this.StartCloning())
                 {
                     // A failed clone stays on this page with its log.
                     e.Cancel = true;
@@ -367,33 +366,33 @@ namespace PasswordManager.UserInterface
             PasswordManager.JobManager.Communicator.AgentContractClient agent = PasswordManager.JobManager.JobProcessor.CreateServiceForAgent(this.store, this.clonedServer.MachineName);
             PasswordManager.JobManager.Communicator.AgentContractClient originalAgent = PasswordManager.JobManager.JobProcessor.CreateServiceForAgent(this.store, this.serverToClone.MachineName);
 
-            var hashtable = new System.Collections.Hashtable();
+            var clonesByOriginalId = new System.Collections.Hashtable();
             var createdManagers = new System.Collections.Generic.List<PasswordManager.Interfaces.Manager>();
             createdManagers.Add(this.clonedServer);
 
-            var otherDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.WindowsAccount);
-            foreach (var displayManager in otherDisplayManagers)
+            var windowsAccountDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.WindowsAccount);
+            foreach (var displayManager in windowsAccountDisplayManagers)
             {
                 PasswordManager.Interfaces.Manager clone = DuplicateManager(displayManager, this.clonedServer, createdManagers);
                 clone.LinksTo = this.clonedServer.Identifier;
                 this.AddLogLine(string.Format(Resources.AddingLinkedObject, displayManager.Manager.Type, displayManager.Manager.Name, clone.Name));
-                hashtable.Add(displayManager.Manager.Identifier, clone);
+                clonesByOriginalId.Add(displayManager.Manager.Identifier, clone);
             }
 
-            var chilloutDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.ServiceAccount);
-            foreach (var displayManager in chilloutDisplayManagers)
+            var serviceAccountDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.ServiceAccount);
+            foreach (var displayManager in serviceAccountDisplayManagers)
             {
                 PasswordManager.Interfaces.Manager clone = DuplicateManager(displayManager, this.clonedServer, createdManagers);
                 this.AddLogLine(string.Format(Resources.AddingChilloutPage, displayManager.Manager.Type, displayManager.Manager.Name, clone.Name));
 
-                // If the chillout link's linked resource is being cloned, make sure the chillout page points to the correct new resource.
-                if (hashtable.ContainsKey(clone.LinksTo))
+                // If the service account's linked resource is being cloned, make sure the service account points to the correct new resource.
+                if (clonesByOriginalId.ContainsKey(clone.LinksTo))
                 {
-                    clone.LinksTo = ((PasswordManager.Interfaces.Manager)hashtable[clone.LinksTo]).Identifier;
+                    clone.LinksTo = ((PasswordManager.Interfaces.Manager)clonesByOriginalId[clone.LinksTo]).Identifier;
                 }
             }
 
-            bool cloneSuccessful = this.CloneManagerSettings(this.clonedServer, createdManagers, hashtable, originalAgent, agent);
+            bool cloneSuccessful = this.CloneManagerSettings(this.clonedServer, createdManagers, clonesByOriginalId, originalAgent, agent);
 
             if (!cloneSuccessful)
             {
@@ -407,7 +406,7 @@ namespace PasswordManager.UserInterface
             return cloneSuccessful;
         }
 
-        private bool CloneManagerSettings(PasswordManager.Interfaces.Manager server, System.Collections.Generic.List<PasswordManager.Interfaces.Manager> clonedObjects, System.Collections.Hashtable hashtable, PasswordManager.JobManager.Communicator.AgentContractClient originalAgent, PasswordManager.JobManager.Communicator.AgentContractClient agent)
+        private bool CloneManagerSettings(PasswordManager.Interfaces.Manager server, System.Collections.Generic.List<PasswordManager.Interfaces.Manager> clonedObjects, System.Collections.Hashtable clonesByOriginalId, PasswordManager.JobManager.Communicator.AgentContractClient originalAgent, PasswordManager.JobManager.Communicator.AgentContractClient agent)
         {
             var managersWithSettings = this.displayManagers.Where(f => f.Manager.Type == PasswordManager.Interfaces.ManagerType.ConfigurationFile);
             foreach (var displayManager in managersWithSettings)
@@ -437,9 +436,9 @@ namespace PasswordManager.UserInterface
                 {
                     PasswordManager.Interfaces.ConfigurationFileSetting clonedSetting = new PasswordManager.Interfaces.ConfigurationFileSetting();
                     PasswordManager.Interfaces.Extensions.CopyObject(setting, clonedSetting);
-                    if (hashtable.ContainsKey(clonedSetting.LinksTo))
+                    if (clonesByOriginalId.ContainsKey(clonedSetting.LinksTo))
                     {
-                        clonedSetting.LinksTo = ((PasswordManager.Interfaces.Manager)hashtable[clonedSetting.LinksTo]).Identifier;
+                        clonedSetting.LinksTo = ((PasswordManager.Interfaces.Manager)clonesByOriginalId[clonedSetting.LinksTo]).Identifier;
                     }
 
                     clone.Settings.Add(clonedSetting);
@@ -489,13 +488,13 @@ namespace PasswordManager.UserInterface
             if (hitInfo.InRowCell && hitInfo.RowHandle >= 0)
             {
                 this.selectedManager = (DisplayManager)view.GetRow(hitInfo.RowHandle);
-                if (this.selectedManager != this.managerToOpenAfterSave && this.managerToOpenAfterSave != null)
+                if (this.selectedManager != this.previousSelectedManager && this.previousSelectedManager != null)
                 {
-                    this.managerToOpenAfterSave.SelectionColumn = false;
+                    this.previousSelectedManager.SelectionColumn = false;
                 }
 
                 this.selectedManager.SelectionColumn = true;
-                this.managerToOpenAfterSave = this.selectedManager;
+                this.previousSelectedManager = this.selectedManager;
                 view.RefreshData();
             }
         }
