@@ -41,7 +41,7 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// List of display managers to clone.
         /// </summary>
-        private readonly System.Collections.Generic.List<DisplayManager> displayManagers;
+        private readonly List<DisplayManager> displayManagers;
 
         /// <summary>
         /// The finished cloned server.
@@ -227,7 +227,7 @@ namespace PasswordManager.UserInterface
             this.parentForm = parentForm;
             this.store = store;
             this.serverToClone = server;
-            this.displayManagers = new System.Collections.Generic.List<DisplayManager>();
+            this.displayManagers = new List<DisplayManager>();
             this.InitializeWizard();
         }
 
@@ -240,7 +240,7 @@ namespace PasswordManager.UserInterface
         /// <param name="e">
         /// Additional event information.
         /// </param>
-        private void CustomizeCommandButtons(object sender, DevExpress.XtraWizard.CustomizeCommandButtonsEventArgs e)
+        private void CustomizeCommandButtons(object sender, CustomizeCommandButtonsEventArgs e)
         {
         }
 
@@ -255,7 +255,7 @@ namespace PasswordManager.UserInterface
         /// </param>
         private void PrevNextChange(object sender, WizardPageChangingEventArgs e)
         {
-            if (e.PrevPage == this.wizardPage1 && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+            if (e.PrevPage == this.wizardPage1 && e.Direction == Direction.Forward)
             {
                 // Load the objects that belong to the selected server.
                 if (this.selectedManager == null)
@@ -274,7 +274,7 @@ namespace PasswordManager.UserInterface
                     this.cloneGrid.DataSource = list.Select(e1 => new DisplayManager { Name = e1.Name, Description = e1.Description, Type = e1.Type, Manager = e1, SelectionColumn = true }).ToList();
                 }
             }
-            else if (e.PrevPage == this.wizardPage2 && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+            else if (e.PrevPage == this.wizardPage2 && e.Direction == Direction.Forward)
             {
                 var list = (List<DisplayManager>)this.cloneGrid.DataSource;
                 int count = 0;
@@ -292,7 +292,7 @@ namespace PasswordManager.UserInterface
                     return;
                 }
             }
-            else if (e.PrevPage == this.wizardPage3 && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+            else if (e.PrevPage == this.wizardPage3 && e.Direction == Direction.Forward)
             {
                 try
                 {
@@ -312,7 +312,7 @@ namespace PasswordManager.UserInterface
                     e.Cancel = true;
                 }
             }
-            else if (e.PrevPage == this.wizardPage5 && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+            else if (e.PrevPage == this.wizardPage5 && e.Direction == Direction.Forward)
             {
                 if (this.wizardControl1.NextText == Resources.Finish)
                 {
@@ -340,7 +340,7 @@ namespace PasswordManager.UserInterface
                 this.wizardControl1.NextText = Resources.Finish;
                 e.Cancel = true;
             }
-            else if (e.PrevPage == this.wizardPage5 && e.Direction == DevExpress.XtraWizard.Direction.Backward)
+            else if (e.PrevPage == this.wizardPage5 && e.Direction == Direction.Backward)
             {
                 this.wizardControl1.NextText = Resources.Start;
             }
@@ -367,7 +367,7 @@ namespace PasswordManager.UserInterface
             PasswordManager.JobManager.Communicator.AgentContractClient originalAgent = PasswordManager.JobManager.JobProcessor.CreateServiceForAgent(this.store, this.serverToClone.MachineName);
 
             var clonesByOriginalId = new System.Collections.Hashtable();
-            var createdManagers = new System.Collections.Generic.List<PasswordManager.Interfaces.Manager>();
+            var createdManagers = new List<PasswordManager.Interfaces.Manager>();
             createdManagers.Add(this.clonedServer);
 
             var windowsAccountDisplayManagers = this.displayManagers.Where(dm => dm.Manager.Type == PasswordManager.Interfaces.ManagerType.WindowsAccount);
@@ -406,14 +406,14 @@ namespace PasswordManager.UserInterface
             return cloneSuccessful;
         }
 
-        private bool CloneManagerSettings(PasswordManager.Interfaces.Manager server, System.Collections.Generic.List<PasswordManager.Interfaces.Manager> clonedObjects, System.Collections.Hashtable clonesByOriginalId, PasswordManager.JobManager.Communicator.AgentContractClient originalAgent, PasswordManager.JobManager.Communicator.AgentContractClient agent)
+        private bool CloneManagerSettings(PasswordManager.Interfaces.Manager server, List<PasswordManager.Interfaces.Manager> clonedObjects, System.Collections.Hashtable clonesByOriginalId, PasswordManager.JobManager.Communicator.AgentContractClient originalAgent, PasswordManager.JobManager.Communicator.AgentContractClient agent)
         {
             var managersWithSettings = this.displayManagers.Where(f => f.Manager.Type == PasswordManager.Interfaces.ManagerType.ConfigurationFile);
             foreach (var displayManager in managersWithSettings)
             {
                 PasswordManager.Interfaces.Manager clone = DuplicateManager(displayManager, server, clonedObjects);
                 clone.LinksTo = server.Identifier;
-                clone.Settings = new System.Collections.Generic.List<PasswordManager.Interfaces.ConfigurationFileSetting>();
+                clone.Settings = new List<PasswordManager.Interfaces.ConfigurationFileSetting>();
                 this.AddLogLine(string.Format(Resources.CopyingFile, displayManager.Manager.Type, displayManager.Manager.Name, clone.Name));
 
                 PasswordManager.Interfaces.ExplorerItem file = new PasswordManager.Interfaces.ExplorerItem { Name = displayManager.Manager.Path, Type = Resources.File };
@@ -453,14 +453,14 @@ namespace PasswordManager.UserInterface
 
         private void AddLogLine(string content)
         {
-            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            List<string> lines = new List<string>();
             lines.AddRange(this.memoLog.Lines);
             lines.Add(string.Format(Resources.TimeLogFormat, content));
             this.memoLog.Lines = lines.ToArray();
             this.memoLog.Refresh();
         }
 
-        private static PasswordManager.Interfaces.Manager DuplicateManager(DisplayManager display, PasswordManager.Interfaces.Manager parent, System.Collections.Generic.List<PasswordManager.Interfaces.Manager> managers)
+        private static PasswordManager.Interfaces.Manager DuplicateManager(DisplayManager display, PasswordManager.Interfaces.Manager parent, List<PasswordManager.Interfaces.Manager> managers)
         {
             PasswordManager.Interfaces.Manager mgr = new PasswordManager.Interfaces.Manager();
             PasswordManager.Interfaces.Extensions.CopyObject(display.Manager, mgr);
@@ -484,7 +484,7 @@ namespace PasswordManager.UserInterface
         private void HandleServerRowClick(object sender, System.EventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = view.CalcHitInfo(view.GridControl.PointToClient(System.Windows.Forms.Control.MousePosition));
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo = view.CalcHitInfo(view.GridControl.PointToClient(Control.MousePosition));
             if (hitInfo.InRowCell && hitInfo.RowHandle >= 0)
             {
                 this.selectedManager = (DisplayManager)view.GetRow(hitInfo.RowHandle);
@@ -506,11 +506,11 @@ namespace PasswordManager.UserInterface
                 string machine = this.txtServerAddress.Text;
                 PasswordManager.JobManager.Communicator.AgentContractClient agent = PasswordManager.JobManager.JobProcessor.CreateServiceForAgent(this.parentForm.PasswordContainer, machine);
                 PasswordManager.Interfaces.ConnectionTestResult result = agent.TestConnection(Resources.TestConnection);
-                System.Windows.Forms.MessageBox.Show(this, string.Format(Resources.TestResults, machine, result.TimeStamp, result.Version), Resources.Success, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(this, string.Format(Resources.TestResults, machine, result.TimeStamp, result.Version), Resources.Success, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (System.Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(this, string.Format(Resources.NotAbleToConnect, ex.Message), Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, string.Format(Resources.NotAbleToConnect, ex.Message), Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
