@@ -986,7 +986,7 @@ namespace PasswordManager.UserInterface
             this._tabControl.Name = Localization.ProcessMemoryInterop.DecryptString(11874);
             this._tabControl.Size = new System.Drawing.Size(743, 637);
             this._tabControl.TabIndex = 1;
-            this._tabControl.DragOver += new System.Windows.Forms.DragEventHandler(this.LayoutChanged);
+            this._tabControl.DragOver += new System.Windows.Forms.DragEventHandler(this._tabControl_DragOver);
             this._tabControl.MouseMove += new System.Windows.Forms.MouseEventHandler(this._tabControl_MouseMove);
             this._tabControl.MouseDown += new System.Windows.Forms.MouseEventHandler(this._tabControl_MouseDown);
             this._tabControl.CloseButtonClick += new System.EventHandler(this.tabControl_CloseButtonClick);

@@ -33,9 +33,9 @@ namespace PasswordManager.UserInterface
         /// </summary>
         private Container _currentContainer = null;
         /// <summary>
-        /// The _hashtable
+        /// The open tabs, keyed by the identifier of the item each one edits
         /// </summary>
-        private readonly Hashtable _hashtable = new Hashtable();
+        private readonly Hashtable _openTabs = new Hashtable();
         /// <summary>
         /// The _login form
         /// </summary>
@@ -52,16 +52,16 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// The row handle of the last clicked grid row
         /// </summary>
-        private int _y;
+        private int _clickedRowHandle;
         /// <summary>
         /// The _last right click
         /// </summary>
         private string _lastRightClick;
 
         /// <summary>
-        /// The _point
+        /// The _drag point
         /// </summary>
-        private Point _point = Point.Empty;
+        private Point _dragPoint = Point.Empty;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="MainForm"/> class.
@@ -207,7 +207,7 @@ namespace PasswordManager.UserInterface
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="DragEventArgs"/> instance containing the event data.</param>
-        private void LayoutChanged(object sender, DragEventArgs e)
+        private void _tabControl_DragOver(object sender, DragEventArgs e)
         {
             // During a drag over the tab strip, the dragged page and the page under the cursor
             // swap places at once. The tab order changes while the mouse moves, not on drop.
@@ -265,13 +265,13 @@ namespace PasswordManager.UserInterface
             // point, so an ordinary click on a tab does not begin one.
             if ((e.Button == MouseButtons.Left) && !_dragBoxFromMouseDown.Equals(Rectangle.Empty) && !_dragBoxFromMouseDown.Contains(e.X, e.Y))
             {
-                _point = new Point(e.X, e.Y);
+                _dragPoint = new Point(e.X, e.Y);
                 Invalidate();
                 // DoDragDrop blocks until the drop ends. The box is then rebuilt at the current
                 // point so that further movement with the button held can start the next drag.
                 DoDragDrop(_tabControl.SelectedTabPage, DragDropEffects.Move);
                 DefineDragBox(e.X, e.Y);
-                _point = Point.Empty;
+                _dragPoint = Point.Empty;
                 Invalidate();
             }
         }
@@ -354,9 +354,9 @@ namespace PasswordManager.UserInterface
             XtraTabPage tab;
             // Each item is keyed by its Identifier, so opening the same item again selects its
             // existing tab instead of adding a second editor.
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -370,7 +370,7 @@ namespace PasswordManager.UserInterface
 
                 // The table entry has to be added after the tab exists. CloseContainer, ClosePage
                 // and ReloadDataStore all expect every table entry to be an open tab.
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -382,9 +382,9 @@ namespace PasswordManager.UserInterface
         internal void ShowAccessAccount(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -394,7 +394,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -406,9 +406,9 @@ namespace PasswordManager.UserInterface
         internal void ShowWindowsAccount(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -418,7 +418,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -430,9 +430,9 @@ namespace PasswordManager.UserInterface
         internal void ShowTaskSchedulerAccount(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -442,7 +442,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -454,9 +454,9 @@ namespace PasswordManager.UserInterface
         internal void ShowSqlServerAccount(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -466,7 +466,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -478,9 +478,9 @@ namespace PasswordManager.UserInterface
         internal void ShowActiveDirectoryAccount(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -490,7 +490,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -502,9 +502,9 @@ namespace PasswordManager.UserInterface
         internal void ShowAddServer(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -514,7 +514,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -526,9 +526,9 @@ namespace PasswordManager.UserInterface
         internal void ShowServiceAccount(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -538,7 +538,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -550,9 +550,9 @@ namespace PasswordManager.UserInterface
         internal void ShowCommonAccount(Manager configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -562,7 +562,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -574,9 +574,9 @@ namespace PasswordManager.UserInterface
         internal void ShowGroup(Group configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -595,7 +595,7 @@ namespace PasswordManager.UserInterface
                 control.Dock = DockStyle.Fill;
                 tab.Controls.Add(control);
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -607,9 +607,9 @@ namespace PasswordManager.UserInterface
         private void ShowJob(Job configuration)
         {
             XtraTabPage tab;
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                tab = (XtraTabPage)_hashtable[configuration.Identifier];
+                tab = (XtraTabPage)_openTabs[configuration.Identifier];
             }
             else
             {
@@ -629,7 +629,7 @@ namespace PasswordManager.UserInterface
                 // their editor.
                 tab.Text = configuration.Name;
 
-                _hashtable.Add(configuration.Identifier, tab);
+                _openTabs.Add(configuration.Identifier, tab);
             }
             _tabControl.SelectedTabPage = tab;
         }
@@ -844,17 +844,17 @@ namespace PasswordManager.UserInterface
                 case ManagerType.DatabaseAccount:
                 case ManagerType.ConfigurationFile:
                 case ManagerType.TaskScheduler:
-                    var accountManager = PasswordContainer.FindServer(configuration);
-                    if (accountManager == null)
+                    var accountServer = PasswordContainer.FindServer(configuration);
+                    if (accountServer == null)
                         return string.Empty;
-                    return accountManager.MachineName;
+                    return accountServer.MachineName;
                 case ManagerType.ServiceAccount:
                     // This type reaches its server in two steps: through the manager it links to,
                     // then through that manager's server. It is empty if either step fails.
-                    var loggedManager = PasswordContainer.FindManager(configuration.LinksTo);
-                    if (loggedManager == null)
+                    var linkedManager = PasswordContainer.FindManager(configuration.LinksTo);
+                    if (linkedManager == null)
                         return string.Empty;
-                    var server = PasswordContainer.FindServer(loggedManager);
+                    var server = PasswordContainer.FindServer(linkedManager);
                     if (server == null)
                         return string.Empty;
                     return server.MachineName;
@@ -970,9 +970,9 @@ namespace PasswordManager.UserInterface
             }
             // The handle and grid kind are stored so the popup menu's Edit and Delete act on the
             // same row.
-            _y = info.RowHandle;
+            _clickedRowHandle = info.RowHandle;
             _lastRightClick = "Manager";
-            var displayManager = (DisplayManager)_managerListView.GetRow(_y);
+            var displayManager = (DisplayManager)_managerListView.GetRow(_clickedRowHandle);
             var configuration = displayManager.Manager;
             EditManager(configuration);
         }
@@ -1033,7 +1033,7 @@ namespace PasswordManager.UserInterface
             {
                 return;
             }
-            _y = info.RowHandle;
+            _clickedRowHandle = info.RowHandle;
             _lastRightClick = "Navigation";
             ShowGroup((Group)_groupListView.GetRow(info.RowHandle));
         }
@@ -1051,7 +1051,7 @@ namespace PasswordManager.UserInterface
             {
                 return;
             }
-            _y = info.RowHandle;
+            _clickedRowHandle = info.RowHandle;
             _lastRightClick = "Job";
             ShowJob((Job)_jobListView.GetRow(info.RowHandle));
         }
@@ -1167,16 +1167,16 @@ namespace PasswordManager.UserInterface
             // Keeps the identifiers of all open tabs before the tabs are torn down, so the same
             // editors can be reopened against the freshly loaded objects. The old editors hold
             // references to objects from the store that is about to be replaced.
-            var lastTabPageFingerprints = new List<string>();
-            foreach (DictionaryEntry entry in _hashtable)
+            var openTabIdentifiers = new List<string>();
+            foreach (DictionaryEntry entry in _openTabs)
             {
-                lastTabPageFingerprints.Add((string)entry.Key);
+                openTabIdentifiers.Add((string)entry.Key);
             }
 
             // Tabs are dropped without asking about unsaved edits; any such edits in open editors
             // are discarded by the reload.
             _tabControl.TabPages.Clear();
-            _hashtable.Clear();
+            _openTabs.Clear();
             _container = null;
             managersGrid.DataSource = null;
             groupsGrid.DataSource = null;
@@ -1191,12 +1191,12 @@ namespace PasswordManager.UserInterface
                 return true;
             }
 
-            for (var count = 0; count < lastTabPageFingerprints.Count; count++)
+            for (var count = 0; count < openTabIdentifiers.Count; count++)
             {
-                string fingerprint = lastTabPageFingerprints[count];
+                string identifier = openTabIdentifiers[count];
                 // An identifier is looked up first among groups, then jobs, then managers. The
                 // first match wins, and identifiers found in none of them are not reopened.
-                var foundGroup = _container.Groups.FirstOrDefault(e => e.Identifier == fingerprint);
+                var foundGroup = _container.Groups.FirstOrDefault(e => e.Identifier == identifier);
                 if (foundGroup != null)
                 {
                     ShowGroup(foundGroup);
@@ -1205,14 +1205,14 @@ namespace PasswordManager.UserInterface
 
                 // Jobs come from the job configuration, not from the store, so job tabs are
                 // matched against APMSJob.Jobs.
-                var foundJob = APMSJob.Jobs.FirstOrDefault(e => e.Identifier == fingerprint);
+                var foundJob = APMSJob.Jobs.FirstOrDefault(e => e.Identifier == identifier);
                 if (foundJob != null)
                 {
                     ShowJob(foundJob);
                     continue;
                 }
 
-                var foundManager = _container.ConfigurationObjects.FirstOrDefault(e => e.Identifier == fingerprint);
+                var foundManager = _container.ConfigurationObjects.FirstOrDefault(e => e.Identifier == identifier);
                 if (foundManager != null)
                 {
                     EditManager(foundManager);
@@ -1247,40 +1247,40 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// Closes the store.
         /// </summary>
-        /// <param name="xtraTabPage">The xtra tab page.</param>
+        /// <param name="pageToKeep">The page to keep open, or null.</param>
         /// <param name="clearContent">if set to <c>true</c> [clear content].</param>
         /// <returns><c>true</c> if all tabs were closed, <c>false</c> otherwise</returns>
-        private bool CloseContainer(XtraTabPage xtraTabPage, bool clearContent)
+        private bool CloseContainer(XtraTabPage pageToKeep, bool clearContent)
         {
             // Closes every open tab except the one passed in; if the user cancels any one of them,
             // the store is kept. Returns true only when every tab was closed. Passing a page to
             // keep therefore always returns false, so that case never clears the content.
-            var hashtableStore = new List<object>();
+            var closedKeys = new List<object>();
             var fullClose = true;
 
-            foreach (DictionaryEntry entry in _hashtable)
+            foreach (DictionaryEntry entry in _openTabs)
             {
-                var xtraTabPage1 = (XtraTabPage)entry.Value;
+                var tabPage = (XtraTabPage)entry.Value;
                 // The page to keep stays open and stays in the table. Marking the close as partial
                 // makes the table cleanup below remove only the tabs that really went away.
-                if (xtraTabPage != null && xtraTabPage == xtraTabPage1)
+                if (pageToKeep != null && pageToKeep == tabPage)
                 {
                     fullClose = false;
                     continue;
                 }
 
-                // HasBeenModified returns false when the user cancels or a save fails. The loop
+                // CanClosePage returns false when the user cancels or a save fails. The loop
                 // stops there, so tabs after this one in table order stay open and their editors
                 // keep their edits.
-                if (!HasBeenModified(xtraTabPage1))
+                if (!CanClosePage(tabPage))
                 {
                     fullClose = false;
                     break;
                 }
                 // Keys are collected and removed after the loop, because removing entries from a
                 // Hashtable while enumerating it throws.
-                hashtableStore.Add(xtraTabPage1.Tag);
-                _tabControl.TabPages.Remove(xtraTabPage1);
+                closedKeys.Add(tabPage.Tag);
+                _tabControl.TabPages.Remove(tabPage);
             }
 
             if (fullClose)
@@ -1295,36 +1295,36 @@ namespace PasswordManager.UserInterface
 
                 // Every tab was closed, so the whole table can be dropped at once instead of key
                 // by key.
-                _hashtable.Clear();
+                _openTabs.Clear();
             }
             else
             {
                 // On a partial close, only the tabs actually removed lose their entries. The table
                 // then still maps exactly the tabs left in the control.
-                foreach (var obj in hashtableStore)
+                foreach (var obj in closedKeys)
                 {
-                    _hashtable.Remove(obj);
+                    _openTabs.Remove(obj);
                 }
             }
             return fullClose;
         }
 
         /// <summary>
-        /// Determines whether [has been modified] [the specified object pointer].
+        /// Determines whether the specified tab page may be closed.
         /// </summary>
-        /// <param name="objectPointer">The object pointer.</param>
+        /// <param name="tabPage">The tab page.</param>
         /// <returns><c>true</c> if the page may be closed; otherwise, <c>false</c>.</returns>
-        private bool HasBeenModified(XtraTabPage objectPointer)
+        private bool CanClosePage(XtraTabPage tabPage)
         {
             // Asks about one tab before it closes. Returns true when the page may go: it was
             // unchanged, the user chose No, or the user chose Yes and the save worked. Every tab
             // is assumed to hold its ISettingControl editor as its first control.
-            var settingControl = (ISettingControl)objectPointer.Controls[0];
+            var settingControl = (ISettingControl)tabPage.Controls[0];
 
             // ReSharper disable PossibleNullReferenceException
             if (settingControl.IsChanged)
             {
-                string entryText = objectPointer.Text;
+                string entryText = tabPage.Text;
 
                 // Remove * character
                 if (entryText.EndsWith("*"))
@@ -1360,9 +1360,9 @@ namespace PasswordManager.UserInterface
         /// <returns><c>true</c> if any open tab has been modified; otherwise, <c>false</c>.</returns>
         internal bool HasUnsavedChanges()
         {
-            foreach (DictionaryEntry enty in _hashtable)
+            foreach (DictionaryEntry entry in _openTabs)
             {
-                var xtraTabPage = (XtraTabPage)enty.Value;
+                var xtraTabPage = (XtraTabPage)entry.Value;
                 var settingControl = (ISettingControl)xtraTabPage.Controls[0];
 
                 if (settingControl.IsChanged)
@@ -1388,18 +1388,18 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// Closes the tab.
         /// </summary>
-        /// <param name="objectPointer">The object pointer.</param>
+        /// <param name="tabPage">The tab page.</param>
         /// <returns><c>true</c> if the tab was closed, <c>false</c> otherwise.</returns>
-        internal bool ClosePage(XtraTabPage objectPointer)
+        internal bool ClosePage(XtraTabPage tabPage)
         {
             var retValue = false;
             // A null page (no selected tab) or a refused close leaves the tab and its table entry
             // in place.
-            if ((objectPointer != null) && HasBeenModified(objectPointer))
+            if ((tabPage != null) && CanClosePage(tabPage))
             {
                 // The entry is removed first, so the table never points at a tab that is gone.
-                _hashtable.Remove(objectPointer.Tag);
-                _tabControl.TabPages.Remove(objectPointer);
+                _openTabs.Remove(tabPage.Tag);
+                _tabControl.TabPages.Remove(tabPage);
                 retValue = true;
             }
             return retValue;
@@ -1476,8 +1476,8 @@ namespace PasswordManager.UserInterface
             if (e.Button.ButtonType != NavigatorButtonType.Remove)
                 return;
 
-            var nodeYouSelected = FormExtensions.GetSelectedRow<DisplayManager>(_managerListView);
-            var configuration = nodeYouSelected.Manager;
+            var selectedRow = FormExtensions.GetSelectedRow<DisplayManager>(_managerListView);
+            var configuration = selectedRow.Manager;
             if (configuration == null)
                 return;
 
@@ -1506,9 +1506,9 @@ namespace PasswordManager.UserInterface
         {
             // An item that is open in a tab is only deleted after that tab closes. If the user
             // cancels the prompt, the item stays.
-            if (_hashtable.Contains(configuration.Identifier))
+            if (_openTabs.Contains(configuration.Identifier))
             {
-                XtraTabPage tabPage = (XtraTabPage)_hashtable[configuration.Identifier];
+                XtraTabPage tabPage = (XtraTabPage)_openTabs[configuration.Identifier];
                 if (!ClosePage(tabPage))
                 {
                     return;
@@ -1652,7 +1652,7 @@ namespace PasswordManager.UserInterface
                 // succeeds.
                 if (settingControl.Delete())
                 {
-                    _hashtable.Remove(selectedPage.Tag);
+                    _openTabs.Remove(selectedPage.Tag);
                     _tabControl.TabPages.Remove(selectedPage);
                     // The page is already out of the tab control here, but its editor is still
                     // attached, so the type check still works. Jobs also save the job file.
@@ -1795,14 +1795,14 @@ namespace PasswordManager.UserInterface
         /// </summary>
         internal void SetupValues()
         {
-            foreach (DictionaryEntry entry in _hashtable)
+            foreach (DictionaryEntry entry in _openTabs)
             {
                 var xtraTabPage = (XtraTabPage)entry.Value;
                 // Group editors are skipped; only account and job tabs reload their values.
-                var objectPointer = xtraTabPage.Controls[0];
-                var settingControl = (ISettingControl)objectPointer;
+                var editor = xtraTabPage.Controls[0];
+                var settingControl = (ISettingControl)editor;
 
-                if (objectPointer is ConfigureGroups)
+                if (editor is ConfigureGroups)
                     continue;
 
                 settingControl.SetupValues();
@@ -1865,7 +1865,7 @@ namespace PasswordManager.UserInterface
             // on.
             gridView.FocusedRowHandle = hitInfo.RowHandle;
             gridView.FocusedColumn = hitInfo.Column;
-            _y = hitInfo.RowHandle;
+            _clickedRowHandle = hitInfo.RowHandle;
             if (gridView == _managerListView)
             {
                 _lastRightClick = "Manager";
@@ -1890,17 +1890,17 @@ namespace PasswordManager.UserInterface
         {
             if (_lastRightClick == "Manager")
             {
-                var displayManager = (DisplayManager)_managerListView.GetRow(_y);
+                var displayManager = (DisplayManager)_managerListView.GetRow(_clickedRowHandle);
                 var manager = displayManager.Manager;
                 EditManager(manager);
             }
             else if (_lastRightClick == "Navigation")
             {
-                ShowGroup((Group)_groupListView.GetRow(_y));
+                ShowGroup((Group)_groupListView.GetRow(_clickedRowHandle));
             }
             else if (_lastRightClick == "Job")
             {
-                ShowJob((Job)_jobListView.GetRow(_y));
+                ShowJob((Job)_jobListView.GetRow(_clickedRowHandle));
             }
         }
 
@@ -1913,13 +1913,13 @@ namespace PasswordManager.UserInterface
         {
             if (_lastRightClick == "Manager")
             {
-                var displayManager = (DisplayManager)_managerListView.GetRow(_y);
+                var displayManager = (DisplayManager)_managerListView.GetRow(_clickedRowHandle);
                 var manager = displayManager.Manager;
                 // An item that is open in a tab is deleted through that tab's editor, which also
                 // asks about and closes the tab.
-                if (_hashtable.ContainsKey(manager.Identifier))
+                if (_openTabs.ContainsKey(manager.Identifier))
                 {
-                    DeletePage((XtraTabPage)_hashtable[manager.Identifier]);
+                    DeletePage((XtraTabPage)_openTabs[manager.Identifier]);
                     return;
                 }
                 var message = Localization.ProcessMemoryInterop.DecryptString(5204);
@@ -1934,10 +1934,10 @@ namespace PasswordManager.UserInterface
             }
             else if (_lastRightClick == "Navigation")
             {
-                var group = (Group)_groupListView.GetRow(_y);
-                if (_hashtable.ContainsKey(group.Identifier))
+                var group = (Group)_groupListView.GetRow(_clickedRowHandle);
+                if (_openTabs.ContainsKey(group.Identifier))
                 {
-                    DeletePage((XtraTabPage)_hashtable[group.Identifier]);
+                    DeletePage((XtraTabPage)_openTabs[group.Identifier]);
                     return;
                 }
                 var message = Localization.ProcessMemoryInterop.DecryptString(5314);
@@ -1953,10 +1953,10 @@ namespace PasswordManager.UserInterface
             }
             else if (_lastRightClick == "Job")
             {
-                var job = (Job)_jobListView.GetRow(_y);
-                if (_hashtable.ContainsKey(job.Identifier))
+                var job = (Job)_jobListView.GetRow(_clickedRowHandle);
+                if (_openTabs.ContainsKey(job.Identifier))
                 {
-                    DeletePage((XtraTabPage)_hashtable[job.Identifier]);
+                    DeletePage((XtraTabPage)_openTabs[job.Identifier]);
                     return;
                 }
                 var message = Localization.ProcessMemoryInterop.DecryptString(5420);
@@ -2002,7 +2002,7 @@ namespace PasswordManager.UserInterface
             // Open job tabs are closed and reopened from the reloaded Job objects, so their
             // editors no longer point at the stale instances. Unsaved edits in those tabs are not
             // kept.
-            foreach (DictionaryEntry entry in _hashtable)
+            foreach (DictionaryEntry entry in _openTabs)
             {
                 var jobIdentifier = (string)entry.Key;
                 var job = jobs.FirstOrDefault(p => p.Identifier == jobIdentifier);
@@ -2018,7 +2018,7 @@ namespace PasswordManager.UserInterface
             // foreach would throw.
             foreach (var key in removedKeys)
             {
-                _hashtable.Remove(key);
+                _openTabs.Remove(key);
             }
             // ShowJob adds the identifiers back to the table and opens fresh tabs, so this must
             // run after the old entries are gone.

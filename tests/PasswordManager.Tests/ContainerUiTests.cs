@@ -224,7 +224,7 @@ namespace PasswordManager.Tests
                 main.LoadContainer();
                 Manager server = main.PasswordContainer.ConfigurationObjects.First(m => m.Type == ManagerType.Server);
                 Edit(main, server);
-                var tabs = Field<Hashtable>(main, "_hashtable");
+                var tabs = Field<Hashtable>(main, "_openTabs");
                 object before = tabs[server.Identifier];
 
                 PasswordStore other = PasswordStore.CreateContainer("container key", true, path);
