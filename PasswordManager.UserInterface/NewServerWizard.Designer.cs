@@ -521,7 +521,7 @@ namespace PasswordManager.UserInterface
             this.serviceButton.Size = new System.Drawing.Size(110, 23);
             this.serviceButton.TabIndex = 4;
             this.serviceButton.Text = "Map";
-            this.serviceButton.Click += new System.EventHandler(this.mapver_Click);
+            this.serviceButton.Click += new System.EventHandler(this.serviceButton_Click);
             this.serviceLabel4.Location = new System.Drawing.Point(12, 99);
             this.serviceLabel4.Text = "Description:";
             this.serviceDescriptionMemo.Location = new System.Drawing.Point(150, 96);
@@ -568,7 +568,7 @@ namespace PasswordManager.UserInterface
             this.schedulerButton.Size = new System.Drawing.Size(110, 23);
             this.schedulerButton.TabIndex = 4;
             this.schedulerButton.Text = "Map";
-            this.schedulerButton.Click += new System.EventHandler(this.mapvar_Click);
+            this.schedulerButton.Click += new System.EventHandler(this.schedulerButton_Click);
             this.schedulerLabel4.Location = new System.Drawing.Point(12, 99);
             this.schedulerLabel4.Text = "Description:";
             this.schedulerDescriptionMemo.Location = new System.Drawing.Point(150, 96);

@@ -193,7 +193,7 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// The original text of the next button.
         /// </summary>
-        private readonly string completionNextText;
+        private readonly string defaultNextText;
 
         #region Caret Variables
         /// <summary>
@@ -257,7 +257,7 @@ namespace PasswordManager.UserInterface
 
             // The designer's Next caption is kept so it can be put back on pages that are not
             // object pages.
-            completionNextText = wizardControl.NextText;
+            defaultNextText = wizardControl.NextText;
         }
 
         /// <summary>
@@ -1172,12 +1172,12 @@ namespace PasswordManager.UserInterface
                                 currentChar = document.GetCharAt(fwdOffset);
                             }
 
-                            string markerText1 = "/*" + comment;
+                            string markerStartText = "/*" + comment;
                             // When the caret is on a start marker, the offset is moved forward by
                             // the start marker length and the search resumes from there. The
                             // offset only decreases when it is not on a start character, so this
                             // can move the caret position to the right of where the user clicked.
-                            if (PasswordStore.IsStartMarker(markerText1 + "*/"))
+                            if (PasswordStore.IsStartMarker(markerStartText + "*/"))
                             {
                                 currentOffset += PasswordStore.StartMarkerLength;
                                 continue;
@@ -1185,7 +1185,7 @@ namespace PasswordManager.UserInterface
 
                             // A plain comment rather than a setting marker ends the search without
                             // a match.
-                            if (PasswordStore.IsComment(markerText1 + "*/"))
+                            if (PasswordStore.IsComment(markerStartText + "*/"))
                             {
                                 // Not a start marker.
                                 return -1;
@@ -1204,7 +1204,7 @@ namespace PasswordManager.UserInterface
 
                             if (endMarkerOffset != -1)
                             {
-                                var text = markerText1 + document.TextContent.Substring(fwdOffset, endMarkerOffset - fwdOffset + endMarker.Length);
+                                var text = markerStartText + document.TextContent.Substring(fwdOffset, endMarkerOffset - fwdOffset + endMarker.Length);
                                 markerText.Append(text);
 
                                 var start = document.OffsetToPosition(currentOffset);
@@ -1276,7 +1276,7 @@ namespace PasswordManager.UserInterface
                 // is edited or a new one is created.
                 var markerIndex = folderContentEditor.IsMarkerPresent();
                 var markerSetting = this.currentManager.FindSettingByIndex(markerIndex);
-                var bypassCreateSetting = false;
+                var isNewSetting = false;
 
                 if (markerSetting == null)
                 {
@@ -1287,18 +1287,18 @@ namespace PasswordManager.UserInterface
                     markerSetting.Identifier = Extensions.CreateIdentifier();
 
                     // Let the capture marker form know this is a new marker.
-                    bypassCreateSetting = true;
+                    isNewSetting = true;
                 }
 
                 // Only map file and deploy agents of this wizard can supply passwords to a marker;
                 // Distinct drops repeated references.
                 var availableManagers = managers.Where(manager => new ManagerType[] { ManagerType.DatabaseAccount, ManagerType.WindowsAccount }.Contains(manager.Type)).Distinct();
-                using (var captureMarkerFrm = new CaptureConfigSetting(selText, this.parentForm, this.currentManager, markerSetting, bypassCreateSetting, availableManagers))
+                using (var captureMarkerFrm = new CaptureConfigSetting(selText, this.parentForm, this.currentManager, markerSetting, isNewSetting, availableManagers))
                 {
                     if (captureMarkerFrm.ShowDialog(this) == DialogResult.OK)
                     {
                         // Insert the new marker if the user clicked OK.
-                        if (bypassCreateSetting)
+                        if (isNewSetting)
                         {
                             // The post-increment hands out the current counter and then advances it,
                             // so an agent at MarkerIndex 3 gives this marker 3 and moves on to 4.
@@ -1367,18 +1367,18 @@ namespace PasswordManager.UserInterface
         private void UpdateDataSourceServices()
         {
             string curProc;
-            string selServer;
-            IEnumerable<Manager> availableServices;
+            string selectedAccountId;
+            IEnumerable<Manager> availableAccounts;
 
             // Remember the existing selection before we clear the collection.
             curProc = this.currentManager.LinksTo;
-            selServer = this.currentManager.LinksToServiceSchedulerAccount;
+            selectedAccountId = this.currentManager.LinksToServiceSchedulerAccount;
 
             // An agent with no saved account keeps the one already selected in the combo box.
-            if (string.IsNullOrEmpty(selServer) && schedulerAccountComboBox.Properties.Items.Count > 0 && schedulerAccountComboBox.SelectedItem != null)
+            if (string.IsNullOrEmpty(selectedAccountId) && schedulerAccountComboBox.Properties.Items.Count > 0 && schedulerAccountComboBox.SelectedItem != null)
             {
-                var selSvr = (Manager)schedulerAccountComboBox.SelectedItem;
-                selServer = selSvr.Identifier;
+                var selAccount = (Manager)schedulerAccountComboBox.SelectedItem;
+                selectedAccountId = selAccount.Identifier;
             }
 
             // Remove current list so all items appear in proper order.
@@ -1388,9 +1388,9 @@ namespace PasswordManager.UserInterface
             schedulerAccountComboBox.SelectedItem = null;
 
             // Load the list of all accounts that can run the scheduler service.
-            availableServices = parentForm.PasswordContainer.ConfigurationObjects.Where(manager => new ManagerType[] { ManagerType.WindowsAccount, ManagerType.ActiveDirectory }.Contains(manager.Type)).Distinct();
+            availableAccounts = parentForm.PasswordContainer.ConfigurationObjects.Where(manager => new ManagerType[] { ManagerType.WindowsAccount, ManagerType.ActiveDirectory }.Contains(manager.Type)).Distinct();
             
-            UpdateDataSourceAvailableServices(availableServices, curProc, selServer);
+            UpdateDataSourceAvailableServices(availableAccounts, curProc, selectedAccountId);
         }
 
         /// <summary>
@@ -1398,23 +1398,23 @@ namespace PasswordManager.UserInterface
         /// </summary>
         /// <param name="availableAccounts">The available accounts.</param>
         /// <param name="curProc">The current processing server.</param>
-        /// <param name="selServer">The selected account.</param>
-        private void UpdateDataSourceAvailableServices(IEnumerable<Manager> availableAccounts, string curProc, string selServer)
+        /// <param name="selectedAccountId">The selected account.</param>
+        private void UpdateDataSourceAvailableServices(IEnumerable<Manager> availableAccounts, string curProc, string selectedAccountId)
         {
             // Update the scheduler account combobox.
-            foreach (var server in availableAccounts)
+            foreach (var account in availableAccounts)
             {
-                if (!string.IsNullOrEmpty(server.Name))
+                if (!string.IsNullOrEmpty(account.Name))
                 {
                     // Scheduler accounts are offered from any server; map file agents only when
                     // they link to the same target as the current agent.
-                    if (server.Type == ManagerType.ActiveDirectory || server.LinksTo == curProc)
+                    if (account.Type == ManagerType.ActiveDirectory || account.LinksTo == curProc)
                     {
                         // Add the account if it has not been previously added.
-                        if (schedulerAccountComboBox.Properties.Items.IndexOf(server) == -1)
+                        if (schedulerAccountComboBox.Properties.Items.IndexOf(account) == -1)
                         {
-                            var indx = schedulerAccountComboBox.Properties.Items.Add(server);
-                            if (server.Identifier == selServer)
+                            var indx = schedulerAccountComboBox.Properties.Items.Add(account);
+                            if (account.Identifier == selectedAccountId)
                             {
                                 schedulerAccountComboBox.SelectedIndex = indx;
                             }
@@ -1630,7 +1630,7 @@ namespace PasswordManager.UserInterface
             else
             {
                 e.PrevButton.Visible = true;
-                e.NextButton.Text = completionNextText;
+                e.NextButton.Text = defaultNextText;
             }
         }
 
@@ -1672,11 +1672,11 @@ namespace PasswordManager.UserInterface
         }
         #endregion
 
-        private void mapver_Click(object sender, EventArgs e)
+        private void serviceButton_Click(object sender, EventArgs e)
         {
         }
 
-        private void mapvar_Click(object sender, EventArgs e)
+        private void schedulerButton_Click(object sender, EventArgs e)
         {
         }
     }
