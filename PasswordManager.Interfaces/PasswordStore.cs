@@ -67,8 +67,8 @@ namespace PasswordManager.Interfaces
         /// </summary>
         static PasswordStore()
         {
-            var x = new XmlSerializerFactory();
-            Serializer = x.CreateSerializer(typeof (PasswordStore));
+            var factory = new XmlSerializerFactory();
+            Serializer = factory.CreateSerializer(typeof (PasswordStore));
         }
 
         /// <summary>
@@ -105,8 +105,7 @@ namespace PasswordManager.Interfaces
         /// <returns></returns>
         public static PasswordStore CreateFromReader(TextReader reader)
         {
-            var store = (PasswordStore) Serializer.Deserialize(reader);
-            return store;
+            return (PasswordStore) Serializer.Deserialize(reader);
         }
 
         /// <summary>
@@ -329,16 +328,16 @@ namespace PasswordManager.Interfaces
 
         public static int FindMarkerIndexFromString(string input)
         {
-            var buildma = new StringBuilder();
+            var digits = new StringBuilder();
             foreach (var c in input)
             {
                 if (c >= '0' && c <= '9')
                 {
-                    buildma.Append(c);
+                    digits.Append(c);
                 }
             }
 
-            return !string.IsNullOrEmpty(buildma.ToString()) ? Convert.ToInt32(buildma.ToString()) : EmptyMarkerIndex;
+            return !string.IsNullOrEmpty(digits.ToString()) ? Convert.ToInt32(digits.ToString()) : EmptyMarkerIndex;
         }
     }
 }
