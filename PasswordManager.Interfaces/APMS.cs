@@ -50,10 +50,9 @@ namespace PasswordManager.Interfaces
         {
             ConfigurationFilename = "settings.xml";
 
-            System.Xml.Serialization.XmlSerializerFactory serFac =
-                new System.Xml.Serialization.XmlSerializerFactory();
+            XmlSerializerFactory factory = new XmlSerializerFactory();
 
-            serializer = serFac.CreateSerializer(typeof(APMS));
+            serializer = factory.CreateSerializer(typeof(APMS));
         }
 
 
@@ -64,8 +63,7 @@ namespace PasswordManager.Interfaces
         /// <returns></returns>
         public static APMS CreateFromReader(TextReader reader)
         {
-            APMS result = (APMS)serializer.Deserialize(reader);
-            return result;
+            return (APMS)serializer.Deserialize(reader);
         }
 
 
@@ -77,10 +75,10 @@ namespace PasswordManager.Interfaces
             {
                 if (_Configuration == null)
                 {
-                    EnsureFileExists();
+                    EnsureDataDirectoryExists();
 
                     // Config file path
-                    string path = System.IO.Path.Combine(DataFilePath, ConfigurationFilename);
+                    string path = Path.Combine(DataFilePath, ConfigurationFilename);
 
                     if (File.Exists(path))
                     {
@@ -102,7 +100,7 @@ namespace PasswordManager.Interfaces
 
         }
 
-        static void EnsureFileExists()
+        static void EnsureDataDirectoryExists()
         {
            
             // Program data path
@@ -124,7 +122,7 @@ namespace PasswordManager.Interfaces
 
         public static string DataFilePath
         {
-            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "APMS/Agent"); }
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "APMS/Agent"); }
         }
 
 
@@ -132,7 +130,7 @@ namespace PasswordManager.Interfaces
         {
             get
             {
-                string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "APMS/Logs");
+                string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "APMS/Logs");
                 EnsureDirectoryExists(path);
 
                 return path;
@@ -205,8 +203,8 @@ namespace PasswordManager.Interfaces
         /// </summary>
         public void Save()
         {
-            EnsureFileExists();
-            string path = System.IO.Path.Combine(DataFilePath, ConfigurationFilename);
+            EnsureDataDirectoryExists();
+            string path = Path.Combine(DataFilePath, ConfigurationFilename);
             using (StreamWriter sw = new StreamWriter(path))
             {
                 sw.WriteLine(this.ToString());
