@@ -33,8 +33,7 @@ namespace PasswordManager.Interfaces
             XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
             using (XmlReader safeReader = XmlReader.Create(reader, settings))
             {
-                APMSJob obj = (APMSJob)serializer.Deserialize(safeReader);
-                return obj;
+                return (APMSJob)serializer.Deserialize(safeReader);
             }
         }
 
@@ -64,7 +63,7 @@ namespace PasswordManager.Interfaces
                                 // The last failure reaches the caller with its cause.
                                 if (++tryCount == 3)
                                     throw;
-                                System.Threading.Thread.Sleep(1000);
+                                Thread.Sleep(1000);
                             }
                         } 
                         while (tryCount < 3);                        
