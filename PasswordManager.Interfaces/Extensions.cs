@@ -42,12 +42,12 @@ namespace PasswordManager.Interfaces
 
 		public static Manager CreateManager(this PasswordStore store, ManagerType type)
 		{
-			Manager group = new Manager();
-			group.IsNew = true;
-			group.Type = type;
-			group.PasswordLength = 10;
-			group.Identifier = CreateIdentifier();
-			return group;
+			Manager manager = new Manager();
+			manager.IsNew = true;
+			manager.Type = type;
+			manager.PasswordLength = 10;
+			manager.Identifier = CreateIdentifier();
+			return manager;
 		}
 
 		public static Group CreateGroup(this PasswordStore store)
@@ -72,12 +72,12 @@ namespace PasswordManager.Interfaces
 			return groupType;
         }
 
-        public static GroupType CreateMachineReference(this Manager group, ManagerType type)
+        public static GroupType CreateMachineReference(this Manager manager, ManagerType type)
         {
             GroupType groupType = new GroupType();
             groupType.Type = type;
             groupType.Identifier = CreateIdentifier();
-            group.Machines.Add(groupType);
+            manager.Machines.Add(groupType);
             return groupType;
         }
 
@@ -117,10 +117,10 @@ namespace PasswordManager.Interfaces
 		public static bool DeleteManager(this PasswordStore store, string identifier)
 		{
 			bool success = false;
-			Manager dependentServer = FindManager(store, identifier);
-			if (dependentServer != null)
+			Manager manager = FindManager(store, identifier);
+			if (manager != null)
 			{
-				store.ConfigurationObjects.Remove(dependentServer);
+				store.ConfigurationObjects.Remove(manager);
 				success = true;
 			}
 			return success;
@@ -165,7 +165,7 @@ namespace PasswordManager.Interfaces
 			return true;
 		}
 
-		private static string EncodeTo64(string key, string toEncode)
+		private static string Encrypt(string key, string toEncode)
 		{
 			byte[] toEncodeAsBytes = Encoding.UTF8.GetBytes(toEncode);
             TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
@@ -176,7 +176,7 @@ namespace PasswordManager.Interfaces
             return Convert.ToBase64String(transform.TransformFinalBlock(toEncodeAsBytes, 0, toEncodeAsBytes.Length));
         }
 
-		private static string DecodeFrom64(string key, string toDecode)
+		private static string Decrypt(string key, string toDecode)
 		{
 			byte[] toDecodeAsBytes = Convert.FromBase64String(toDecode);
 			TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
@@ -188,37 +188,37 @@ namespace PasswordManager.Interfaces
 				toDecodeAsBytes, 0, toDecodeAsBytes.Length));
 		}
 
-		private static string DecodeManager(string encodedString)
+		private static string DecryptMessage(string encodedString)
 		{
-			return DecodeFrom64(password, encodedString);
+			return Decrypt(password, encodedString);
 		}
 
 		public static string EncryptManager(Manager input)
 		{
 			if (input == null)
 				return string.Empty;
-			return EncodeTo64(password, ToString(input));
+			return Encrypt(password, ToString(input));
 		}
 
         public static string EncryptSetting(ConfigurationFileSetting input)
         {
             if (input == null)
                 return string.Empty;
-            return EncodeTo64(password, ToString(input));
+            return Encrypt(password, ToString(input));
         }
 
 		public static Manager DecryptManager(string encryptedString)
 		{
 			if (string.IsNullOrEmpty(encryptedString))
 				return null;
-			return XmlManager(DecodeManager(encryptedString));
+			return XmlManager(DecryptMessage(encryptedString));
 		}
 
 		public static ConfigurationFileSetting DecryptSetting(string encryptedString)
 		{
 			if (string.IsNullOrEmpty(encryptedString))
 				return null;
-			return XmlSetting(DecodeManager(encryptedString));
+			return XmlSetting(DecryptMessage(encryptedString));
 		}
 
 		private static Manager XmlManager(string xml)
@@ -227,8 +227,7 @@ namespace PasswordManager.Interfaces
 			using (StringReader xmlReader = new StringReader(xml))
 			using (XmlReader safeReader = XmlReader.Create(xmlReader, settings))
 			{
-				Manager request = (Manager)ManagerXmlSerializer.Deserialize(safeReader);
-				return request;
+				return (Manager)ManagerXmlSerializer.Deserialize(safeReader);
 			}
 		}
 
@@ -238,9 +237,7 @@ namespace PasswordManager.Interfaces
 			using (StringReader xmlReader = new StringReader(xml))
 			using (XmlReader safeReader = XmlReader.Create(xmlReader, settings))
 			{
-				ConfigurationFileSetting request = 
-					(ConfigurationFileSetting)SettingXmlSerializer.Deserialize(safeReader);
-				return request;
+				return (ConfigurationFileSetting)SettingXmlSerializer.Deserialize(safeReader);
 			}
 		}
 
