@@ -11,7 +11,7 @@ namespace PasswordManager.Interfaces
         /// <summary>
         ///     The minimum length
         /// </summary>
-        private static int defaultLength = 8;
+        private static int minimumLength = 8;
 
         /// <summary>
         ///     The maximum length
@@ -44,7 +44,7 @@ namespace PasswordManager.Interfaces
         /// <returns>a random password</returns>
         public static string Generate()
         {
-            return Generate(defaultLength, maximumLength);
+            return Generate(minimumLength, maximumLength);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace PasswordManager.Interfaces
                 charsLeftInGroup[i] = charGroups[i].Length;
             }
 
-            // Slots 0..nextLeftGroupsOrderIdx hold the groups not yet used in the current round.
+            // Slots 0..lastLeftGroupsOrderIdx hold the groups not yet used in the current round.
             // Every group is used once per round, so a password at least as long as the group
             // count holds each group. With four groups, eight characters hold each group twice.
             int[] leftGroupsOrder = new int[charGroups.Length];
@@ -143,24 +143,24 @@ namespace PasswordManager.Interfaces
                 password = new char[minLength];
             }
 
-            int nextLeftGroupsOrderIdx = leftGroupsOrder.Length - 1;
+            int lastLeftGroupsOrderIdx = leftGroupsOrder.Length - 1;
 
             for (int i = 0; i < password.Length; i++)
             {
-                int nextLeftGroupsOrderIdx_Copy = 0;
+                int nextLeftGroupsOrderIdx = 0;
 
-                if (nextLeftGroupsOrderIdx == 0)
+                if (lastLeftGroupsOrderIdx == 0)
                 {
-                    nextLeftGroupsOrderIdx_Copy = 0;
+                    nextLeftGroupsOrderIdx = 0;
                 }
                 else
                 {
-                    // The pick comes from slots below nextLeftGroupsOrderIdx. It is swapped into
+                    // The pick comes from slots below lastLeftGroupsOrderIdx. It is swapped into
                     // that slot and the index is decremented, retiring the group for this round.
-                    nextLeftGroupsOrderIdx_Copy = NextInt(rng, 0, nextLeftGroupsOrderIdx);
+                    nextLeftGroupsOrderIdx = NextInt(rng, 0, lastLeftGroupsOrderIdx);
                 }
 
-                int nextGroupIdx = leftGroupsOrder[nextLeftGroupsOrderIdx_Copy];
+                int nextGroupIdx = leftGroupsOrder[nextLeftGroupsOrderIdx];
                 int lastCharIdx = charsLeftInGroup[nextGroupIdx] - 1;
 
                 int nextCharIdx;
@@ -195,20 +195,20 @@ namespace PasswordManager.Interfaces
                 }
 
                 // The round's last group was used, so every group becomes available again.
-                if (nextLeftGroupsOrderIdx == 0)
+                if (lastLeftGroupsOrderIdx == 0)
                 {
-                    nextLeftGroupsOrderIdx = leftGroupsOrder.Length - 1;
+                    lastLeftGroupsOrderIdx = leftGroupsOrder.Length - 1;
                 }
                 else
                 {
-                    if (nextLeftGroupsOrderIdx != nextLeftGroupsOrderIdx_Copy)
+                    if (lastLeftGroupsOrderIdx != nextLeftGroupsOrderIdx)
                     {
-                        int temp = leftGroupsOrder[nextLeftGroupsOrderIdx];
-                        leftGroupsOrder[nextLeftGroupsOrderIdx] = leftGroupsOrder[nextLeftGroupsOrderIdx_Copy];
-                        leftGroupsOrder[nextLeftGroupsOrderIdx_Copy] = temp;
+                        int temp = leftGroupsOrder[lastLeftGroupsOrderIdx];
+                        leftGroupsOrder[lastLeftGroupsOrderIdx] = leftGroupsOrder[nextLeftGroupsOrderIdx];
+                        leftGroupsOrder[nextLeftGroupsOrderIdx] = temp;
                     }
 
-                    nextLeftGroupsOrderIdx--;
+                    lastLeftGroupsOrderIdx--;
                 }
             }
 
