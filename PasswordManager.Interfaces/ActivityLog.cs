@@ -13,7 +13,7 @@ namespace PasswordManager.Interfaces
         /// <summary>
         ///     XML serializer of the class
         /// </summary>
-        private static readonly XmlSerializer asXMLSerializer = new XmlSerializerFactory().CreateSerializer(typeof(ActivityLog));
+        private static readonly XmlSerializer serializer = new XmlSerializerFactory().CreateSerializer(typeof(ActivityLog));
 
         /// <summary>
         ///     Gets or sets the severity.
@@ -80,7 +80,7 @@ namespace PasswordManager.Interfaces
             {
                 // Throws InvalidOperationException when the text is not well-formed or its root
                 // element does not match ActivityLog.
-                return (ActivityLog)asXMLSerializer.Deserialize(xmlReader);
+                return (ActivityLog)serializer.Deserialize(xmlReader);
             }
         }
 
@@ -94,7 +94,7 @@ namespace PasswordManager.Interfaces
 
             // The stream comes back still open and owned by the caller; ToString disposes it
             // through its StreamReader.
-            asXMLSerializer.Serialize(memoryStream, this);
+            serializer.Serialize(memoryStream, this);
             // Rewind after writing; without it the reader starts at the end and ReadToEnd returns
             // an empty string.
             memoryStream.Position = 0;
