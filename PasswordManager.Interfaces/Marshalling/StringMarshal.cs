@@ -12,13 +12,13 @@ namespace Marshalling
         ///     Reads a Unicode string from unmanaged memory and frees that memory.
         /// </summary>
         /// <returns> Returns the string that was read. </returns>
-        public static string ReadUnicodeStringAndFree(nint error)
+        public static string ReadUnicodeStringAndFree(nint buffer)
         {
             // Read the string before freeing the buffer, because reading after FreeCoTaskMem would
             // touch memory already released.
-            string s = Marshal.PtrToStringUni(error);
+            string s = Marshal.PtrToStringUni(buffer);
 
-            Marshal.FreeCoTaskMem(error);
+            Marshal.FreeCoTaskMem(buffer);
 
             return s;
         }
