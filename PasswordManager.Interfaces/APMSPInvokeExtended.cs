@@ -27,10 +27,10 @@ namespace PasswordManager.Interfaces
         /// Writes the warning.
         /// </summary>
         /// <param name="format">The format string.</param>
-        /// <param name="message">The message.</param>
-        public static void WriteWarning(string format, params object[] message)
+        /// <param name="args">The format arguments.</param>
+        public static void WriteWarning(string format, params object[] args)
         {
-            WriteLine(LogLevel.Warning, format, message);
+            WriteLine(LogLevel.Warning, format, args);
         }
 
         /// <summary>
@@ -46,10 +46,10 @@ namespace PasswordManager.Interfaces
         /// Writes the debug.
         /// </summary>
         /// <param name="format">The format string.</param>
-        /// <param name="message">The message.</param>
-        public static void WriteDebug(string format, params object[] message)
+        /// <param name="args">The format arguments.</param>
+        public static void WriteDebug(string format, params object[] args)
         {
-            WriteLine(LogLevel.Debug, format, message);
+            WriteLine(LogLevel.Debug, format, args);
         }
 
         /// <summary>
@@ -65,10 +65,10 @@ namespace PasswordManager.Interfaces
         /// Writes the info.
         /// </summary>
         /// <param name="format">The format string.</param>
-        /// <param name="message">The message.</param>
-        public static void WriteInfo(string format, params object[] message)
+        /// <param name="args">The format arguments.</param>
+        public static void WriteInfo(string format, params object[] args)
         {
-            WriteLine(LogLevel.Info, format, message);
+            WriteLine(LogLevel.Info, format, args);
         }
 
         /// <summary>
@@ -84,10 +84,10 @@ namespace PasswordManager.Interfaces
         /// Writes the error.
         /// </summary>
         /// <param name="format">The format string.</param>
-        /// <param name="message">The message.</param>
-        public static void WriteError(string format, params object[] message)
+        /// <param name="args">The format arguments.</param>
+        public static void WriteError(string format, params object[] args)
         {
-            WriteLine(LogLevel.Error, format, message);
+            WriteLine(LogLevel.Error, format, args);
         }
 
 
@@ -96,8 +96,8 @@ namespace PasswordManager.Interfaces
         /// </summary>
         /// <param name="level">The level.</param>
         /// <param name="format">The format string</param>
-        /// <param name="message">The message.</param>
-        public static void WriteLine(LogLevel level, string format, params object[] message)
+        /// <param name="args">The format arguments.</param>
+        public static void WriteLine(LogLevel level, string format, params object[] args)
         {
            // A level not matched below falls through the switch and writes nothing.
            switch (level)
@@ -106,25 +106,25 @@ namespace PasswordManager.Interfaces
 
                     // string.Format throws FormatException when the format's placeholders exceed
                     // the supplied arguments, so callers must match them.
-                    Trace.WriteLine(string.Format(format, message), "I");
+                    Trace.WriteLine(string.Format(format, args), "I");
 
                     break;
 
                 case LogLevel.Warning:
 
-                    Trace.WriteLine(string.Format(format, message), "W");
+                    Trace.WriteLine(string.Format(format, args), "W");
 
 
                     // Warnings reach listeners twice, once as a "W" line and once as a warning
                     // trace event.
-                    Trace.TraceWarning(format, message);
+                    Trace.TraceWarning(format, args);
 
                     break;
 
                 case LogLevel.Error:
 
                     // Errors only go out as an "E" line, with no separate TraceError event.
-                    Trace.WriteLine(string.Format(format, message), "E");
+                    Trace.WriteLine(string.Format(format, args), "E");
 
 
                     break;
@@ -134,7 +134,7 @@ namespace PasswordManager.Interfaces
 
                     // Debug.WriteLine is conditional on the DEBUG symbol, so debug messages vanish
                     // from builds without it.
-                    Debug.WriteLine(string.Format(format, message), "D");
+                    Debug.WriteLine(string.Format(format, args), "D");
 
                     break;
 
