@@ -160,29 +160,29 @@ namespace NativeStatus
         /// The status and error values each run consecutively, one apart, so keep that sequence
         /// when adding entries.
         /// </summary>
-        public const int StatusCode1 = 267008;
-        public const int StatusCode2 = 267009;
-        public const int StatusCode3 = 267010;
-        public const int StatusCode4 = 267011;
-        public const int StatusCode5 = 267012;
-        public const int StatusCode6 = 267013;
-        public const int StatusCode7 = 267014;
-        public const int StatusCode8 = 267015;
-        public const int StatusCode9 = 267016;
-        public const int ErrorCode1 = -2147216631;
-        public const int ErrorCode2 = -2147216630;
-        public const int ErrorCode3 = -2147216629;
-        public const int ErrorCode4 = -2147216628;
-        public const int ErrorCode5 = -2147216627;
-        public const int ErrorCode6 = -2147216626;
-        public const int ErrorCode7 = -2147216625;
-        public const int ErrorCode8 = -2147216624;
-        public const int ErrorCode9 = -2147216623;
-        public const int ErrorCode10 = -2147216622;
-        public const int ErrorCode11 = -2147216621;
-        public const int ErrorCode12 = -2147216620;
-        public const int ErrorCode13 = -2147216619;
-        public const int ErrorCode14 = -2147216618;
+        public const int SCHED_S_TASK_READY = 267008;
+        public const int SCHED_S_TASK_RUNNING = 267009;
+        public const int SCHED_S_TASK_DISABLED = 267010;
+        public const int SCHED_S_TASK_HAS_NOT_RUN = 267011;
+        public const int SCHED_S_TASK_NO_MORE_RUNS = 267012;
+        public const int SCHED_S_TASK_NOT_SCHEDULED = 267013;
+        public const int SCHED_S_TASK_TERMINATED = 267014;
+        public const int SCHED_S_TASK_NO_VALID_TRIGGERS = 267015;
+        public const int SCHED_S_EVENT_TRIGGER = 267016;
+        public const int SCHED_E_TRIGGER_NOT_FOUND = -2147216631;
+        public const int SCHED_E_TASK_NOT_READY = -2147216630;
+        public const int SCHED_E_TASK_NOT_RUNNING = -2147216629;
+        public const int SCHED_E_SERVICE_NOT_INSTALLED = -2147216628;
+        public const int SCHED_E_CANNOT_OPEN_TASK = -2147216627;
+        public const int SCHED_E_INVALID_TASK = -2147216626;
+        public const int SCHED_E_ACCOUNT_INFORMATION_NOT_SET = -2147216625;
+        public const int SCHED_E_ACCOUNT_NAME_NOT_FOUND = -2147216624;
+        public const int SCHED_E_ACCOUNT_DBASE_CORRUPT = -2147216623;
+        public const int SCHED_E_NO_SECURITY_SERVICES = -2147216622;
+        public const int SCHED_E_UNKNOWN_OBJECT_VERSION = -2147216621;
+        public const int SCHED_E_UNSUPPORTED_ACCOUNT_OPTION = -2147216620;
+        public const int SCHED_E_SERVICE_NOT_RUNNING = -2147216619;
+        public const int SCHED_E_UNEXPECTEDNODE = -2147216618;
     }
 }
 
