@@ -17,7 +17,7 @@ namespace PasswordManager.UserInterface
 				AgentContractClient proxy;
 				private ExplorerItem selectedItem;
 
-				private bool IsFirstTime;
+				private bool rootFetched;
 
 				private System.ComponentModel.IContainer components;
 				private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
@@ -66,7 +66,7 @@ namespace PasswordManager.UserInterface
 						// Any non-null DataSource makes the tree raise the virtual-mode events
 						// below. The object's content is never read.
 						this.treeList1.DataSource = new Object();
-						IsFirstTime = false;
+						rootFetched = false;
 				}
 
 				public ExplorerItem SelectedItem
@@ -87,11 +87,11 @@ namespace PasswordManager.UserInterface
 						// An exception leaves it set.
 						Cursor current = Cursor.Current;
 						Cursor.Current = Cursors.WaitCursor;
-						if (!IsFirstTime)
+						if (!rootFetched)
 						{
 								//get initial tree with local drives
 								e.Children = proxy.GetAvailableDrives();
-								IsFirstTime = true;
+								rootFetched = true;
 						}
 						else
 						{

@@ -40,9 +40,9 @@ namespace PasswordManager.UserInterface
             this.serviceTreeList.StateImageList = this.stateImageList;
             this.serviceTreeList.TabIndex = 0;
             this.serviceTreeList.VirtualTreeGetChildNodes += this.serviceTree_GetChildNodes;
-            this.serviceTreeList.VirtualTreeGetCellValue += this.objectTree_GetCellValue;
+            this.serviceTreeList.VirtualTreeGetCellValue += this.serviceTree_GetCellValue;
             this.serviceTreeList.GetStateImage += this.serviceTree_GetStateImage;
-            this.serviceTreeList.DoubleClick += new System.EventHandler(this.okButton_DoubleClick);
+            this.serviceTreeList.DoubleClick += new System.EventHandler(this.serviceTree_DoubleClick);
             // 
             // nameColumn
             // 

@@ -24,7 +24,7 @@ namespace PasswordManager.UserInterface
 		private readonly Manager m_manager;
 		private AgentContractClient m_agentContractClient;
 		private ServiceItem m_SelectedItem;
-		private bool readyToClose = false;
+		private bool rootFetched = false;
 		
 		[System.Diagnostics.DebuggerNonUserCode()]
 		protected override void Dispose(bool disposing)
@@ -53,7 +53,7 @@ namespace PasswordManager.UserInterface
 			Manager serverMachine = parentForm.PasswordContainer.FindManager(m_manager.LinksTo);
 			Manager serviceServer = parentForm.PasswordContainer.FindServer(serverMachine);
 	
-			string serverAgentAddress = string.Format("net.tcp://{0}:9988/AgentContract", serviceServer.MachineName);
+			string serverAgentAddress = string.Format(MessageConstants.ACCESS_URL_TEMPLATE, serviceServer.MachineName);
 			
 			var serverAgentEndpoint = new EndpointAddress(serverAgentAddress);
 			m_agentContractClient = new AgentContractClient();
@@ -64,7 +64,7 @@ namespace PasswordManager.UserInterface
 			serviceTreeList.DataSource = new Object();
 			// False means the root level has not been fetched yet; GetChildNodes uses it as a
 			// first-call flag.
-			readyToClose = false;
+			rootFetched = false;
 			}
 	
 		/// <summary>
@@ -74,12 +74,12 @@ namespace PasswordManager.UserInterface
 		: this()
 		{	
 			m_manager = currentObject;
-			string serverAgentAddress = string.Format("net.tcp://{0}:9988/AgentContract", server.MachineName);			
+			string serverAgentAddress = string.Format(MessageConstants.ACCESS_URL_TEMPLATE, server.MachineName);			
 			var serverAgentEndpoint = new EndpointAddress(serverAgentAddress);
 			m_agentContractClient = new AgentContractClient();
 			m_agentContractClient.Endpoint.Address = serverAgentEndpoint;
 			serviceTreeList.DataSource = new Object();
-			readyToClose = false;
+			rootFetched = false;
 			}
 	
 		public ServiceItem SelectedItem
@@ -99,10 +99,10 @@ namespace PasswordManager.UserInterface
 			{		
 			var state = Cursor.Current;
 			Cursor.Current = Cursors.WaitCursor;
-			if (!readyToClose)
+			if (!rootFetched)
 				{
 				e.Children = m_agentContractClient.GetServices(null);
-				readyToClose = true;
+				rootFetched = true;
 				}
 			else
 				{
@@ -113,7 +113,7 @@ namespace PasswordManager.UserInterface
 			Cursor.Current = state;
 			}
 	
-		private void objectTree_GetCellValue(object sender, VirtualTreeGetCellValueInfo e)
+		private void serviceTree_GetCellValue(object sender, VirtualTreeGetCellValueInfo e)
 			{
 			ServiceItem item = (ServiceItem)e.Node;
 			if (e.Column == nameColumn)
@@ -165,7 +165,7 @@ namespace PasswordManager.UserInterface
 		/// <summary>
 		/// Same checks as the OK click, but it returns silently instead of showing a message.
 		/// </summary>
-		private void okButton_DoubleClick(object sender, EventArgs e)
+		private void serviceTree_DoubleClick(object sender, EventArgs e)
 			{
 			if (serviceTreeList.Selection.Count == 0)
 				{
