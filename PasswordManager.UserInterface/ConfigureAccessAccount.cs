@@ -41,15 +41,15 @@ namespace PasswordManager.UserInterface
 
         public bool SaveValues()
         {
-            bool changedValues = false;
+            bool isSuccess = false;
             // On failed validation nothing is written to the object and false is returned, so the
             // caller shows no save message.
-            if (!dxValidationProvider1.Validate()) return changedValues;
+            if (!dxValidationProvider1.Validate()) return isSuccess;
             m_CurrentObject.Name = txtName.Text;
             m_CurrentObject.Description = txtDescription.Text;
             m_CurrentObject.AccountName = txtAccountName.Text;
             m_CurrentObject.CurrentPassword = txtAccountPassword.Text;
-            changedValues = true;
+            isSuccess = true;
 
             // A new object joins the container only on its first save, and clearing IsNew first
             // keeps a second save from adding it twice.
@@ -63,7 +63,7 @@ namespace PasswordManager.UserInterface
             // passed.
             m_ParentForm.Save();
             ToggleChangedStatus(false, txtName.Text);
-            return changedValues;
+            return isSuccess;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -42,19 +42,19 @@ namespace PasswordManager.UserInterface
 
         public bool SaveValues()
         {
-            bool changedValues = false;
-            if (!dxValidationProvider1.Validate()) return changedValues;
+            bool isSuccess = false;
+            if (!dxValidationProvider1.Validate()) return isSuccess;
             // A SelectedIndex of -1 means no entry is chosen, and save stops before any field is
             // changed.
             if (cboLinkedTo.SelectedIndex == -1)
             {
                 MessageBox.Show(this, "Please select Server (Target)!", "Select Server (Target)", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return changedValues;
+                return isSuccess;
             }
             if (cboLinkedTo2.SelectedIndex == -1)
             {
                 MessageBox.Show(this, "Please select Robot Account (Credential)!", "Select Robot Account (Credential)", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return changedValues;
+                return isSuccess;
             }
 
             Manager targetManager = (Manager)cboLinkedTo.SelectedItem;
@@ -81,8 +81,8 @@ namespace PasswordManager.UserInterface
 
             m_ParentForm.Save();
             ToggleChangedStatus(false, txtName.Text);
-            changedValues = true;
-            return changedValues;
+            isSuccess = true;
+            return isSuccess;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -67,8 +67,8 @@ namespace PasswordManager.UserInterface
 
                 // Matches on identifier, so a reference whose target no longer exists in the
                 // container never appears in either list.
-                var machines = m_CurrentObject.Machines.Exists(e => e.LinksToIdentifier == itemToFind);
-                if (!machines)
+                var isLinked = m_CurrentObject.Machines.Exists(e => e.LinksToIdentifier == itemToFind);
+                if (!isLinked)
                 {
                     availableAgents.Add(displayItem);
                     continue;
@@ -91,8 +91,8 @@ namespace PasswordManager.UserInterface
 
         public bool SaveValues()
         {
-            bool changedValues = false;
-            if (!dxValidationProvider1.Validate()) return changedValues;
+            bool isSuccess = false;
+            if (!dxValidationProvider1.Validate()) return isSuccess;
             // References are rebuilt from the linked list on every save, so removed links
             // disappear and order follows the list.
             m_CurrentObject.Machines.Clear();
@@ -121,8 +121,8 @@ namespace PasswordManager.UserInterface
 
             m_ParentForm.Save();
             ToggleChangedStatus(false, txtName.Text);
-            changedValues = true;
-            return changedValues;
+            isSuccess = true;
+            return isSuccess;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -57,11 +57,11 @@ namespace PasswordManager.UserInterface
     /// </summary>
     public bool SaveValues()
     {
-      bool flag = false;
+      bool isSuccess = false;
       if (!this.dxValidationProvider1.Validate())
-        return flag;
+        return isSuccess;
       if (!this.UpdateLinkTo())
-        return flag;
+        return isSuccess;
       this.m_CurrentObject.Name = this.objectName.Text;
       this.m_CurrentObject.Description = this.memoEdit8.Text;
       this.m_CurrentObject.ServiceName = this.serviceName.Text;
@@ -72,8 +72,8 @@ namespace PasswordManager.UserInterface
       }
       this.m_ParentForm.Save();
       this.ToggleChangedStatus(false, this.objectName.Text);
-      flag = true;
-      return flag;
+      isSuccess = true;
+      return isSuccess;
     }
 
     private void simpleButton2_Click(object sender, EventArgs e)

@@ -217,8 +217,8 @@ namespace PasswordManager.UserInterface
             // the user's unsaved choice instead of reverting to the saved link.
             if (this.cboServer.Properties.Items.Count > 0 && this.cboServer.SelectedItem != null)
             {
-                Manager lp = (Manager)this.cboServer.SelectedItem;
-                linkProviderIdentifier = lp.Identifier;
+                Manager selectedServer = (Manager)this.cboServer.SelectedItem;
+                linkProviderIdentifier = selectedServer.Identifier;
             }
 
             // The list is rebuilt from scratch; clearing it resets the selection, which is why the
