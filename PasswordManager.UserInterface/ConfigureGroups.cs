@@ -57,9 +57,9 @@ namespace PasswordManager.UserInterface
 
     /// <summary>
     /// Rebuilds both lists from the container, so anything added or removed since the last save is
-    /// dropped. Entries of type NotSet or Email are never offered. A QueryToImportAfter manager is
-    /// never shown itself; each of its settings is offered as a separate QueryToImportAfterItem
-    /// entry.
+    /// dropped. Entries of type Server or AccessAccount are never offered. A ConfigurationFile
+    /// manager is never shown itself; each of its settings is offered as a separate
+    /// ConfigurationFileSetting entry.
     /// </summary>
     private void PopulateData()
     {

@@ -112,7 +112,7 @@ namespace PasswordManager.UserInterface
 
             this.DescriptionEdit.Text = this.configItem.Description;
 
-            // Fields are editable only while the job is Waiting; once it has
+            // Fields are editable only while the job is New; once it has
             // run or failed they are locked.
             this.NameEdit.Enabled = this.StartDateEdit.Enabled = this.StartTimeEdit.Enabled = this.DescriptionEdit.Enabled
                 = this.comboGroup.Enabled = this.configItem.Status == JobStatus.New;

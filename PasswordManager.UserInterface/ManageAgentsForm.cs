@@ -25,7 +25,7 @@ namespace PasswordManager.UserInterface
         private readonly MainForm mMainForm;
 
         /// <summary>
-        /// Only managers of type Agent are shown; other configuration objects in the store are
+        /// Only managers of type Server are shown; other configuration objects in the store are
         /// filtered out.
         /// </summary>
         private static Func<Manager, bool> LINQFilterAgents =
@@ -175,7 +175,7 @@ namespace PasswordManager.UserInterface
 
     /// <summary>
     /// Plain holder pairing a manager or setting item with a display name and type; ToString gives
-    /// e.g. "Server1 (Agent)".
+    /// e.g. "Server1 (Server)".
     /// </summary>
     public class TDisplayItem 
     {

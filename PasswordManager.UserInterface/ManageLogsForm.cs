@@ -255,7 +255,7 @@ namespace PasswordManager.UserInterface
             if (File.Exists(log.FileName) == true)
             {
                 var xDocument = XDocument.Load(log.FileName);
-                // Each activityLog element is re-serialized to text and parsed by ActivityLog, in
+                // Each ActivityLog element is re-serialized to text and parsed by ActivityLog, in
                 // document order.
                 e.ChildList =
                     xDocument.Descendants("ActivityLog").Select(element => ActivityLog.CreateFromReader(element.ToString()))

@@ -104,7 +104,7 @@ namespace PasswordManager.UserInterface
       if (selectedItem.Identifier != this.m_CurrentObject.LinksTo)
         this.m_ParentForm.PasswordContainer.DeleteLink(this.m_CurrentObject.LinksTo, this.m_CurrentObject.Identifier);
       this.m_CurrentObject.LinksTo = selectedItem.Identifier;
-      // For a UserNameValidation target, the parent is taken from that entry's own link rather
+      // For a WindowsAccount target, the parent is taken from that entry's own link rather
       // than from the entry itself.
       if (selectedItem.Type == ManagerType.WindowsAccount)
         this.m_CurrentObject.Parent = selectedItem.LinksTo;

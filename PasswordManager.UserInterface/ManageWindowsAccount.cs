@@ -180,7 +180,7 @@ namespace PasswordManager.UserInterface
 		/// </summary>
 		/// <remarks>
 		/// This method filters the list of accounts down to only
-		/// those accounts that are of type Computer.
+		/// those accounts that are of type Server.
 		/// </remarks>
 		private void PopulateServer(object sender, EventArgs e)
 		{
@@ -192,7 +192,7 @@ namespace PasswordManager.UserInterface
 		/// </summary>
 		/// <remarks>
 		/// This method filters the list of accounts down to only
-		/// those accounts that are of type Server Login.
+		/// those accounts that are of type AccessAccount.
 		/// </remarks>
 		private void PopulateAccessAccount(object sender, EventArgs e)
 		{

@@ -151,7 +151,7 @@ namespace PasswordManager.UserInterface
 		/// </summary>
 		/// <remarks>
 		/// This method filters the list of accounts down to only
-		/// those accounts that are of type Computer.
+		/// those accounts that are of type Server.
 		/// </remarks>
 		private void PopulateServer(object sender, EventArgs e)
 		{
@@ -214,7 +214,7 @@ namespace PasswordManager.UserInterface
 			{
 				if (string.IsNullOrEmpty(manager.Name)) continue;
 
-				// Local accounts and application identities are always offered. Other accounts are
+				// Active Directory and common accounts are always offered. Other accounts are
 				// offered only when they link to the chosen server.
 				if (manager.Type == ManagerType.ActiveDirectory || manager.Type == ManagerType.CommonAccount || manager.LinksTo == serverAccountId)
 				{
@@ -293,7 +293,7 @@ namespace PasswordManager.UserInterface
 				m_ParentForm.PasswordContainer.DeleteLink(m_CurrentObject.LinksTo, m_CurrentObject.Identifier);
 			}
 			m_CurrentObject.LinksTo = selectedItem.Identifier;
-			// For an Account entry, Parent is taken from that account's own LinksTo.
+			// For a WindowsAccount entry, Parent is taken from that account's own LinksTo.
 			if (selectedItem.Type == ManagerType.WindowsAccount)
 			{
 				m_CurrentObject.Parent = selectedItem.LinksTo;
