@@ -17,7 +17,6 @@ namespace PasswordManager.UserInterface
 
         /// <summary><para>Initializes a new instance of the <see cref="T:PasswordManager.UserInterface.ExportContainerForm" /> class.</para>
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ExportContainerForm()
         {
             this.InitializeComponent();
@@ -25,13 +24,11 @@ namespace PasswordManager.UserInterface
 
         /// <summary><para>Initializes a new instance of the <see cref="T:PasswordManager.UserInterface.ExportContainerForm" /> class.</para>
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ExportContainerForm(MainForm parentForm) : this()
         {
             this.parentForm = parentForm;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnExportClick(object sender, EventArgs e)
         {
             if (this.validationProvider.Validate())
@@ -51,7 +48,7 @@ namespace PasswordManager.UserInterface
                 }
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
         private void OnBrowseClick(object sender, EventArgs e)
         {
             // Browsing refuses existing files, so the export never overwrites a chosen file
@@ -74,7 +71,6 @@ namespace PasswordManager.UserInterface
         /// <param name="disposing">
         /// <para> true to release both managed and unmanaged resources; false to release only unmanaged resources.</para>
         /// </param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))

@@ -51,13 +51,11 @@ namespace PasswordManager.UserInterface
 
         public event CaretChangeEventHandler CaretChangeEvent;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ManageFile()
         {
             this.InitializeComponent();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ManageFile(MainForm parentForm, PasswordManager.Interfaces.Manager currentObject, DevExpress.XtraTab.XtraTabPage tab) : this()
         {
             this.m_ParentForm = parentForm;
@@ -66,7 +64,6 @@ namespace PasswordManager.UserInterface
             this.SetupValues();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -86,7 +83,6 @@ namespace PasswordManager.UserInterface
             get { return Localization.ProcessMemoryInterop.DecryptString(49378).ToCharArray(); }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCaretPositionChanged(object sender, System.EventArgs e)
         {
             // Line and column are stored 1-based, while the offset stays 0-based.
@@ -100,7 +96,6 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int SelectElementAtOffset(int offset, System.Text.StringBuilder element)
         {
             try
@@ -187,7 +182,6 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool IsFoldAtOrBelowCaret(FoldMarker foldMarker)
         {
             // StartLine is 0-based and caretLine is 1-based, so StartLine + 1 == caretLine means
@@ -200,7 +194,6 @@ namespace PasswordManager.UserInterface
             return foldMarker.StartLine >= this.caretLine;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int FindCorrectTag(IDocument document, string tagName, string endTagName, int startIndex, int endIndex)
         {
             bool searchingStart = true;
@@ -245,7 +238,6 @@ namespace PasswordManager.UserInterface
             return endIndex;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int NumberOfOccurrences(string text, string stringToFind)
         {
             // A null input counts as zero occurrences rather than throwing.
@@ -259,7 +251,6 @@ namespace PasswordManager.UserInterface
             return regex.Matches(text).Count;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetupValues()
         {
             // Servers are loaded first so the combo box has a selection before LoadFileContent
@@ -282,7 +273,6 @@ namespace PasswordManager.UserInterface
             this.XmlEditor.ActiveTextAreaControl.Caret.PositionChanged += new System.EventHandler(this.OnCaretPositionChanged);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveValues()
         {
             // Field validation runs before the server check. ValidateServerLink also updates the
@@ -325,7 +315,6 @@ namespace PasswordManager.UserInterface
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshSettingsGrid()
         {
             // The grid is bound to a snapshot list. It must be rebuilt after any change to
@@ -335,7 +324,6 @@ namespace PasswordManager.UserInterface
                 .ToList();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSaveClick(object sender, System.EventArgs e)
         {
             if (this.SaveValues())
@@ -344,7 +332,6 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ValidateServerLink()
         {
             if (this.serverComboBox.SelectedIndex == -1)
@@ -357,12 +344,10 @@ namespace PasswordManager.UserInterface
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOptionsMenuItemClick(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCaptureSettingClick(object sender, System.EventArgs e)
         {
             System.Text.StringBuilder element = new System.Text.StringBuilder();
@@ -413,7 +398,6 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnBrowseClick(object sender, System.EventArgs e)
         {
             if (!this.ValidateServerLink())
@@ -431,13 +415,11 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnLoadClick(object sender, System.EventArgs e)
         {
             this.LoadFileContent();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadFileContent()
         {
             if (!this.ValidateServerLink())
@@ -456,7 +438,6 @@ namespace PasswordManager.UserInterface
             this.XmlEditor.Text = client.GetExplorerItemContent(item);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRemoveSettingClick(object sender, System.EventArgs e)
         {
             System.Text.StringBuilder element = new System.Text.StringBuilder();
@@ -476,19 +457,16 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnContentChanged(object sender, System.EventArgs e)
         {
             this.ToggleChangedStatus(true, this.nameTextEdit.Text);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnRefreshServersClick(object sender, System.EventArgs e)
         {
             this.LoadServers();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadServers()
         {
             string selectedIdentifier = this.m_CurrentObject.LinksTo;
@@ -516,7 +494,6 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSettingsGridDoubleClick(object sender, System.EventArgs e)
         {
             // This assumes the event arguments are DXMouseEventArgs; other argument types throw
@@ -557,12 +534,10 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnDescriptionChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnPathChanged(object sender, System.EventArgs e)
         {
         }
