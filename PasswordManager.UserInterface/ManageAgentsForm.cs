@@ -29,7 +29,7 @@ namespace PasswordManager.UserInterface
         /// filtered out.
         /// </summary>
         private static Func<Manager, bool> LINQFilterAgents =
-            m => m.Type == PasswordManager.Interfaces.ManagerType.Server;
+            m => m.Type == ManagerType.Server;
 
         protected override void Dispose(bool disposing)
         {
@@ -107,7 +107,7 @@ namespace PasswordManager.UserInterface
             try
             {
                 JobManager.Communicator.AgentContractClient client
-                    = PasswordManager.JobManager.JobProcessor.CreateServiceForAgent(this.mMainForm.PasswordContainer, selectedAgent);
+                    = JobProcessor.CreateServiceForAgent(this.mMainForm.PasswordContainer, selectedAgent);
 
                 // The string passed to TestConnection is sent as is; the reply supplies the
                 // timestamp and version shown to the user.
@@ -188,9 +188,9 @@ namespace PasswordManager.UserInterface
         }
 
 
-        private PasswordManager.Interfaces.ManagerType mType;
+        private ManagerType mType;
 
-        public PasswordManager.Interfaces.ManagerType Type
+        public ManagerType Type
         {
             get { return mType; }
             set { mType = value; }

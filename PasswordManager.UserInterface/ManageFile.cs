@@ -56,7 +56,7 @@ namespace PasswordManager.UserInterface
             this.InitializeComponent();
         }
 
-        public ManageFile(MainForm parentForm, PasswordManager.Interfaces.Manager currentObject, DevExpress.XtraTab.XtraTabPage tab) : this()
+        public ManageFile(MainForm parentForm, Manager currentObject, DevExpress.XtraTab.XtraTabPage tab) : this()
         {
             this.m_ParentForm = parentForm;
             this.m_CurrentObject = currentObject;
@@ -83,7 +83,7 @@ namespace PasswordManager.UserInterface
             get { return Localization.ProcessMemoryInterop.DecryptString(49378).ToCharArray(); }
         }
 
-        private void OnCaretPositionChanged(object sender, System.EventArgs e)
+        private void OnCaretPositionChanged(object sender, EventArgs e)
         {
             // Line and column are stored 1-based, while the offset stays 0-based.
             // IsFoldAtOrBelowCaret relies on the 1-based line.
@@ -96,7 +96,7 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private int SelectElementAtOffset(int offset, System.Text.StringBuilder element)
+        private int SelectElementAtOffset(int offset, StringBuilder element)
         {
             try
             {
@@ -110,7 +110,7 @@ namespace PasswordManager.UserInterface
                     char current = document.GetCharAt(offset);
                     if (TagStartChars.Contains(current))
                     {
-                        System.Text.StringBuilder tagName = new System.Text.StringBuilder();
+                        StringBuilder tagName = new StringBuilder();
                         int index = offset + 1;
                         current = document.GetCharAt(index);
                         // Landing inside a closing tag is treated as "no element" rather than
@@ -176,7 +176,7 @@ namespace PasswordManager.UserInterface
                     offset--;
                 }
             }
-            catch (System.Exception)
+            catch (Exception)
             {
                 return -1;
             }
@@ -270,7 +270,7 @@ namespace PasswordManager.UserInterface
             this.ToggleChangedStatus(false, this.nameTextEdit.Text);
             // The caret handler is attached last, so caret moves made during setup are not
             // reported.
-            this.XmlEditor.ActiveTextAreaControl.Caret.PositionChanged += new System.EventHandler(this.OnCaretPositionChanged);
+            this.XmlEditor.ActiveTextAreaControl.Caret.PositionChanged += new EventHandler(this.OnCaretPositionChanged);
         }
 
         public bool SaveValues()
@@ -324,7 +324,7 @@ namespace PasswordManager.UserInterface
                 .ToList();
         }
 
-        private void OnSaveClick(object sender, System.EventArgs e)
+        private void OnSaveClick(object sender, EventArgs e)
         {
             if (this.SaveValues())
             {
@@ -336,7 +336,7 @@ namespace PasswordManager.UserInterface
         {
             if (this.serverComboBox.SelectedIndex == -1)
             {
-                System.Windows.Forms.MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(49450), Localization.ProcessMemoryInterop.DecryptString(49550), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(49450), Localization.ProcessMemoryInterop.DecryptString(49550), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             Manager server = (Manager)this.serverComboBox.SelectedItem;
@@ -344,13 +344,13 @@ namespace PasswordManager.UserInterface
             return true;
         }
 
-        private void OnOptionsMenuItemClick(object sender, System.EventArgs e)
+        private void OnOptionsMenuItemClick(object sender, EventArgs e)
         {
         }
 
-        private void OnCaptureSettingClick(object sender, System.EventArgs e)
+        private void OnCaptureSettingClick(object sender, EventArgs e)
         {
-            System.Text.StringBuilder element = new System.Text.StringBuilder();
+            StringBuilder element = new StringBuilder();
             // A setting can only be captured when an element surrounds the caret. That call also
             // selects the element, so SelectedText below is the element.
             if (this.SelectElementAtOffset(this.caretOffset, element) == -1 || element.Length <= 0)
@@ -361,7 +361,7 @@ namespace PasswordManager.UserInterface
             // A selection that already contains a marker is rejected, so markers are never nested.
             if (selectedText.IndexOf(PasswordStore.MarkerPrefix) != -1)
             {
-                System.Windows.Forms.MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(49586), Localization.ProcessMemoryInterop.DecryptString(49770), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(49586), Localization.ProcessMemoryInterop.DecryptString(49770), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (string.IsNullOrEmpty(selectedText))
@@ -382,7 +382,7 @@ namespace PasswordManager.UserInterface
             }
             using (CaptureConfigSetting form = new CaptureConfigSetting(selectedText, this.m_ParentForm, this.m_CurrentObject, setting, isNew))
             {
-                if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     this.RefreshSettingsGrid();
                     if (isNew)
@@ -398,7 +398,7 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private void OnBrowseClick(object sender, System.EventArgs e)
+        private void OnBrowseClick(object sender, EventArgs e)
         {
             if (!this.ValidateServerLink())
             {
@@ -406,7 +406,7 @@ namespace PasswordManager.UserInterface
             }
             using (BrowseRemoteFolderForm form = new BrowseRemoteFolderForm(this.m_ParentForm, this.m_CurrentObject))
             {
-                if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (form.ShowDialog() == DialogResult.OK)
                 {
                     // The chosen path is written to both the text box and the object, so a later
                     // load uses it even before saving.
@@ -415,7 +415,7 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private void OnLoadClick(object sender, System.EventArgs e)
+        private void OnLoadClick(object sender, EventArgs e)
         {
             this.LoadFileContent();
         }
@@ -428,7 +428,7 @@ namespace PasswordManager.UserInterface
             }
             if (string.IsNullOrEmpty(this.pathTextEdit.Text))
             {
-                System.Windows.Forms.MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(49806), Localization.ProcessMemoryInterop.DecryptString(49856), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(49806), Localization.ProcessMemoryInterop.DecryptString(49856), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             PasswordManager.JobManager.Communicator.AgentContractClient client = PasswordManager.JobManager.JobProcessor.CreateServiceForLinkedServer(this.m_ParentForm.PasswordContainer, this.m_CurrentObject);
@@ -438,9 +438,9 @@ namespace PasswordManager.UserInterface
             this.XmlEditor.Text = client.GetExplorerItemContent(item);
         }
 
-        private void OnRemoveSettingClick(object sender, System.EventArgs e)
+        private void OnRemoveSettingClick(object sender, EventArgs e)
         {
-            System.Text.StringBuilder element = new System.Text.StringBuilder();
+            StringBuilder element = new StringBuilder();
             if (this.SelectElementAtOffset(this.caretOffset, element) != -1 && element.Length > 0)
             {
                 // The marker is deleted from the text before the setting is looked up by its
@@ -457,12 +457,12 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private void OnContentChanged(object sender, System.EventArgs e)
+        private void OnContentChanged(object sender, EventArgs e)
         {
             this.ToggleChangedStatus(true, this.nameTextEdit.Text);
         }
 
-        private void OnRefreshServersClick(object sender, System.EventArgs e)
+        private void OnRefreshServersClick(object sender, EventArgs e)
         {
             this.LoadServers();
         }
@@ -494,7 +494,7 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private void OnSettingsGridDoubleClick(object sender, System.EventArgs e)
+        private void OnSettingsGridDoubleClick(object sender, EventArgs e)
         {
             // This assumes the event arguments are DXMouseEventArgs; other argument types throw
             // here.
@@ -526,7 +526,7 @@ namespace PasswordManager.UserInterface
             string content = document.TextContent.Substring(startIndex, endIndex - startIndex);
             using (CaptureConfigSetting form = new CaptureConfigSetting(content, this.m_ParentForm, this.m_CurrentObject, setting, false))
             {
-                if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     this.RefreshSettingsGrid();
                     this.ToggleChangedStatus(true, this.nameTextEdit.Text);
@@ -534,11 +534,11 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private void OnDescriptionChanged(object sender, System.EventArgs e)
+        private void OnDescriptionChanged(object sender, EventArgs e)
         {
         }
 
-        private void OnPathChanged(object sender, System.EventArgs e)
+        private void OnPathChanged(object sender, EventArgs e)
         {
         }
 

@@ -160,7 +160,7 @@ namespace PasswordManager.UserInterface
         }
 
 
-        private void btnSave_Click(object sender, System.EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             if (SaveValues())
             {
@@ -168,7 +168,7 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private void btnGeneratePassword_Click(object sender, System.EventArgs e)
+        private void btnGeneratePassword_Click(object sender, EventArgs e)
         {
             // The spin editor's text is parsed as it stands; a non-numeric value throws
             // FormatException before any password is generated.
@@ -180,11 +180,11 @@ namespace PasswordManager.UserInterface
             {
                 // Minimum and maximum length are both passwordLength, so the result has exactly
                 // that many characters.
-                this.m_CurrentObject.NewPassword = PasswordManager.Interfaces.RandomPassword.Generate(passwordLength, passwordLength, Localization.ProcessMemoryInterop.DecryptString(17746), false);                
+                this.m_CurrentObject.NewPassword = RandomPassword.Generate(passwordLength, passwordLength, Localization.ProcessMemoryInterop.DecryptString(17746), false);                
             }
             else
             {
-                this.m_CurrentObject.NewPassword = PasswordManager.Interfaces.RandomPassword.Generate(passwordLength);                
+                this.m_CurrentObject.NewPassword = RandomPassword.Generate(passwordLength);                
             }
 
             // The generated password is stored on the entry right away, and the text box shows
@@ -192,12 +192,12 @@ namespace PasswordManager.UserInterface
             this.txtNewPassword.Text = this.m_CurrentObject.NewPassword;
         }
 
-        private void OnValueChanged(object sender, System.EventArgs e)
+        private void OnValueChanged(object sender, EventArgs e)
         {
             ToggleChangedStatus(true, this.txtName.Text);
         }
 
-        private void cboVersion_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void cboVersion_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This mirrors the read-only rule in SetupValues and has to be kept in step with it.
             this.txtDataSourceName.Properties.ReadOnly          = !((string)this.cboVersion.SelectedItem == Localization.ProcessMemoryInterop.DecryptString(17756));
@@ -205,7 +205,7 @@ namespace PasswordManager.UserInterface
             ToggleChangedStatus(true, this.txtName.Text);
         }
       
-        private void btnRefreshServers_Click(object sender, System.EventArgs e)
+        private void btnRefreshServers_Click(object sender, EventArgs e)
         {
             LoadSqlServers();
         }
@@ -255,7 +255,7 @@ namespace PasswordManager.UserInterface
             }
         }
 
-        private void memoNotes_EditValueChanged(object sender, System.EventArgs e)
+        private void memoNotes_EditValueChanged(object sender, EventArgs e)
         {
         }
     }

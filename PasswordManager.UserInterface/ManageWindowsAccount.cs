@@ -41,7 +41,7 @@ namespace PasswordManager.UserInterface
 		/// <param name="parentForm">The main form for the control</param>      
 		/// <param name="currentObject">A reference back to the current account object being configured</param>      
 		/// <param name="tab">A reference to the tab object being used by the parent form</param>      
-		public ManageWindowsAccount(MainForm parentForm, global::PasswordManager.Interfaces.Manager currentObject, DevExpress.XtraTab.XtraTabPage tab)
+		public ManageWindowsAccount(MainForm parentForm, Manager currentObject, DevExpress.XtraTab.XtraTabPage tab)
 			: this()
 		{
 			m_ParentForm = parentForm;
@@ -153,7 +153,7 @@ namespace PasswordManager.UserInterface
 		{
 			// The copy gets a fresh identifier so that it does not share links or tree nodes with
 			// the source. It is added straight to the container and the tree, without a save.
-			var copiedManager = new global::PasswordManager.Interfaces.Manager();
+			var copiedManager = new Manager();
 			m_CurrentObject.CopyObject(copiedManager);
 			copiedManager.Identifier = Extensions.CreateIdentifier();
 

@@ -38,7 +38,7 @@ namespace PasswordManager.UserInterface
 		/// <param name="parentForm">The main form for the control</param>      
 		/// <param name="currentObject">A reference back to the current account object being configured</param>      
 		/// <param name="tab">A reference to the tab object being used by the parent form</param>      
-		public ManagerTaskSchedulerAccount(MainForm parentForm, global::PasswordManager.Interfaces.Manager currentObject, DevExpress.XtraTab.XtraTabPage tab)
+		public ManagerTaskSchedulerAccount(MainForm parentForm, Manager currentObject, DevExpress.XtraTab.XtraTabPage tab)
 			: this()
 		{
 			m_ParentForm = parentForm;
