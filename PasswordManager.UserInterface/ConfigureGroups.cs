@@ -18,7 +18,7 @@ namespace PasswordManager.UserInterface
     private MainForm m_ParentForm;
     private Group m_CurrentGroup;
     private XtraTabPage m_Tab;
-    private List<ConfigureGroups.TDisplayItem> m_AvailableItems;
+    private List<TDisplayItem> m_AvailableItems;
     private bool m_HasChanged;
     private IContainer components;
     private DXValidationProvider dxValidationProvider1;
@@ -49,7 +49,7 @@ namespace PasswordManager.UserInterface
       this.m_ParentForm = parentForm;
       this.m_CurrentGroup = currentGroup;
       this.m_Tab = tab;
-      this.m_AvailableItems = new List<ConfigureGroups.TDisplayItem>();
+      this.m_AvailableItems = new List<TDisplayItem>();
       this.PopulateData();
       this.SetupValues();
       this.ToggleChangedStatus(false);
@@ -64,17 +64,16 @@ namespace PasswordManager.UserInterface
     private void PopulateData()
     {
       this.m_AvailableItems.Clear();
-      ((CollectionBase) this.listBoxControl1.Items).Clear();
+      this.listBoxControl1.Items.Clear();
       foreach (Manager manager in this.m_ParentForm.PasswordContainer.ConfigurationObjects)
       {
         if (manager.Type != ManagerType.Server && manager.Type != ManagerType.AccessAccount)
         {
-          ConfigureGroups.TDisplayItem tdisplayItem1;
           if (manager.Type == ManagerType.ConfigurationFile)
           {
             foreach (ConfigurationFileSetting configurationFileSetting in manager.Settings)
             {
-              ConfigureGroups.TDisplayItem tdisplayItem2 = new ConfigureGroups.TDisplayItem()
+              TDisplayItem displayItem = new TDisplayItem()
               {
                 Name = configurationFileSetting.Name,
                 Description = configurationFileSetting.Description,
@@ -84,25 +83,22 @@ namespace PasswordManager.UserInterface
               };
               // A setting counts as already in the group when a group item links to the setting's
               // own identifier, not to the manager's.
-              if (!this.m_CurrentGroup.Items.Exists((Predicate<GroupType>) (e => e.LinksToIdentifier == configurationFileSetting.Identifier)))
-                this.m_AvailableItems.Add(tdisplayItem2);
+              if (!this.m_CurrentGroup.Items.Exists(e => e.LinksToIdentifier == configurationFileSetting.Identifier))
+                this.m_AvailableItems.Add(displayItem);
               else
-                this.listBoxControl1.Items.Add((object) tdisplayItem2);
+                this.listBoxControl1.Items.Add(displayItem);
             }
           }
-          else if (!this.m_CurrentGroup.Items.Exists((Predicate<GroupType>) (e => e.LinksToIdentifier == manager.Identifier)))
-          {
-            List<ConfigureGroups.TDisplayItem> tdisplayItemList = this.m_AvailableItems;
-            ConfigureGroups.TDisplayItem tdisplayItem2 = new ConfigureGroups.TDisplayItem();
-            tdisplayItem2.Name = manager.Name;
-            tdisplayItem2.Description = manager.Description;
-            tdisplayItem2.Type = manager.Type;
-            tdisplayItem2.ManagerItem = manager;
-            tdisplayItem1 = tdisplayItem2;
-            tdisplayItemList.Add(tdisplayItem1);
-          }
+          else if (!this.m_CurrentGroup.Items.Exists(e => e.LinksToIdentifier == manager.Identifier))
+            this.m_AvailableItems.Add(new TDisplayItem()
+            {
+              Name = manager.Name,
+              Description = manager.Description,
+              Type = manager.Type,
+              ManagerItem = manager
+            });
           else
-            this.listBoxControl1.Items.Add((object) new ConfigureGroups.TDisplayItem()
+            this.listBoxControl1.Items.Add(new TDisplayItem()
             {
               Name = manager.Name,
               Description = manager.Description,
@@ -113,16 +109,16 @@ namespace PasswordManager.UserInterface
       }
       // The grid is bound to the list itself, so later changes to m_AvailableItems only show after
       // RefreshDataSource.
-      this.availableGrid.DataSource = (object) this.m_AvailableItems;
+      this.availableGrid.DataSource = this.m_AvailableItems;
     }
 
     private void addObject_Click(object sender, EventArgs e)
     {
       // With no row selected nothing moves and the changed flag stays as it was.
-      ConfigureGroups.TDisplayItem selectedRow = FormExtensions.GetSelectedRow<ConfigureGroups.TDisplayItem>(this.gridView1);
+      TDisplayItem selectedRow = this.gridView1.GetSelectedRow<TDisplayItem>();
       if (selectedRow == null)
         return;
-      this.listBoxControl1.Items.Add((object) selectedRow);
+      this.listBoxControl1.Items.Add(selectedRow);
       this.m_AvailableItems.Remove(selectedRow);
       this.availableGrid.RefreshDataSource();
       this.ToggleChangedStatus(true);
@@ -156,7 +152,7 @@ namespace PasswordManager.UserInterface
       if (!this.dxValidationProvider1.Validate())
         return false;
       this.m_CurrentGroup.Items.Clear();
-      foreach (ConfigureGroups.TDisplayItem tdisplayItem in (CollectionBase) this.listBoxControl1.Items)
+      foreach (TDisplayItem tdisplayItem in this.listBoxControl1.Items)
       {
         GroupType groupType;
         // Only setting-backed entries carry SettingItem; they keep the setting as the link and the
@@ -207,10 +203,10 @@ namespace PasswordManager.UserInterface
 
     private void removeObject_Click(object sender, EventArgs e)
     {
-      ConfigureGroups.TDisplayItem selectedItem = ((BaseListBoxControl) this.listBoxControl1).SelectedItem as ConfigureGroups.TDisplayItem;
+      TDisplayItem selectedItem = this.listBoxControl1.SelectedItem as TDisplayItem;
       if (selectedItem != null)
       {
-        this.listBoxControl1.Items.Remove((object) selectedItem);
+        this.listBoxControl1.Items.Remove(selectedItem);
         this.m_AvailableItems.Add(selectedItem);
         this.availableGrid.RefreshDataSource();
       }
@@ -224,12 +220,12 @@ namespace PasswordManager.UserInterface
       // changes.
       if (this.m_ParentForm.HasUnsavedChanges())
       {
-        MessageBox.Show((IWin32Window) this, Localization.ProcessMemoryInterop.DecryptString(18690), Localization.ProcessMemoryInterop.DecryptString(18814), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(18690), Localization.ProcessMemoryInterop.DecryptString(18814), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
       else
       {
         using (RunJobNowForm runJobNowForm = new RunJobNowForm(this.m_ParentForm, this.m_CurrentGroup))
-          ((Form) runJobNowForm).ShowDialog((IWin32Window) this.m_ParentForm);
+          runJobNowForm.ShowDialog(this.m_ParentForm);
       }
     }
 
@@ -246,9 +242,9 @@ namespace PasswordManager.UserInterface
     {
       this.IsChanged = hasChanged;
       if (hasChanged)
-        ((Control) this.m_Tab).Text = ((Control) this.nameField).Text + Localization.ProcessMemoryInterop.DecryptString(18840);
+        this.m_Tab.Text = this.nameField.Text + Localization.ProcessMemoryInterop.DecryptString(18840);
       else
-        ((Control) this.m_Tab).Text = ((Control) this.nameField).Text;
+        this.m_Tab.Text = this.nameField.Text;
     }
 
     private void simpleButton1_Click(object sender, EventArgs e)
@@ -256,7 +252,7 @@ namespace PasswordManager.UserInterface
       // Reloading would discard the pending edits, so it is refused while the group has unsaved
       // changes.
       if (this.IsChanged)
-        MessageBox.Show((IWin32Window) this, Localization.ProcessMemoryInterop.DecryptString(18846), Localization.ProcessMemoryInterop.DecryptString(18912), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(18846), Localization.ProcessMemoryInterop.DecryptString(18912), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       else
         this.PopulateData();
     }
