@@ -254,7 +254,7 @@ namespace PasswordManager.UserInterface
 
             // Distinct compares Manager instances as the type defines equality, so an entry added
             // twice to the configuration list appears once in the combo box.
-            IEnumerable<Manager> listOfUniqueConfigurationObjects = (IEnumerable<Manager>)(listOfConfigurationObjects.Where(p => p.Type == ManagerType.AccessAccount)).Distinct();
+            IEnumerable<Manager> listOfUniqueConfigurationObjects = listOfConfigurationObjects.Where(p => p.Type == ManagerType.AccessAccount).Distinct();
 
             foreach (Manager accessAccountManager in listOfUniqueConfigurationObjects)
             {

@@ -97,7 +97,7 @@ namespace PasswordManager.UserInterface
     {
       if (this.currentDesktopLinksTo.SelectedIndex == -1)
       {
-        MessageBox.Show((IWin32Window) this, Localization.ProcessMemoryInterop.DecryptString(18930), Localization.ProcessMemoryInterop.DecryptString(19000), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, Localization.ProcessMemoryInterop.DecryptString(18930), Localization.ProcessMemoryInterop.DecryptString(19000), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return false;
       }
       Manager selectedItem = (Manager) this.currentDesktopLinksTo.SelectedItem;
@@ -123,7 +123,7 @@ namespace PasswordManager.UserInterface
         return;
       using (BrowseRemoteService browseRemoteService = new BrowseRemoteService(this.m_ParentForm, this.m_CurrentObject))
       {
-        if (((Form) browseRemoteService).ShowDialog() != DialogResult.OK)
+        if (browseRemoteService.ShowDialog() != DialogResult.OK)
           return;
         // The chosen service name is written both to the field and straight to the object, before
         // any save.
@@ -143,28 +143,28 @@ namespace PasswordManager.UserInterface
     /// </summary>
     private void SetEntitiesToLinkTo()
     {
-      IEnumerable<Manager> managers = this.m_ParentForm.PasswordContainer.ConfigurationObjects.Where<Manager>((Func<Manager, bool>) (e =>
+      IEnumerable<Manager> managers = this.m_ParentForm.PasswordContainer.ConfigurationObjects.Where(e =>
       {
         ManagerType[] managerTypeArray = new ManagerType[2]
         {
           ManagerType.WindowsAccount,
           ManagerType.ActiveDirectory
         };
-        return ((IEnumerable<ManagerType>) managerTypeArray).Contains<ManagerType>(e.Type);
-      })).Distinct<Manager>();
+        return managerTypeArray.Contains(e.Type);
+      }).Distinct();
       string identifier = this.m_CurrentObject.LinksTo;
       // The selection is read before Clear, because clearing the items drops it.
-      if (((CollectionBase) this.currentDesktopLinksTo.Properties.Items).Count > 0 && this.currentDesktopLinksTo.SelectedItem != null)
+      if (this.currentDesktopLinksTo.Properties.Items.Count > 0 && this.currentDesktopLinksTo.SelectedItem != null)
       {
         Manager selectedItem = (Manager) this.currentDesktopLinksTo.SelectedItem;
         identifier = selectedItem.Identifier;
       }
-      ((CollectionBase) this.currentDesktopLinksTo.Properties.Items).Clear();
+      this.currentDesktopLinksTo.Properties.Items.Clear();
       foreach (Manager manager in managers)
       {
         if (!string.IsNullOrEmpty(manager.Name))
         {
-          int index = this.currentDesktopLinksTo.Properties.Items.Add((object) manager);
+          int index = this.currentDesktopLinksTo.Properties.Items.Add(manager);
           // If no listed entry has the identifier, no index is set, so the combo has no selection
           // and saving is refused.
           if (manager.Identifier == identifier)
