@@ -34,7 +34,7 @@ namespace PasswordManager.UserInterface
             this.NameEdit.Name = "NameEdit";
             this.NameEdit.Size = new System.Drawing.Size(300, 20);
             this.NameEdit.TabIndex = 0;
-            this.NameEdit.Validated += new System.EventHandler(this.txtJobName_Validated);
+            this.NameEdit.Validated += new System.EventHandler(this.NameEdit_Validated);
             conditionValidationRule1.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.IsNotBlank;
             conditionValidationRule1.ErrorText = "Enter a name for the job.";
             this.dxValidationProvider1.SetValidationRule(this.NameEdit, conditionValidationRule1);

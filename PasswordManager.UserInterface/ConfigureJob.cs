@@ -220,7 +220,7 @@ namespace PasswordManager.UserInterface
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void txtJobName_Validated(object sender, EventArgs e)
+        private void NameEdit_Validated(object sender, EventArgs e)
         {
             // Any validation of the name marks the tab as changed, even if the text is unchanged.
             this.ToggleChangedStatus(true, NameEdit.Text);
@@ -233,7 +233,7 @@ namespace PasswordManager.UserInterface
         protected override void ToggleChangedStatus(bool isChanged, string text)
         {
             this.IsChanged = isChanged;
-            m_Tab.Text = (isChanged ? string.Format(Label.TabConfigureJobHasChanged, text, Utilities.UNCHANGEDMARKER)
+            m_Tab.Text = (isChanged ? string.Format(Label.TabConfigureJobHasChanged, text, Utilities.CHANGEDMARKER)
                 : string.Format(Label.TabConfigureJob, text));
         }
 

@@ -86,13 +86,13 @@ namespace PasswordManager.UserInterface
 
             // Marked logs are taken from the whole list, not just the filtered rows, and copied
             // with ToList so removing items does not disturb the enumeration.
-            var logsToDelete = _logs.Where(e2 => e2.DeleteLog == true).ToList();
+            var logsToDelete = _logs.Where(log => log.DeleteLog == true).ToList();
 
-            var deleteLogs = DeleteLogs(logsToDelete);
+            var logsDeleted = DeleteLogs(logsToDelete);
 
             // False here also covers an empty selection, so pressing delete with nothing marked
             // shows the error message.
-            if (deleteLogs == true)
+            if (logsDeleted == true)
             {
                 _logGridControl.RefreshDataSource();
                 _parentForm.Save();
@@ -130,10 +130,10 @@ namespace PasswordManager.UserInterface
             }
 
             // delete any of the logs older than the clear before date
-            var logsToDelete = _logs.Where(e2 => e2.Date.Date < _clearBeforeEditor.DateTime.Date).ToList();
-            var deleteLogs = DeleteLogs(logsToDelete);
+            var logsToDelete = _logs.Where(log => log.Date.Date < _clearBeforeEditor.DateTime.Date).ToList();
+            var logsDeleted = DeleteLogs(logsToDelete);
 
-            if (deleteLogs == true)
+            if (logsDeleted == true)
             {
                 _logGridControl.RefreshDataSource();
                 _parentForm.Save();
@@ -171,9 +171,9 @@ namespace PasswordManager.UserInterface
             }
             
             // clear all
-            var deleteLogs = DeleteLogs(_logs);
+            var logsDeleted = DeleteLogs(_logs);
 
-            if (deleteLogs == true)
+            if (logsDeleted == true)
             {
                 _logGridControl.RefreshDataSource();
                 _parentForm.Save();

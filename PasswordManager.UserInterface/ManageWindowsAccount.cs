@@ -255,8 +255,8 @@ namespace PasswordManager.UserInterface
 			}
 			serverComboBox.Properties.Items.Clear();
 
-			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Server).Distinct();
-			foreach (var manager in availableAccounts)
+			var availableServers = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Server).Distinct();
+			foreach (var manager in availableServers)
 			{
 				if (string.IsNullOrEmpty(manager.Name) == false)
 				{

@@ -244,8 +244,8 @@ namespace PasswordManager.UserInterface
 			}
 			serverComboBox.Properties.Items.Clear();
 
-			var availableAccounts = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Server).Distinct();
-			foreach (var manager in availableAccounts)
+			var availableServers = m_ParentForm.PasswordContainer.ConfigurationObjects.Where(manager => manager.Type == ManagerType.Server).Distinct();
+			foreach (var manager in availableServers)
 			{
 				if (string.IsNullOrEmpty(manager.Name)) continue;
 
@@ -259,9 +259,9 @@ namespace PasswordManager.UserInterface
 
 		private void BrowseButtonClick(object sender, EventArgs e)
 		{
-			// Browsing needs a chosen server. ValidateActions also saves the server link on the
+			// Browsing needs a chosen server. UpdateLinkTo also saves the server link on the
 			// object right away, before any Save is done.
-			if (!ValidateActions()) return;
+			if (!UpdateLinkTo()) return;
 
 			using (var dialog = new BrowseRemoteScheduler((Manager)serverComboBox.SelectedItem, m_CurrentObject))
 			{
@@ -275,11 +275,11 @@ namespace PasswordManager.UserInterface
 		}
 
 		/// <summary>
-		/// Despite its name, this method changes state. When the server changes, the old link is
+		/// Checks that a server is chosen and links to it. When the server changes, the old link is
 		/// deleted and the object's identifier is added to the new server's Dependencies, with
 		/// duplicates skipped.
 		/// </summary>
-		private bool ValidateActions()
+		private bool UpdateLinkTo()
 		{
 			if (serverComboBox.SelectedIndex == -1)
 			{

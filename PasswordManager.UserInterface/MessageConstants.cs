@@ -72,6 +72,6 @@ namespace PasswordManager.UserInterface
         /// <summary>
         /// Appended to a tab title while its editor has unsaved changes.
         /// </summary>
-        public const string UNCHANGEDMARKER = "*";
+        public const string CHANGEDMARKER = "*";
     }
 }
