@@ -305,7 +305,7 @@ namespace PasswordManager.UserInterface
                 return PasswordStore.FindMarkerIndexFromString(markerBuffer.ToString());
             }
 
-            return -1;
+            return PasswordStore.EmptyMarkerIndex;
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace PasswordManager.UserInterface
                 return PasswordStore.FindMarkerIndexFromString(markerBuffer.ToString());
             }
 
-            return -1;
+            return PasswordStore.EmptyMarkerIndex;
         }
 
         /// <summary>

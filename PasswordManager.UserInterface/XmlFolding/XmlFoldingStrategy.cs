@@ -29,7 +29,7 @@ namespace XmlFolding
         public List<FoldMarker> GenerateFoldMarkers(IDocument document, string fileName, object parseInformation)
         {
             foldMarkers = new List<FoldMarker>();
-            Stack<ElementInfo> sfNodes = new Stack<ElementInfo>();
+            Stack<ElementInfo> openElements = new Stack<ElementInfo>();
             try
             {
                 using (XmlTextReader xReader = new XmlTextReader(new StringReader(document.TextContent)))
@@ -43,12 +43,12 @@ namespace XmlFolding
                         // would leave the stack unbalanced. Only elements that will be closed are
                         // pushed.
                         if ((xReader.NodeType == XmlNodeType.Element) && (!xReader.IsEmptyElement))
-                            sfNodes.Push(CreateElementInfo(xReader)); // <Node>  Prefix:Element
+                            openElements.Push(CreateElementInfo(xReader)); // <Node>  Prefix:Element
                         else if (xReader.NodeType == XmlNodeType.EndElement)
                         { // </Node>
                             // The reader throws on a mismatched end tag before this point, so the
                             // popped entry is the element this tag closes.
-                            ElementInfo info = sfNodes.Pop();
+                            ElementInfo info = openElements.Pop();
                             FoldMarker fMarker = CreateElementFoldMarker(document, xReader, info);
                             if (fMarker != null)
                             {
