@@ -48,10 +48,10 @@ namespace PasswordManager.UserInterface
 			var escapedName = (name ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"");
 			var objectQuery = new ObjectQuery("SELECT * FROM " + className + " WHERE Name=" + "\"" + escapedName + "\"");
 			var searcher = new ManagementObjectSearcher(scope, objectQuery);
-			var objectSearcher = searcher.Get();
+			var results = searcher.Get();
 			// Only the first match is returned. Null means no instance has that name, and the
 			// Invoke methods then throw a NullReferenceException.
-			foreach (ManagementObject wmiObject in objectSearcher)
+			foreach (ManagementObject wmiObject in results)
 				{
 				return wmiObject;
 				}
