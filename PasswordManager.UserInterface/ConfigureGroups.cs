@@ -152,21 +152,21 @@ namespace PasswordManager.UserInterface
       if (!this.dxValidationProvider1.Validate())
         return false;
       this.m_CurrentGroup.Items.Clear();
-      foreach (TDisplayItem tdisplayItem in this.listBoxControl1.Items)
+      foreach (TDisplayItem displayItem in this.listBoxControl1.Items)
       {
         GroupType groupType;
         // Only setting-backed entries carry SettingItem; they keep the setting as the link and the
         // manager as the parent.
-        if (tdisplayItem.SettingItem != null)
+        if (displayItem.SettingItem != null)
         {
           groupType = this.m_CurrentGroup.CreateGroupType(ManagerType.ConfigurationFileSetting);
-          groupType.LinksToIdentifier = tdisplayItem.SettingItem.Identifier;
-          groupType.ParentIdentifier = tdisplayItem.ManagerItem.Identifier;
+          groupType.LinksToIdentifier = displayItem.SettingItem.Identifier;
+          groupType.ParentIdentifier = displayItem.ManagerItem.Identifier;
         }
         else
         {
-          groupType = this.m_CurrentGroup.CreateGroupType(tdisplayItem.ManagerItem.Type);
-          groupType.LinksToIdentifier = tdisplayItem.ManagerItem.Identifier;
+          groupType = this.m_CurrentGroup.CreateGroupType(displayItem.ManagerItem.Type);
+          groupType.LinksToIdentifier = displayItem.ManagerItem.Identifier;
         }
       }
       this.m_CurrentGroup.Name = this.nameField.Text;
