@@ -138,7 +138,7 @@ namespace PasswordManager.UserInterface
                 }
 
                 LogWriter.WriteDebug(MessageConstants.S_BINARY_INSTALL);
-                ServiceReturnCode installStatus = serviceController.Install(server.MachineName, serviceName, serviceBinaryName, serviceDescription, ServiceStartMode.Automatic, serviceAccountName, servicePassword, null);
+                ServiceReturnCode installStatus = serviceController.Install(server.MachineName, serviceName, serviceDescription, MessageConstants.SERVICE_ROOT_LOCAL + serviceBinaryName, ServiceStartMode.Automatic, serviceAccountName, servicePassword, null);
                 if (installStatus != ServiceReturnCode.Success)
                 {
                     LogWriter.WriteDebug(MessageConstants.S_INSTALL_WINDOWS_AGENT_FAILED);

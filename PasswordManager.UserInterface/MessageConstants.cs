@@ -10,10 +10,12 @@ namespace PasswordManager.UserInterface
         public const string CM_CAPTION = "Agent deployment";
 
         // Deployment paths: the agent binaries are copied from SYSTEM_ROOT_DEPLOY to
-        // \\machine\SERVICE_ROOT_DEFAULT. A null account makes the service run as LocalSystem.
+        // \\machine\SERVICE_ROOT_DEFAULT, which the machine itself sees as SERVICE_ROOT_LOCAL.
+        // A null account makes the service run as LocalSystem.
         public const string SYSTEM_ROOT_DEPLOY = "Agent";
         public const string SYSTEM_ROOT_DEPLOY_UNC = @"\\";
         public const string SERVICE_ROOT_DEFAULT = @"C$\Program Files\APMS\Agent";
+        public const string SERVICE_ROOT_LOCAL = @"C:\Program Files\APMS\Agent\";
         public const string SERVICE_BINARY_EXE = "PasswordManager.Agent.exe";
         public const string SERVICE_DESCRIPTION = "Password Manager agent";
         public const string SERVICE_DEFAULT_ACCOUNT = null;
